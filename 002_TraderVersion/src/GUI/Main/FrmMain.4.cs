@@ -1,0 +1,541 @@
+using System;
+using System.Windows.Forms;
+using EvteRio.Windows.iGridLib;
+using Skin_Studio;
+using SkinSoft.VisualStyler;
+using Skin_Studio.SubClass;
+using TraderVersion.Code.Utility.Access;
+using TraderVersion.GUI.Block.MsgBox;
+using JalsaNor.Infrastructure.Helpers;
+using JalsaNor.Infrastructure.Configurations;
+using TraderVersion.Connectivity.Socket.Management.Interface;
+using TraderVersion.Code.Message.Market.Response.Object;
+using TraderVersion.Code.Message.Transaction.Response.Data;
+using TraderVersion.Code.Message.News.Response.Data;
+using TraderVersion.Code.Consts;
+using TraderVersion.Code.Data.DataTable;
+using TraderVersion.Code.Utility.Helper;
+using JalsaNor.Infrastructure.Connections;
+using TraderVersion.Code.Channels;
+using TraderVersion.Code.Data.User;
+using TraderVersion.GUI.Transaction.Historical.Order;
+using TraderVersion.GUI.Classes;
+using TraderVersion.GUI.Quotes.FixedList;
+using TraderVersion.Code.Connectivity.Socket.Management.Base;
+using LiteVersion.Code.Message.Transaction.Request.IPO.Input;
+using LiteVersion.GUI.Ipo.Order;
+using TraderVersion.Code.Message.Transaction.Response.Object;
+using TraderVersion.Code.Message.Transaction.Request.Mobile.Input;
+using JalsaNor.Infrastructure.Component;
+namespace TraderVersion.GUI.Main
+{
+    public partial class FrmMain : System.Windows.Forms.Form, IGeneralSocket
+    {
+        /// <summary>
+        /// Opens or reuses a child window of the given type and returns it, or returns null when
+        /// nothing is opened. Each form type is backed by its own instance list, and each list has
+        /// a copy limit, so repeated menu clicks cannot stack windows past that limit. Position and
+        /// size arguments of -1 are passed straight to StartForm unchanged.
+        /// </summary>
+        public System.Windows.Forms.Form GetFormStart(Type formObjectType, object loadParam = null, int topPos = -1, int leftPost = -1, bool bShow = true, int wi = -1, int hi = -1)
+        {
+            Form frm = null;
+            // This check must come first, because the access lookup below reads
+            // formObjectType.Name.
+            if (formObjectType == null)
+            {
+                return null;
+            }
+
+            // Access is keyed on the bare class name, not the namespace-qualified one. Two forms
+            // with the same class name in different namespaces would therefore share one access
+            // rule. This check runs before any disclaimer or transaction check, so a denied user
+            // never sees those prompts.
+            bool isAllowed = UserAccessLevelHelper.IsFormAllowedToAccess(formObjectType.Name, false);
+            if (!isAllowed)
+            {
+                MessageBox.Show("User can't access this Form due protection level", "User Access Level", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                // The caller receives null only after the user dismisses the modal message box.
+                return null;
+            }
+
+            // The argument after the list is the copy limit for that list. Bid/offer and
+            // fixed-list windows take their limit from constants, trade-done and best-quote allow
+            // 5, and every other window allows 1.
+            if (formObjectType == typeof(GUI.Order.BidOffer.FrmBidOffer))
+            {
+                frm = StartForm(lstFormBidOffer, C_MAX_FORM_BIDOFFER, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Order.TradeDone.FrmTradeDone))
+            {
+                frm = StartForm(lstFormTradeDone, 5, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Order.BestQuote.FrmBestQuote))
+            {
+                frm = StartForm(lstFormBestQuote, 5, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Order.OrderTracking.FrmOrderTracking))
+            {
+                frm = StartForm(lstFormOrderTracking, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Order.TimeAndOrderByStock.FrmTimeAndOrderByStock))
+            {
+                frm = StartForm(lstFormTimeOrderByStock, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Order.BidOrder.FrmBidOrder))
+            {
+                frm = StartForm(lstFormBidOrder, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Order.OfferOrder.FrmOfferOrder))
+            {
+                frm = StartForm(lstFormOfferOrder, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Order.TimeAndOrderByStock.FrmTimeAndOrderByStockLive))
+            {
+                frm = StartForm(lstFormTimeAndOrderByStockLive, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Order.NonRegularOrder.FrmNonRegularOrderList))
+            {
+                frm = StartForm(lstFormNonRegularOrderList, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Trade.RunningTrade.FrmRunningTrade2))
+            {
+                frm = StartForm(lstFormRunningTrade, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Trade.FrmDualRunningTrade))
+            {
+                frm = StartForm(lstFormDualRunningTrade, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Trade.FrmStockTransactionAnalysis))
+            {
+                frm = StartForm(lstFormStockTransAna, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Trade.FrmBrokerTransactionAnalysis))
+            {
+                frm = StartForm(lstFormBrokerTransAna, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Trade.FrmTradeDoneByStock))
+            {
+                frm = StartForm(lstFormTradeDoneByStock, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Trade.FrmTradingSummary))
+            {
+                frm = StartForm(lstFormTradingSummary, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Index.FrmSectorIndex))
+            {
+                frm = StartForm(lstFormSectorIndex, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Ranking.FrmStockRank))
+            {
+                frm = StartForm(lstFormStockRank, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Ranking.FrmBrokerRank))
+            {
+                frm = StartForm(lstFormBrokerRank, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Historical.HistoricalIndex.FrmHistoricalIndex))
+            {
+                frm = StartForm(lstFormHistIndex, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Historical.HistoricalStock.FrmHistoricalStock))
+            {
+                frm = StartForm(lstFormHistStock, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Historical.HistoricalBrokerRank.FrmHistoricalBrokerRank))
+            {
+                frm = StartForm(lstFormHistBrokerRank, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Historical.HistoricalBrokerTrans.FrmHistoricalBrokerTrans))
+            {
+                frm = StartForm(lstFormHistBrokerTrans, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Historical.HistoricalStockRank.FrmHistoricalStockRank))
+            {
+                frm = StartForm(lstFormHistStockRank, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Historical.HistoricalStockTrans.FrmHistoricalStockTrans))
+            {
+                frm = StartForm(lstFormHistStockTrans, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Historical.HistoricalTrade.FrmHistoricalTrade))
+            {
+                frm = StartForm(lstFormHistTrade, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Historical.HistoricalOrder.FrmHistoricalOrder))
+            {
+                frm = StartForm(lstFormHistOrder, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Quotes.FixedList.FrmFixedList))
+            {
+                frm = StartForm(lstFormFixedList, C_MAX_FORM_FIXEDLIST, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Quotes.RemarkInfo.FrmRemarkInfo))
+            {
+                // For this type, loadParam must box an ERemarkInfoType or its underlying integer
+                // type, or the unboxing cast throws. Each remark category has its own list, so one
+                // window per category can be open at the same time. A value outside these four
+                // categories opens nothing, and the method returns null.
+                if (((ERemarkInfoType)loadParam) == ERemarkInfoType.Marginable)
+                {
+                    frm = StartForm(lstFormRemarkInfoMarginable, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                }
+                else if (((ERemarkInfoType)loadParam) == ERemarkInfoType.Unmarginable)
+                {
+                    frm = StartForm(lstFormRemarkInfoUnmarginable, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                }
+                else if (((ERemarkInfoType)loadParam) == ERemarkInfoType.FirstBoard)
+                {
+                    frm = StartForm(lstFormRemarkInfoFirstBoard, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                }
+                else if (((ERemarkInfoType)loadParam) == ERemarkInfoType.SecondBoard)
+                {
+                    frm = StartForm(lstFormRemarkInfoSecondBoard, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                }
+            }
+            else if (formObjectType == typeof(GUI.Quotes.CorporateAction.FrmCorporateAction))
+            {
+                frm = StartForm(lstFormCorporateAction, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Quotes.FavoriteStock.FrmFavoriteStock))
+            {
+                frm = StartForm(lstFormFavouriteStock, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.News.MarketNews.FrmMarketNews))
+            {
+                frm = StartForm(lstFormMarketNews, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.News.GeneralInfo.FrmGeneralInfo))
+            {
+                // For this type, loadParam must box a LinkTypeURL or its underlying integer type.
+                // Link types with no case here leave frm null.
+                switch ((LinkTypeURL)loadParam)
+                {
+                    case LinkTypeURL.EMITEN_NEWS:
+                        frm = StartForm(lstFormCompanyProfileNews, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        break;
+                    case LinkTypeURL.RESEARCH_REPORT:
+                        frm = StartForm(lstFormResearchNews, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        break;
+                    case LinkTypeURL.BANK_NOTE_RATE:
+                        frm = StartForm(lstFormCurrency, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        break;
+                    case LinkTypeURL.DAILY_UPDATE:
+                        frm = StartForm(lstFormPengkinianData, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        break;
+                    case LinkTypeURL.CUSTOMER_COMPLAINT:
+                        frm = StartForm(lstFormPengaduanNasabah, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        break;
+                    // Indonesia and regional index share lstFormRegionalIndex, so with a limit of
+                    // 1 only one window can serve both link types.
+                    case LinkTypeURL.INDONESIA_INDEX:
+                        frm = StartForm(lstFormRegionalIndex, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        break;
+                    case LinkTypeURL.REGIONAL_INDEX:
+                        frm = StartForm(lstFormRegionalIndex, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        break;
+                    // Emiten chart, economic news and emiten corporate action share the same list
+                    // as emiten news. At most one window covers all four link types.
+                    case LinkTypeURL.EMITEN_CHART:
+                        frm = StartForm(lstFormCompanyProfileNews, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        break;
+                    case LinkTypeURL.ECONOMIC_NEWS:
+                        frm = StartForm(lstFormCompanyProfileNews, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        break;
+                    case LinkTypeURL.EMITEN_CORP_ACTION:
+                        frm = StartForm(lstFormCompanyProfileNews, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        break;
+                }
+            }
+            else if (formObjectType == typeof(GUI.Transaction.ApprovalList.FrmApprovalList))
+            {
+                frm = StartForm(lstFormApprovalList, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(LiteVersion.GUI.Ipo.FrmIpo))
+            {
+                // IPO windows open only when CheckForTransactionAllowance passes. Otherwise the
+                // method returns null without opening anything.
+                if (CheckForTransactionAllowance())
+                    frm = StartForm(lstFormIPOList, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(LiteVersion.GUI.Ipo.FrmIpoDetail))
+            {
+                if (CheckForTransactionAllowance())
+                    frm = StartForm(lstFormIPODetail, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(LiteVersion.GUI.Ipo.FrmBuyIpo))
+            {
+                if (CheckForTransactionAllowance())
+                    frm = StartForm(lstFormIPOBuy, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(LiteVersion.GUI.Ipo.FrmOrderListIpo))
+            {
+                if (CheckForTransactionAllowance())
+                    frm = StartForm(lstFormIPOOrderList, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(LiteVersion.GUI.Ipo.FrmAmendIpo))
+            {
+                if (CheckForTransactionAllowance())
+                    frm = StartForm(lstFormIPOAmend, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.Transaction.RegularOrder.FrmRegularOrderRule))
+            {
+                // While Disclaimer1 is 0, the order-rule window is never opened. The disclaimer is
+                // shown in its place, and the caller gets null.
+                if (UserData.Instance.Disclaimer1 == 0)
+                {
+                    // Only one disclaimer window is kept. A live one is brought forward rather
+                    // than duplicated, and a new one is created only after the old one is
+                    // disposed.
+                    if (frmDisclaimer == null || frmDisclaimer.IsDisposed)
+                    {
+                        frmDisclaimer = new GUI.Disclaimer.FrmDisclaimer();
+                        // Passing this makes the main form the owner, so the disclaimer stays
+                        // above it and closes with it.
+                        frmDisclaimer.Show(this);
+                    }
+                    else
+                    { frmDisclaimer.BringToFront(); }
+                    return null;
+                }
+                else if(CheckForTransactionAllowance())
+                {
+                    // loadParam must be non-null here: 1 selects buy and 2 selects sell. Equals on
+                    // a boxed value matches only a boxed Int32, so a boxed long or short 1 matches
+                    // neither branch, and the method returns null.
+                    if (loadParam.Equals(1))
+                    {
+                        // Buy and sell tickets are mutually exclusive. The opposite side is closed
+                        // before this side opens. The Count check short-circuits before indexing
+                        // an empty list, and the IsDisposed check avoids calling Close on a window
+                        // that is already gone.
+                        if (lstFormRegularOrderRuleSell.Count > 0 && lstFormRegularOrderRuleSell[0] != null && !lstFormRegularOrderRuleSell[0].IsDisposed)
+                        {
+                            lstFormRegularOrderRuleSell[0].Close();
+                        }
+
+                        // The side is passed as the literal 1 rather than loadParam, so the form
+                        // always receives a boxed Int32.
+                        frm = StartForm(lstFormRegularOrderRuleBuy, 1, formObjectType, false, 1, topPos, leftPost, bShow, wi, hi);
+                    }
+                    else if (loadParam.Equals(2))
+                    {
+                        if (lstFormRegularOrderRuleBuy.Count > 0 && lstFormRegularOrderRuleBuy[0] != null && !lstFormRegularOrderRuleBuy[0].IsDisposed)
+                        {
+                            lstFormRegularOrderRuleBuy[0].Close();
+                        }
+
+                        // Same as the buy side: any open buy ticket is closed first, and the
+                        // literal 2 is passed.
+                        frm = StartForm(lstFormRegularOrderRuleSell, 1, formObjectType, false, 2, topPos, leftPost, bShow, wi, hi);
+                    }
+                }
+            }
+            else if (formObjectType == typeof(GUI.Transaction.RegularOrder.FrmRegularOrder))
+            {
+                if (CheckForTransactionAllowance())
+                {
+                    // Same buy/sell rule as the order-rule window. 1 is buy and 2 is sell, and
+                    // opening either side closes the other.
+                    if (loadParam.Equals(1))
+                    {
+                        if (lstFormRegularOrderSell.Count > 0 && lstFormRegularOrderSell[0] != null && !lstFormRegularOrderSell[0].IsDisposed)
+                        {
+                            lstFormRegularOrderSell[0].Close();
+                        }
+
+                        frm = StartForm(lstFormRegularOrderBuy, 1, formObjectType, false, 1, topPos, leftPost, bShow, wi, hi);
+                    }
+                    else if (loadParam.Equals(2))
+                    {
+                        if (lstFormRegularOrderBuy.Count > 0 && lstFormRegularOrderBuy[0] != null && !lstFormRegularOrderBuy[0].IsDisposed)
+                        {
+                            lstFormRegularOrderBuy[0].Close();
+                        }
+
+                        frm = StartForm(lstFormRegularOrderSell, 1, formObjectType, false, 2, topPos, leftPost, bShow, wi, hi);
+                    }
+                }
+            }
+            else if (formObjectType == typeof(GUI.Transaction.Order.FrmOrderList))
+            {
+                if (CheckForTransactionAllowance())
+                {
+                    frm = StartForm(lstFormOrderList, 1, formObjectType, false, null, topPos, leftPost, bShow);
+                }
+            }
+            else if (formObjectType == typeof(GUI.Transaction.Order.FrmOrderListKhusus))
+            {
+                if (CheckForTransactionAllowance())
+                {
+                    frm = StartForm(lstFormOrderListKhusus, 1, formObjectType, false, null, topPos, leftPost, bShow);
+                }
+            }
+            else if (formObjectType == typeof(GUI.Transaction.Order.FrmBasketOrderList))
+            {
+                if (CheckForTransactionAllowance())
+                {
+                    frm = StartForm(lstFormBasketOrderList, 1, formObjectType, false, null, topPos, leftPost, bShow);
+                }
+            }
+            else if (formObjectType == typeof(GUI.Transaction.Order.FrmOrderSplitList))
+            {
+                if (CheckForTransactionAllowance())
+                {
+                    frm = StartForm(lstFormOrderSplitList, 1, formObjectType, false, null, topPos, leftPost, bShow);
+                }
+            }
+            else if (formObjectType == typeof(GUI.Transaction.Trade.FrmTradeList))
+            {
+                if (CheckForTransactionAllowance())
+                {
+                    frm = StartForm(lstFormTradeList, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                }
+            }
+            else if (formObjectType == typeof(GUI.Transaction.NegotiatedDeal.Input.FrmNegDealInput))
+            {
+                if (CheckForTransactionAllowance())
+                {
+                    // Negotiated-deal input follows the same buy/sell exclusivity. Here loadParam
+                    // itself is forwarded, after it has matched 1 or 2.
+                    if (loadParam.Equals(1))
+                    {
+                        if (lstFormNegoDealInputSell.Count > 0 && lstFormNegoDealInputSell[0] != null && !lstFormNegoDealInputSell[0].IsDisposed)
+                        {
+                            lstFormNegoDealInputSell[0].Close();
+                        }
+
+                        frm = StartForm(lstFormNegoDealInputBuy, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                    }
+                    else if (loadParam.Equals(2))
+                    {
+                        if (lstFormNegoDealInputBuy.Count > 0 && lstFormNegoDealInputBuy[0] != null && !lstFormNegoDealInputBuy[0].IsDisposed)
+                        {
+                            lstFormNegoDealInputBuy[0].Close();
+                        }
+
+                        frm = StartForm(lstFormNegoDealInputSell, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                    }
+                }
+            }
+            else if (formObjectType == typeof(GUI.Transaction.AdvertisingOrder.FrmAdvertisingOrder))
+            {
+                if (CheckForTransactionAllowance())
+                {
+                    // Advertising orders follow the same buy/sell exclusivity, and loadParam is
+                    // forwarded as it was matched.
+                    if (loadParam.Equals(1))
+                    {
+                        if (lstFormAdvOrderSell.Count > 0 && lstFormAdvOrderSell[0] != null && !lstFormAdvOrderSell[0].IsDisposed)
+                        {
+                            lstFormAdvOrderSell[0].Close();
+                        }
+
+                        frm = StartForm(lstFormAdvOrderBuy, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                    }
+                    else if (loadParam.Equals(2))
+                    {
+                        if (lstFormAdvOrderBuy.Count > 0 && lstFormAdvOrderBuy[0] != null && !lstFormAdvOrderBuy[0].IsDisposed)
+                        {
+                            lstFormAdvOrderBuy[0].Close();
+                        }
+
+                        frm = StartForm(lstFormAdvOrderSell, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                    }
+                }
+            }
+            else if (formObjectType == typeof(GUI.Transaction.Negotiation.FrmNegotiationList))
+            {
+                if (CheckForTransactionAllowance())
+                {
+                    frm = StartForm(lstFormNegotiationList, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                }
+            }
+            else if (formObjectType == typeof(GUI.Transaction.RuleOrder.FrmRuleOrderList))
+            {
+                // The rule-order list is gated on Disclaimer1 in the same way as the regular
+                // order-rule window. While it is 0, only the single shared disclaimer is shown,
+                // and null is returned.
+                if (UserData.Instance.Disclaimer1 == 0)
+                {
+                    if (frmDisclaimer == null || frmDisclaimer.IsDisposed)
+                    {
+                        frmDisclaimer = new GUI.Disclaimer.FrmDisclaimer();
+                        frmDisclaimer.Show(this);
+                    }
+                    else
+                    { frmDisclaimer.BringToFront(); }
+                    return null;
+                }
+                else if (CheckForTransactionAllowance())
+                {
+                    frm = StartForm(lstFormRuleOrderList, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                }
+            }
+            else if (formObjectType == typeof(GUI.Transaction.Portfolio.FrmPortfolio))
+            {
+                if (CheckForTransactionAllowance())
+                {
+                    frm = StartForm(lstFormPortfolio, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                }
+            }
+            else if (formObjectType == typeof(GUI.Transaction.Portfolio.FrmClientPosition))
+            {
+                if (CheckForTransactionAllowance())
+                {
+                    frm = StartForm(lstFormClientPosition, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                }
+            }
+            else if (formObjectType == typeof(GUI.Transaction.Limit.FrmLimit))
+            {
+                if (CheckForTransactionAllowance())
+                {
+                    frm = StartForm(lstFormLimit, 1, typeof(GUI.Transaction.Limit.FrmLimit), false, null);
+                }
+            }
+            else if (formObjectType == typeof(GUI.Transaction.CashManagement.FrmCashWithdrawal))
+            {
+                if (CheckForTransactionAllowance())
+                {
+                    frm = StartForm(lstFormCashWithdrawal, 1, typeof(GUI.Transaction.CashManagement.FrmCashWithdrawal), false, null);
+                }
+            }
+            else if (formObjectType == typeof(GUI.Transaction.CashManagement.CashWithdrawal.FrmCashWithdrawalList))
+            {
+                if (CheckForTransactionAllowance())
+                {
+                    frm = StartForm(lstFormCashWithdrawalList, 1, typeof(GUI.Transaction.CashManagement.CashWithdrawal.FrmCashWithdrawalList), false, null);
+                }
+            }
+            else if (formObjectType == typeof(GUI.Transaction.CashManagement.FrmCashDepositConfirmation))
+            {
+                if (CheckForTransactionAllowance())
+                {
+                    frm = StartForm(lstFormCashWithdrawal, 1, typeof(GUI.Transaction.CashManagement.FrmCashDepositConfirmation), false, null);
+                }
+            }
+            else if (formObjectType == typeof(GUI.Transaction.Historical.FrmHistOrderRule))
+            {
+                if (CheckForTransactionAllowance())
+                {
+                    frm = StartForm(lstFormHistOrderRule, 1, typeof(GUI.Transaction.Historical.FrmHistOrderRule), false, null);
+                }
+            }
+            else if (formObjectType == typeof(GUI.Transaction.ClientNotification.MarginCall.FrmMarginCallList))
+            {
+                // Margin-call and forced-sell lists skip CheckForTransactionAllowance. Only the
+                // access-level check above applies to them.
+                frm = StartForm(lstFormMarginCallList, 1, typeof(GUI.Transaction.ClientNotification.MarginCall.FrmMarginCallList), false, null);
+            }
+            else if (formObjectType == typeof(GUI.Transaction.ClientNotification.ForcedSell.FrmForcedSellList))
+            {
+                frm = StartForm(lstFormForcedSellList, 1, typeof(GUI.Transaction.ClientNotification.ForcedSell.FrmForcedSellList), false, null);
+            }
+
+            // Null means one of these cases: access was denied, the disclaimer was shown, the
+            // transaction allowance failed, the type is not listed here, or loadParam matched no
+            // branch. Otherwise this is whatever StartForm returned for the matching list.
+            return frm;
+        }
+    }
+}

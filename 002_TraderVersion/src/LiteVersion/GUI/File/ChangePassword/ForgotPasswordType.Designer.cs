@@ -1,0 +1,10 @@
+using System.Resources;
+
+namespace LiteVersion.GUI.File.ChangePassword
+{
+    public enum ForgotPasswordType
+    {
+        Password,
+        PIN
+    }
+}
