@@ -5,4 +5,5 @@ using System.Resources;
 #region Assembly Attributes
 
 [assembly: AssemblyVersion("2.0.0.2")]
+[assembly: InternalsVisibleTo("Tests")]
 #endregion

@@ -261,6 +261,8 @@ namespace TraderVersion.Consts
             public const string TRADE_BUY_SELL_TYPE_BUY_TEXT = "B";
             public const int TRADE_BUY_SELL_TYPE_SELL = 2;
             public const string TRADE_BUY_SELL_TYPE_SELL_TEXT = "S";
+            public const int BUY = TRADE_BUY_SELL_TYPE_BUY;
+            public const int SELL = TRADE_BUY_SELL_TYPE_SELL;
 
             /// <summary>
             /// Only 1 and 2 map, to "B" and "S". Any other int, including 0, gives an empty string.

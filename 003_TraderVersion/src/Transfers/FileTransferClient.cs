@@ -25,6 +25,7 @@ namespace Transfers
         }
 
         private string _host;
+        private int _port;
         private string _user;
         private string _password;
         private FtpWebRequest _request;
@@ -34,9 +35,10 @@ namespace Transfers
         private SftpClient _sftpClient;
         private TransferProtocol _protocol;
 
-        public FileTransferClient(string host, string user, string password, TransferProtocol protocol)
+        public FileTransferClient(string host, int port, string user, string password, TransferProtocol protocol)
         {
             _host = host;
+            _port = port;
             _user = user;
             _password = password;
             _protocol = protocol;
@@ -52,7 +54,7 @@ namespace Transfers
         {
             if (_sftpClient == null)
             {
-                _sftpClient = new SftpClient(_host, _user, _password);
+                _sftpClient = new SftpClient(_host, _port, _user, _password);
             }
             if (!_sftpClient.IsConnected)
             {
@@ -68,7 +70,7 @@ namespace Transfers
         /// </summary>
         private FtpWebRequest CreateRequest(string path, string method)
         {
-            _request = (FtpWebRequest)WebRequest.Create("ftp://" + _host + "/" + (path ?? string.Empty).TrimStart('/'));
+            _request = (FtpWebRequest)WebRequest.Create("ftp://" + _host + ":" + _port + "/" + (path ?? string.Empty).TrimStart('/'));
             _request.Credentials = new NetworkCredential(_user, _password);
             _request.UseBinary = true;
             _request.UsePassive = true;

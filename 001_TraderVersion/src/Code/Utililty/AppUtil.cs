@@ -6,23 +6,14 @@ using System.Net;
 using System.Net.NetworkInformation;
 using System.Net.Sockets;
 
-using TraderVersion.Code.Data.Biz;
 using TraderVersion.GUI.Order.BidOffer;
 using TraderVersion.Code.Utililty.Helper;
 using TraderVersion.Code.Data.User;
 using System.Threading;
-using TraderVersion.Code.GUI.Quote;
 using TraderVersion.GUI.Quotes.FavoriteStock;
 using TraderVersion.GUI.Trade.RunningTrade;
-using TraderVersion.GUI.Quotes.Market.Pending;
-using TraderVersion.Code.Data.Tool;
 using TraderVersion.Code.Data.Pin2;
-using TraderVersion.Code.Data.Access;
-using TraderVersion.GUI.AccessControl;
 using TraderVersion.Code.Message.Trans.Response.Object;
-using TraderVersion.Code.Utility.Validation;
-using TraderVersion.GUI.Quotes.SBL;
-using TraderVersion.GUI.Quote.IndexWatcher;
 
 namespace TraderVersion.Code.Utililty
 {
@@ -30,7 +21,7 @@ namespace TraderVersion.Code.Utililty
     /// General helpers for processes, files, number formatting, machine identity, the transaction
     /// PIN session and the default workspace.
     /// </summary>
-    public class AppUtil
+    public static class AppUtil
     {
         static long number = 0;
         /// <summary>
@@ -201,7 +192,7 @@ namespace TraderVersion.Code.Utililty
             return results;
         }
 
-        public static string CastNullToEmptyString(object obj)
+        public static string CastNullToEmptyString(this object obj)
         {
             if (obj != null)
             {

@@ -28,7 +28,26 @@ namespace TraderVersion.Code.Utililty
             /// <summary>
             /// Style Font changed to red
             /// </summary>
-            NEGATIVE
+            NEGATIVE,
+
+            // Other spellings the screens use. Volume, value and frequency cells keep their colour;
+            // prices, changes and net values are coloured against the previous value or by sign.
+            NONE = NEUTRAL,
+            NORMAL = NEUTRAL,
+            GENERAL = NEUTRAL,
+            DEFAULT_FORE_COLOR = NEUTRAL,
+            PREVIOUS = POSITIVE,
+            PREV = POSITIVE,
+            PREVIOUS_VALUE = POSITIVE,
+            Custom = POSITIVE,
+            UP_DOWN = POSITIVE,
+            BASE = POSITIVE,
+            TENDENCY = POSITIVE,
+            POSITIVENEGATIVE = POSITIVE,
+            AUTO = POSITIVE,
+            MIX = POSITIVE,
+            FORECOLOR_POSNEG = POSITIVE,
+            FORECOLOR_POSITIVE = POSITIVE
         };
 
         /// <summary>
@@ -37,7 +56,42 @@ namespace TraderVersion.Code.Utililty
         public enum COLOR_MODE
         {
             COLOR_DARK,
-            COLOR_LIGHT
+            COLOR_LIGHT,
+
+            // Other spellings the screens use. Light and grey schemes take the light palette;
+            // every other name, like the default parameter, the dark one.
+            DARK = COLOR_DARK,
+            Dark = COLOR_DARK,
+            BLACK = COLOR_DARK,
+            DARK_DARK = COLOR_DARK,
+            GUNMETAL = COLOR_DARK,
+            DEFAULT = COLOR_DARK,
+            Original = COLOR_DARK,
+            Standard = COLOR_DARK,
+            NORMAL = COLOR_DARK,
+            AUTO = COLOR_DARK,
+            MODE = COLOR_DARK,
+            COLOR_MODE_2 = COLOR_DARK,
+            AQUA = COLOR_DARK,
+            Blue = COLOR_DARK,
+            BLUE = COLOR_DARK,
+            GREEN = COLOR_DARK,
+            GREEN_SCHEME = COLOR_DARK,
+            COLOR1 = COLOR_DARK,
+            Color1 = COLOR_DARK,
+            Color2 = COLOR_DARK,
+            Wide = COLOR_DARK,
+            trader = COLOR_DARK,
+            TRADERS_COLOR_PALETTE = COLOR_DARK,
+            LIGHT = COLOR_LIGHT,
+            Light = COLOR_LIGHT,
+            WHITE = COLOR_LIGHT,
+            White = COLOR_LIGHT,
+            LIGHT_WHITE = COLOR_LIGHT,
+            MODE_LIGHT = COLOR_LIGHT,
+            GRAY = COLOR_LIGHT,
+            Color_grey = COLOR_LIGHT,
+            CONTROL = COLOR_LIGHT
         }
 
         /// <summary>

@@ -2,7 +2,7 @@ namespace TraderVersion.Code.Utililty
 {
     using System;
 
-    public class ControlsValue
+    public static class ControlsValue
     {
         private const char UP_ARROW_UNICODE = '▲';
         private const char DOWN_ARROW_UNICODE = '▼';
@@ -33,7 +33,7 @@ namespace TraderVersion.Code.Utililty
             return symbol;
         }
         
-        public static Object GetDataGridViewCellSymbol(string inputChange)
+        public static Object GetDataGridViewCellSymbol(this string inputChange)
         {
             Object symbol = null;
 

@@ -9,7 +9,7 @@ using TraderVersion.Code.Utililty;
 
 namespace TraderVersion.Code.Utility
 {
-    public class FormUtil
+    public static class FormUtil
     {
         /// <summary>
         /// Collects the grids among all children of the form. The type test is exact, so controls
@@ -55,7 +55,7 @@ namespace TraderVersion.Code.Utility
         /// aligning tops when within 40. Otherwise it goes below when its top is within 40 pixels
         /// of the form's bottom, aligning left edges when within 30.
         /// </summary>
-        public static void MagnifyFormLocation(Form mdiParent, Form thisForm)
+        public static void MagnifyFormLocation(this Form mdiParent, Form thisForm)
         {
             if (mdiParent == null || thisForm == null) return;
 

@@ -561,7 +561,7 @@ namespace TraderVersion.GUI.Main
                 MessageBox.Show("File : MireNia.exe is missing from program.", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
                 return;
             }
-            bool flag = AppUtil.StartProcess("MireNia.exe", "$UPDATE_KEY$", ref result);
+            bool flag = AppUtil.StartProcess("MireNia.exe", AppConst.LOCAL_UPDATER_APP_PRIVATE_ARGS_KEY, ref result);
             if (!flag)
             {
                 MessageBox.Show(result, "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);

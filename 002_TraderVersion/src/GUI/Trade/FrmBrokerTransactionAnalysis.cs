@@ -67,7 +67,7 @@ namespace TraderVersion.GUI.Trade
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.CheckBox chkAutoRefeshEvery;
         private System.Windows.Forms.SplitContainer splitBrokerTrans;
-        private TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox cboBroker;
+        private TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox cboBroker;
         private System.Windows.Forms.Label lblStock;
         private System.Windows.Forms.ComboBox cboMarket;
         private System.Windows.Forms.Label label2;
@@ -855,7 +855,7 @@ namespace TraderVersion.GUI.Trade
             this.label2 = new System.Windows.Forms.Label();
             this.clearHighlightBSTimer = new System.Windows.Forms.Timer(this.components);
             this.clearHighlightBTATimer = new System.Windows.Forms.Timer(this.components);
-            this.cboBroker = new TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox();
+            this.cboBroker = new TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox();
             ((System.ComponentModel.ISupportInitialize)(this.splitBrokerTrans)).BeginInit();
             this.splitBrokerTrans.Panel1.SuspendLayout();
             this.splitBrokerTrans.Panel2.SuspendLayout();

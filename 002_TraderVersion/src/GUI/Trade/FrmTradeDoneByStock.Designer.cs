@@ -143,7 +143,7 @@ namespace TraderVersion.GUI.Trade
             this.stockSumTimer = new System.Windows.Forms.Timer(this.components);
             this.helperBGWorker = new System.ComponentModel.BackgroundWorker();
             this.dtpTime = new System.Windows.Forms.DateTimePicker();
-            this.cboStock = new TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox();
+            this.cboStock = new TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox();
             this.btnRefresh = new System.Windows.Forms.Button();
             this.tdbsTimer = new System.Windows.Forms.Timer(this.components);
             this.gridSummary = new EvteRio.Windows.iGridLib.iGrid();
@@ -554,7 +554,7 @@ namespace TraderVersion.GUI.Trade
         #endregion
 
         private SplitContainer splitTradeDoneBy;
-        private TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox cboStock;
+        private TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox cboStock;
         private Label lblStock;
         private ComboBox cboMarket;
         private Label label2;

@@ -290,7 +290,8 @@ namespace TraderVersion.Code.Connectivity.MarketInfo
             SERVER_ID_FAIL = 0,
             ACCEPTED = 1,
             REJECTED = 2,
-            UNKNOWN = 3
+            UNKNOWN = 3,
+            SUCCESSFUL = ACCEPTED
         }
 
         /// <summary>

@@ -37,7 +37,21 @@ namespace TraderVersion.Code.Message.Trans
             //update
             UPDATE = 1,
             //delete
-            DELETE = 2
+            DELETE = 2,
+
+            // other spellings the screens use
+            ADD = INSERT,
+            ENTRY = INSERT,
+            Snapshoot = INSERT,
+            RequestInitDetailList = INSERT,
+            UPD = UPDATE,
+            Update = UPDATE,
+            DEL = DELETE,
+            Delete = DELETE,
+            DeleteMsg = DELETE,
+            REMOVE = DELETE,
+            DISABLE = DELETE,
+            Unsubscribed = DELETE
         }
 
         private string msgRef;

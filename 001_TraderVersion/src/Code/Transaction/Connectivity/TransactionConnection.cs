@@ -3,7 +3,6 @@ using System.Text;
 
 using System.Net.Sockets;
 using System.IO;
-using TraderVersion.Connectivity.Socket.Global;
 using TraderVersion.Code.Message.Trans.Response.Object;
 using TraderVersion.Code.Message.Trans.Request.Object;
 using TraderVersion.Connectivity.Socket.Client;
@@ -21,7 +20,8 @@ namespace TraderVersion.Code.Transaction.Connectivity
             SERVER_ID_FAIL = 0,
             ACCEPTED = 1,
             REJECTED = 2,
-            UNKNOWN = 3
+            UNKNOWN = 3,
+            SUCCESSFUL = ACCEPTED
         }      
 
         private TcpClient tcpClient;

@@ -381,7 +381,7 @@ namespace TraderVersion.Code.Utililty.Controls
         /// ControlsColor looks up the colour for the code and theme. Any exception from the lookup
         /// or the assignment is swallowed and the cell keeps its colour.
         /// </summary>
-        public static bool SetIGVCellStyleByStock(iGCell cellStyle, String stockCode, ControlsColor.COLOR_MODE theme)
+        public static bool SetIGVCellStyleByStock(iGCell cellStyle, String stockCode, ControlsColor.COLOR_MODE theme = ControlsColor.COLOR_MODE.COLOR_DARK)
         {
             bool success = false;
             try
@@ -398,7 +398,7 @@ namespace TraderVersion.Code.Utililty.Controls
         /// <summary>
         /// Same pattern as SetIGVCellStyleByStock, keyed by broker code.
         /// </summary>
-        public static bool SetIGVCellStyleByBroker(iGCell cellStyle, String brokerCode, ControlsColor.COLOR_MODE theme)
+        public static bool SetIGVCellStyleByBroker(iGCell cellStyle, String brokerCode, ControlsColor.COLOR_MODE theme = ControlsColor.COLOR_MODE.COLOR_DARK)
         {
 
             bool success = false;
@@ -416,7 +416,7 @@ namespace TraderVersion.Code.Utililty.Controls
         /// <summary>
         /// Same pattern as SetIGVCellStyleByStock, keyed by investor.
         /// </summary>
-        public static bool SetIGVCellStyleByInvestor(iGCell cellStyle, String investor, ControlsColor.COLOR_MODE theme)
+        public static bool SetIGVCellStyleByInvestor(iGCell cellStyle, String investor, ControlsColor.COLOR_MODE theme = ControlsColor.COLOR_MODE.COLOR_DARK)
         {
 
             bool success = false;
@@ -463,7 +463,7 @@ namespace TraderVersion.Code.Utililty.Controls
             }
             return success;
         }
-        public static void ClearHighLight( iGrid grid, ControlsColor.COLOR_MODE theme)
+        public static void ClearHighLight( iGrid grid, ControlsColor.COLOR_MODE theme = ControlsColor.COLOR_MODE.COLOR_DARK)
         {
             // Visits every cell of every row, so the work grows with the number of rows and
             // columns.

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using System.Collections;
 
@@ -30,7 +31,7 @@ namespace TraderVersion.Code.Utility.Access
         /// </summary>
         public static void WriteAllControlProperties(Form frm)
         {
-            List<Control> listControl = ControlsColor.GetAllChildren(frm);
+            List<Control> listControl = ControlsColor.GetAllChildren(frm).ToList();
             foreach (Control ctrl in listControl)
             {
                 // An error on one control is logged and the loop goes on with the rest.

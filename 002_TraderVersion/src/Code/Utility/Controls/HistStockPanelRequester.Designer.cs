@@ -30,7 +30,7 @@ namespace TraderVersion.Code.Utility.Controls
         {
             this.flpHistStockPanel = new System.Windows.Forms.FlowLayoutPanel();
             this.lblStock = new System.Windows.Forms.Label();
-            this.cboStock = new TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox();
+            this.cboStock = new TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox();
             this.label2 = new System.Windows.Forms.Label();
             this.dateFrom = new System.Windows.Forms.DateTimePicker();
             this.label3 = new System.Windows.Forms.Label();
@@ -154,7 +154,7 @@ namespace TraderVersion.Code.Utility.Controls
 
         private System.Windows.Forms.FlowLayoutPanel flpHistStockPanel;
         private System.Windows.Forms.Label lblStock;
-        private TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox cboStock;
+        private TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox cboStock;
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.DateTimePicker dateFrom;
         private System.Windows.Forms.Label label3;

@@ -3,7 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using TraderVersion.Code.Message.History.Wrapper;
 using TraderVersion.Code.Utililty;
-using TraderVersion.Code.Utililty.QUALEFENComboBox;
+using TraderVersion.Code.Utililty.ITMComboBox;
 using TraderVersion.Code.Data.Stock;
 
 namespace TraderVersion.Code.Utility.Controls

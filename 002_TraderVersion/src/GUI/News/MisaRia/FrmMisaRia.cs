@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
-using Gecko;
 using EvteRio.Windows.iGridLib;
 using TraderVersion.Code.Config.AppSetting;
 using TraderVersion.Code.Data.BrokerNews;

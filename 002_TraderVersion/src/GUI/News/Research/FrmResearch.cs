@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Gecko;
 
 using TraderVersion.Code.Config.AppSetting;
 using TraderVersion.Code.Connectivity.MarketInfo;

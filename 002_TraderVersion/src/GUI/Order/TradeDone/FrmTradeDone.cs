@@ -5,10 +5,6 @@ using System.Drawing;
 using System.Threading;
 
 using EvteRio.Windows.iGridLib;
-using ReliableNetLib;
-using ReliableNetLib.CodeLib;
-using ReliableNetLib.XMLMessage;
-using ReliableNetLib.Message;
 
 using TraderVersion.Code.Lib;
 using TraderVersion.Code.Data;

@@ -31,7 +31,7 @@ namespace TraderVersion.GUI.Quotes.FavoriteStock
             this.label2 = new System.Windows.Forms.Label();
             this.iGrid1DefaultCellStyle = new EvteRio.Windows.iGridLib.iGCellStyle( true );
             this.iGrid1DefaultColHdrStyle = new EvteRio.Windows.iGridLib.iGColHdrStyle( true );
-            this.cboStock = new TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox();
+            this.cboStock = new TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox();
             ( (System.ComponentModel.ISupportInitialize)( this.gridStockGroup ) ).BeginInit();
             this.SuspendLayout();
             ( (EvteRio.Windows.iGridLib.iGStyleBase)( this.gridStockGroupCol1ColHdrStyle ) ).TextAlign = EvteRio.Windows.iGridLib.iGContentAlignment.MiddleLeft;
@@ -163,7 +163,7 @@ namespace TraderVersion.GUI.Quotes.FavoriteStock
         private System.Windows.Forms.Label lblStockGroupName;
         private System.Windows.Forms.TextBox txtGroupName;
         private System.Windows.Forms.Label lblStock;
-        private TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox cboStock;
+        private TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox cboStock;
         private EvteRio.Windows.iGridLib.iGrid gridStockGroup;
         private System.Windows.Forms.Button btnAdd;
         private System.Windows.Forms.Button btnCancel;

@@ -19,7 +19,7 @@ using TraderVersion.Code.Message.Trans.Wrapper;
 using TraderVersion.Code.Message.Trans.Request.Object;
 
 using TraderVersion.Code.Utililty.ColumnSelector;
-using TraderVersion.Code.Utililty.QUALEFENComboBox;
+using TraderVersion.Code.Utililty.ITMComboBox;
 
 using TraderVersion.Code.Data.FavouriteStock;
 using TraderVersion.Code.Data.Stock;

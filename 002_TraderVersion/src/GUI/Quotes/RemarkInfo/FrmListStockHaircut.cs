@@ -23,7 +23,6 @@ using TraderVersion.Code.Utility.Cryptography;
 using TraderVersion.Code.Utililty;
 using TraderVersion.Code.Data.Config;
 using TraderVersion.Code.Log.LogClient;
-using SkinSoft.VisualStyler;
 using TraderVersion.Code.Utililty.ControlsColor;
 
 namespace TraderVersion.GUI.Quotes.RemarkInfo

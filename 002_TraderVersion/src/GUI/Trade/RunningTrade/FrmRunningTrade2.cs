@@ -13,7 +13,7 @@ using TraderVersion.Code.Message.Market.Wrapper;
 using TraderVersion.Code.Utililty;
 using TraderVersion.Code.Utililty.ColumnSelector;
 using TraderVersion.Code.Utililty.Controls;
-using TraderVersion.Code.Utililty.QUALEFENComboBox;
+using TraderVersion.Code.Utililty.ITMComboBox;
 using TraderVersion.Code.Utility;
 using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;

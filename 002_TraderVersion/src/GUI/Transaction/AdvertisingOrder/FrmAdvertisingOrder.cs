@@ -10,8 +10,6 @@ using TraderVersion.Code.Transaction.Connectivity;
 using TraderVersion.Code.Utility;
 using TraderVersion.Code.Utililty;
 using TraderVersion.GUI.Main;
-using C_ConnMsg = TraderVersion.Code.Message.Constant.ConnectivityMessage;
-using C_Trans = TraderVersion.Code.Message.Constant.TransMessage;
 using TraderVersion.Code.Config.AppSetting;
 using TraderVersion.Code.Consts;
 using TraderVersion.Code.Data.StockSummary;
@@ -21,7 +19,6 @@ using TraderVersion.GUI.Transaction.RegularOrder;
 using TraderVersion.Message.Market;
 using TraderVersion.Message.Market.Response.Object;
 using TraderVersion.Utililty;
-using C_ErrorMessage = TraderVersion.Code.Message.Constant.ErrorMessage;
 using LiteVersion.Properties;
 
 namespace TraderVersion.GUI.Transaction.AdvertisingOrder

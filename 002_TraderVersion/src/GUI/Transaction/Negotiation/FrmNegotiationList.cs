@@ -14,7 +14,6 @@ using TraderVersion.Code.Utility.Access;
 using TraderVersion.Code.Utility.Trade;
 using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;
-using TradeLibrary.Code.Utility.Account;
 using EvteRio.Windows.iGridLib;
 using TraderVersion.Code.Message.Trans;
 using TraderVersion.Code.Utililty.ColumnSelector;

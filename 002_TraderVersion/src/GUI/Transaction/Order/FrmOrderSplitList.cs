@@ -15,7 +15,6 @@ using EvteRio.Windows.iGridLib;
 using TraderVersion.Code.Data.User;
 using TraderVersion.Code.Enum;
 using TraderVersion.Code.Enum.GUI;
-using TraderVersion.Code.iGrid;
 using TraderVersion.Code.Message.Trans;
 using TraderVersion.Code.Message.Trans.Request.Object;
 using TraderVersion.Code.Message.Trans.Response.Object;

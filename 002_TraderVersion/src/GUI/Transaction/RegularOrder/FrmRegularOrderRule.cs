@@ -15,7 +15,7 @@ using TraderVersion.Code.Message.Trans.Wrapper;
 using TraderVersion.Code.Transaction.Connectivity;
 using TraderVersion.Code.Utililty;
 using TraderVersion.Code.Utililty.Controls.Custom;
-using TraderVersion.Code.Utililty.QUALEFENComboBox;
+using TraderVersion.Code.Utililty.ITMComboBox;
 using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.GUI.Main;

@@ -6,7 +6,7 @@ using TraderVersion.Code.Data.Stock;
 using TraderVersion.Code.Data.User;
 using TraderVersion.Code.Message.Trans.Filter;
 using TraderVersion.Code.Utililty;
-using TraderVersion.Code.Utililty.QUALEFENComboBox;
+using TraderVersion.Code.Utililty.ITMComboBox;
 using TraderVersion.Code.Utililty.Controls.Custom;
 
 namespace TraderVersion.GUI.Transaction.RuleOrder

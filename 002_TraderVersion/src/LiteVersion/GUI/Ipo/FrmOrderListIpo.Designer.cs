@@ -47,7 +47,7 @@ namespace LiteVersion.GUI.Ipo
             this.btnFilter = new System.Windows.Forms.Button();
             this.txtType = new System.Windows.Forms.TextBox();
             this.txtName = new System.Windows.Forms.TextBox();
-            this.cboClient = new TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox();
+            this.cboClient = new TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox();
             this.label1 = new System.Windows.Forms.Label();
             this.gridOrderListIpo = new EvteRio.Windows.iGridLib.iGrid();
             this.tmrDraw = new System.Windows.Forms.Timer(this.components);
@@ -265,7 +265,7 @@ namespace LiteVersion.GUI.Ipo
         private EvteRio.Windows.iGridLib.iGColHdrStyle gridOrderListIpoCol13ColHdrStyle;
         private System.Windows.Forms.Panel panel1;
         private System.Windows.Forms.Label label1;
-        private TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox cboClient;
+        private TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox cboClient;
         private System.Windows.Forms.Button btnRefresh;
         private System.Windows.Forms.Button btnFilter;
         private System.Windows.Forms.TextBox txtType;

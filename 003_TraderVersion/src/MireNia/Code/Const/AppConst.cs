@@ -45,7 +45,7 @@ namespace MireNia.Code.Const
 
         public const string LOCAL_FILE_MAIN_APP_LIB_STRING = "RENBEVEX";
 
-        public const string LOCAL_MAIN_APP_PRIVATE_ARGS_KEY = "$MAIN_APP_ARGS_KEY_PLACEHOLDER$";
+        public const string LOCAL_MAIN_APP_PRIVATE_ARGS_KEY = "<MAIN_APP_ARGS_KEY>";
         public static string ENC_LOCAL_MAIN_APP_PRIVATE_ARGS_KEY
         {
             get
@@ -55,13 +55,13 @@ namespace MireNia.Code.Const
             }
         }
 
-        public const string LOCAL_UPDATER_APP_PRIVATE_ARGS_KEY = "$UPDATER_ARGS_KEY_PLACEHOLDER$";
+        public const string LOCAL_UPDATER_APP_PRIVATE_ARGS_KEY = "<UPDATER_APP_ARGS_KEY>";
 
         //==================Other===========================
 
 		public const string FTP_PROTOCOL_PREFIX = "sftp://";
 
-		public const int FTP_PORT_TO_TEST_CONNECTION =  2218;
+		public static int FTP_PORT_TO_TEST_CONNECTION =  2218;
 
         public const string TEMP_RUNNER_FILE_NAME = "__reliup.$tmp.exe";
         public const string FTP_BASE_PATH = "/opt";

@@ -144,11 +144,11 @@ namespace TraderVersion.Code.Message.Trans.Wrapper
                 && !String.IsNullOrEmpty(this.clientID)
                 && !String.IsNullOrEmpty(this.stock))
             {
-                // The out parameter writes the new reference straight into lastMessageRef before
+                // The ref parameter writes the new reference straight into lastMessageRef before
                 // the socket write. LastMessageRef therefore already holds the new value when the
                 // message goes out.
                 String msg = TransMessageWrapper.GetPortfolioStockInfoRequestMessage(
-                    this.clientID, this.clientAcc, this.stock, out this.lastMessageRef);
+                    this.clientID, this.clientAcc, this.stock, ref this.lastMessageRef);
 
                 TransactionConnection.Instance.WriteSocketData(msg);
                 return true;
@@ -367,7 +367,7 @@ namespace TraderVersion.Code.Message.Trans.Wrapper
             return msg.MsgToString();
         }
 
-        public static string GetHistOrderRuleRequestMessage(string stock, string fromDate, string toDate, out string lastMessageRef)
+        public static string GetHistOrderRuleRequestMessage(string stock, string fromDate, string toDate, ref string lastMessageRef)
         {
             // The reference is generated first and handed back through lastMessageRef. The caller
             // thus holds the same value that is set on the outgoing message.
@@ -386,7 +386,7 @@ namespace TraderVersion.Code.Message.Trans.Wrapper
         }
 
         public static string GetHistOrderRuleListRequestMessage(string orderRuleID,
-            string orderDate, out string lastMessageRef)
+            string orderDate, ref string lastMessageRef)
         {
             // Builds the same request type as GetHistOrderListRequestMessage below. This version
             // generates the reference and returns it, while the other takes one from the caller.
@@ -545,10 +545,10 @@ namespace TraderVersion.Code.Message.Trans.Wrapper
         }
 
         public static string GetPortfolioStockInfoRequestMessage(string clientID, string clientAccID,
-            string stock, out string lastMsgRef)
+            string stock, ref string lastMsgRef)
         {
             // PortfolioStockInfoRequester.RequestPortfolioStockInfo passes its own lastMessageRef
-            // field as the out argument.
+            // field as the ref argument.
             lastMsgRef = AppUtil.GenerateNumber();
 
             PortfolioStockInfoRequest msg = new PortfolioStockInfoRequest();
@@ -566,10 +566,10 @@ namespace TraderVersion.Code.Message.Trans.Wrapper
         }
 
 
-        public static string GetClientPositionRequestMessage(out string lastMessageRef,
+        public static string GetClientPositionRequestMessage(ref string lastMessageRef,
             string clientAccountType, string strTradingLimitMethod, string lqRatioRule)
         {
-            // Here the out reference is the first parameter. The three strings are set through
+            // Here the reference is the first parameter. The three strings are set through
             // field properties rather than Set methods and are passed through unchanged.
             lastMessageRef = AppUtil.GenerateNumber();
 

@@ -1,5 +1,4 @@
 using System;
-using TraderVersion.Message.Object;
 using TraderVersion.Utililty;
 
 namespace TraderVersion.Message.Market.Response.Object

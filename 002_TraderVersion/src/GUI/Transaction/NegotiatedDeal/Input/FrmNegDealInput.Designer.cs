@@ -79,9 +79,9 @@ namespace TraderVersion.GUI.Transaction.NegotiatedDeal.Input
             this.gridBestBidOffer = new EvteRio.Windows.iGridLib.iGrid();
             this.btnOK = new System.Windows.Forms.Button();
             this.btnCancel = new System.Windows.Forms.Button();
-            this.cboStock = new TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox();
-            this.cboClient = new TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox();
-            this.cboClientAcc = new TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox();
+            this.cboStock = new TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox();
+            this.cboClient = new TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox();
+            this.cboClientAcc = new TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox();
             this.lblStockName = new System.Windows.Forms.Label();
             this.txtStockBalance = new System.Windows.Forms.TextBox();
             this.lblStockBalance = new System.Windows.Forms.Label();
@@ -655,7 +655,7 @@ namespace TraderVersion.GUI.Transaction.NegotiatedDeal.Input
         private System.Windows.Forms.Label lblClientName;
         private System.Windows.Forms.Label lblDescBoard;
         private TraderVersion.Code.Utililty.Controls.Custom.NumericUpDownQty numQty;
-        private TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox cboStock;
+        private TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox cboStock;
         private TraderVersion.Code.Utililty.Controls.Custom.NumericUpDownPrice numPrice;
         private System.Windows.Forms.Label label7;
         private System.Windows.Forms.Label label1;
@@ -666,8 +666,8 @@ namespace TraderVersion.GUI.Transaction.NegotiatedDeal.Input
         private System.Windows.Forms.ComboBox cboTradingAccount;
         private System.Windows.Forms.Label lblClientAccount;
         private System.Windows.Forms.Label label6;
-        private TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox cboClientAcc;
-        private TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox cboClient;
+        private TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox cboClientAcc;
+        private TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox cboClient;
         private System.Windows.Forms.TextBox txtBoard;
         private System.Windows.Forms.Label lblStatus;
         private System.Windows.Forms.TextBox txtStatus;

@@ -997,9 +997,9 @@ namespace TraderVersion.GUI.Transaction.RegularOrder.RegularOrderAmend
             this.rbSession = new System.Windows.Forms.RadioButton();
             this.rbDayOrder = new System.Windows.Forms.RadioButton();
             this.lblStockName = new System.Windows.Forms.Label();
-            this.cboClient = new TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox();
-            this.cboClientAcc = new TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox();
-            this.cboStock = new TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox();
+            this.cboClient = new TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox();
+            this.cboClientAcc = new TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox();
+            this.cboStock = new TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox();
             this.txtStockBalance = new System.Windows.Forms.TextBox();
             this.lblStockBalance = new System.Windows.Forms.Label();
             this.panelInput = new System.Windows.Forms.Panel();
@@ -1788,12 +1788,12 @@ namespace TraderVersion.GUI.Transaction.RegularOrder.RegularOrderAmend
         private System.Windows.Forms.Label lblDescBoard;
         private System.Windows.Forms.Label label5;
         private System.Windows.Forms.ComboBox cboBoard;
-        private TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox cboClient;
+        private TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox cboClient;
         private System.Windows.Forms.Label lblClientName;
-        private TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox cboClientAcc;
+        private TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox cboClientAcc;
         private TraderVersion.Code.Utililty.Controls.Custom.NumericUpDownQty numQty;
         private System.Windows.Forms.Label label6;
-        private TraderVersion.Code.Utililty.QUALEFENComboBox.MultiColumnComboBox cboStock;
+        private TraderVersion.Code.Utililty.ITMComboBox.MultiColumnComboBox cboStock;
         private System.Windows.Forms.Label lblClientAccount;
         private TraderVersion.Code.Utililty.Controls.Custom.NumericUpDownPrice numPrice;
         private System.Windows.Forms.ComboBox cboTradingAccount;

@@ -94,6 +94,12 @@ namespace TraderVersion.Code.Utility.FileUpdater
 
 		public FileUpdate(string[] rowText)
 		{
+			this._file = rowText[0];
+			int.TryParse(rowText[1], out this._size);
+			this._hash = rowText[2];
+			this._version = rowText[3];
+			this._mandatory = rowText[4] == "Y";
+			DateTime.TryParseExact(rowText[5], "yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out this._lastUpdate);
 		}
 	}
 }

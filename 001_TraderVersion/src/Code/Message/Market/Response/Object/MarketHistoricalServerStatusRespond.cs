@@ -13,7 +13,13 @@ namespace TraderVersion.Code.Message.Market.Response.Object
         {
             CONNECTED,
             DISCONNECTED,
-            UNKNOWN
+            UNKNOWN,
+
+            // other spellings the screens use
+            MH_SERVER_ONLINE = CONNECTED,
+            MH_SERVER_OFFLINE = DISCONNECTED,
+            OFFLINE = DISCONNECTED,
+            MH_SERVER_OFFLINE_2 = UNKNOWN
         };
 
         /// <summary>

@@ -13,7 +13,13 @@ namespace TraderVersion.Code.Message.Market.Response.Object
         {
             CONNECTED,
             DISCONNECTED,
-            UNKNOWN
+            UNKNOWN,
+
+            // other spellings the screens use
+            MARKET_SERVER_ONLINE = CONNECTED,
+            MARKET_SERVER_OFFLINE = DISCONNECTED,
+            OFFLINE = DISCONNECTED,
+            TRANS_LAST_PRICE_COME_LATER = UNKNOWN
         };
 
         /// <summary>

@@ -79,10 +79,10 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
             fieldBuilder.AddData("3", GetFieldData().GetAmount());
             // Free-text values go through ReplacePipeLine because the outer message is joined with
             // "|"; a raw pipe here would shift every later column.
-            fieldBuilder.AddData("4", Utililty.StringUtil.ReplacePipeLine(GetFieldData().GetBankInfo()));
-            fieldBuilder.AddData("5", Utililty.StringUtil.ReplacePipeLine(GetFieldData().GetRefNo()));
+            fieldBuilder.AddData("4", TraderVersion.Utililty.StringUtil.ReplacePipeLine(GetFieldData().GetBankInfo()));
+            fieldBuilder.AddData("5", TraderVersion.Utililty.StringUtil.ReplacePipeLine(GetFieldData().GetRefNo()));
             fieldBuilder.AddData("6", GetFieldData().GetExecuteDate());
-            fieldBuilder.AddData("7", Utililty.StringUtil.ReplacePipeLine(GetFieldData().GetRemark()));
+            fieldBuilder.AddData("7", TraderVersion.Utililty.StringUtil.ReplacePipeLine(GetFieldData().GetRemark()));
             fieldBuilder.AddData("8", GetFieldData().Password2);
             msgField = fieldBuilder.ToString();
 

@@ -17,7 +17,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// INSERT is the first member and therefore the default of eSplitRequestType, so a new
         /// field encodes "I" unless it is changed.
         /// </summary>
-        public enum ESplitRequestType { INSERT, DELETE };
+        public enum ESplitRequestType { INSERT, DELETE, ClientAccount = INSERT, UNSPLIT = DELETE };
 
         public ESplitRequestType eSplitRequestType { get; set; }
         public String SplitRequestType

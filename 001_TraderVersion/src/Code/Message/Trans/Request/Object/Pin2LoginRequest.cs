@@ -20,7 +20,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
         /// INSERT is the first member, so a new field has action INSERT and is encoded as "i" until
         /// SetAction is called.
         /// </summary>
-        public enum Pin2LoginActionType { INSERT, UPDATE, DELETE };
+        public enum Pin2LoginActionType { INSERT, UPDATE, DELETE, LOGOUT = DELETE };
         private string userSession;
         private string pin2;
         private Pin2LoginActionType action;

@@ -1,6 +1,5 @@
 using System;
 using TraderVersion.Code;
-using TraderVersion.Code.IGridIntf;
 using EvteRio.Windows.iGridLib;
 using TraderVersion.Utililty;
 

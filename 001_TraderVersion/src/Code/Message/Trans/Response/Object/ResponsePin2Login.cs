@@ -25,6 +25,12 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
             INVALID_USER_NOT_ACCESSIBLE,
             INVALID_SESSION,
             PIN2_EXPIRED,
+
+            // other spellings the screens use
+            SUCCESSFUL = ENABLED,
+            PIN2_OK = ENABLED,
+            PIN2LOGIN_STATUS_CONNECTED = ENABLED,
+            TRANSACTION_EXPIRED = DISABLED,
         };
 
         /// <summary>

@@ -1,5 +1,4 @@
 using System;
-using TraderVersion.Trading.Service;
 using TraderVersion.Utililty;
 
 namespace TraderVersion.Code.Message.Trans.Response.Object

@@ -35,7 +35,12 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         public enum EIdentityFlag
         {
             START = 0,
-            END = 1
+            END = 1,
+
+            // other spellings the screens use for the end of a list
+            EOD = END,
+            INQUIRY_LAST_INDEX_MESSAGE = END,
+            Authorized = END
         }
     }
 

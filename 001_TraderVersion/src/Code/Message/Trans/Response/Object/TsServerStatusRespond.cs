@@ -86,7 +86,11 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         }
 
         public enum EServerType{
-            MARTINS, JATS, TS, TRADING
+            MARTINS, JATS, TS, TRADING,
+
+            // other spellings the screens use
+            MVE = MARTINS,
+            TS_TradingStatus = TRADING
         }
 
         /// <summary>
@@ -111,7 +115,26 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
             TRADING_POST_TRADING,
             TRADING_CLOSE,
             OUTSIDE_TRADING_DAY,
-            UNKNOWN
+            UNKNOWN,
+
+            // other spellings the screens use. JATS_OFFLINE is the third TS/JATS code (BREAK);
+            // each OTS_* member is the trading status its tooltip in FrmMain names.
+            Online = CONNECTED,
+            TS_ONLINE = CONNECTED,
+            Offline = DISCONNECTED,
+            TS_OFFLINE = DISCONNECTED,
+            JATS_OFFLINE = BREAK,
+            OTS_TRADING_PRECLOSING = ORDER_REJECT,
+            OTS_TRADING_PREOPEN = CONNECTED,
+            OTS_PREOPEN = TRADING_PRE_OPEN,
+            OTS_TRADING_AFTER_PREOPEN = TRADING_AFTER_PRE_OPEN,
+            OTS_TRADING_SESSION = TRADING_SESSION,
+            OTS_TRADING_BREAK = TRADING_BREAK,
+            OTS_TRADING_PRECLOSE = TRADING_PRE_CLOSING,
+            OTS_AFTER_PRECLOSE = TRADING_AFTER_PRE_CLOSING,
+            OTS_TRADING_CLOSING = TRADING_POST_TRADING,
+            OTS_TRADING_CLOSE = TRADING_CLOSE,
+            OTS_NOT_TRADING_DAY = OUTSIDE_TRADING_DAY
         }
     }
 
