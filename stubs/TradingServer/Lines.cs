@@ -331,19 +331,21 @@ namespace TradingServer
             Order prev = null, next = null;
             if (o.PrevId > 0) Orders.TryGetValue(o.PrevId, out prev);
             if (o.NextId > 0) Orders.TryGetValue(o.NextId, out next);
+            // Keys 27 and 40: who split the matched shares to other accounts, and how many.
+            List<OrderSplit> split = Splits.Where(x => x.OrderId == o.Id).ToList();
             string body = Wire.Body(
                 "0", o.Id, "1", a != null ? a.Owner.Login : "", "2", o.Stock, "3", o.Broker, "4", "", "5", a != null ? a.Sales : "",
                 "6", o.Date, "7", o.Time, "8", o.JatsNo != "" ? o.Time : "", "9", o.JatsNo, "10", o.Side, "11", o.Status,
                 "12", o.OrderType, "13", o.Board, "14", o.Shares, "15", o.Price, "16", o.HandlInst, "17", "", "18", o.LastUpdate,
                 "19", o.PrevId > 0 ? o.PrevId.ToString() : "", "20", o.Message, "21", o.Matched, "22", "", "23", "", "24", "",
-                "25", o.AmendTime != "" ? o.InputBy : "", "26", o.WithdrawTime != "" ? o.InputBy : "", "27", "",
+                "25", o.AmendTime != "" ? o.InputBy : "", "26", o.WithdrawTime != "" ? o.InputBy : "", "27", split.Count > 0 ? split[0].By.Login : "",
                 "28", a != null ? Math.Floor(BuyingPower(a)) : 0, "29", a != null ? a.Pos(o.Stock).Balance : 0, "30", o.PriceMatch, "31", 0,
                 "32", prev != null ? prev.JatsNo : "", "33", o.PartnerId > 0 ? o.PartnerId.ToString() : "", "34", o.InBasket ? "1" : "0",
                 "35", o.WithdrawTime, "36", o.WithdrawTime, "37", o.AmendTime, "38", o.AmendTime, "39", o.LastMatchTime,
-                "40", o.SplitQty, "41", a != null ? a.Owner.Type : "", "42", next != null ? next.JatsNo : "", "43", o.NextId > 0 ? o.NextId.ToString() : "",
+                "40", split.Sum(x => x.Shares), "41", a != null ? a.Owner.Type : "", "42", next != null ? next.JatsNo : "", "43", o.NextId > 0 ? o.NextId.ToString() : "",
                 "44", lot, "45", o.Board, "46", "IDR", "47", prev != null ? prev.Matched : 0, "48", st != null ? st.Liquidity : 0, "49", 0,
                 "50", a != null ? a.Office : "", "51", a != null ? a.Sales : "", "52", "", "53", "", "54", o.SendTime, "55", "127.0.0.1", "56", "127.0.0.1",
-                "57", "", "58", o.InputBy, "59", "0", "60", o.Id, "61", o.Time, "62", o.ContraBroker, "63", "", "64", a != null ? a.Id : "",
+                "57", "", "58", UserById(o.InputBy) != null ? UserById(o.InputBy).Login : o.InputBy, "59", "0", "60", o.Id, "61", o.Time, "62", o.ContraBroker, "63", "", "64", a != null ? a.Id : "",
                 "65", o.RuleId, "66", a != null ? a.Id : "", "67", o.Investor == "F" ? "a" : "i", "68", o.Status == "8" ? "SYSTEM" : "",
                 "69", o.InputBy, "70", o.ClientId, "71", o.Matched, "72", "", "73", "");
             return Wire.Line(r, "2", "odlr", user, flag, body);
@@ -357,7 +359,7 @@ namespace TradingServer
                 "0", t.No * 10 + (buy ? 1 : 2), "1", Today, "2", t.Time, "3", t.Time, "4", "0", "5", t.No, "6", o.JatsNo,
                 "7", buy ? t.SellBroker : t.BuyBroker, "8", t.Price, "9", t.Shares, "10", buy ? t.BuyLeaves : t.SellLeaves, "11", o.Id,
                 "12", o.ClientId, "13", o.Side, "14", t.Board, "15", o.InputBy, "16", t.Stock, "17", o.OrderType, "18", o.InputBy,
-                "19", a != null ? a.Owner.FullName : "", "20", o.InputBy, "21", o.InputBy, "22", a != null ? a.Name : "", "23", a != null ? a.Type : "");
+                "19", a != null ? a.Owner.Login : "", "20", o.InputBy, "21", o.InputBy, "22", a != null ? a.Name : "", "23", a != null ? a.Type : "");
             return Wire.Line(r, "2", "tdlr", user, flag, body);
         }
 
@@ -417,7 +419,7 @@ namespace TradingServer
 
         public string PortfolioDetailLine(string r, User u, Account a)
         {
-            double bid = 0, offer = 0, buy = 0, sell = 0, commission = 0, bidTn = 0;
+            double bid = 0, offer = 0, buy = 0, sell = 0, bidTn = 0;
             foreach (Order o in Orders.Values.Where(x => x.Account == a && x.Open))
             {
                 if (o.Side == 1) bid += o.Remaining * o.Price; else offer += o.Remaining * o.Price;
@@ -425,11 +427,13 @@ namespace TradingServer
             }
             foreach (Trade t in Trades)
             {
-                if (t.Buy.Account == a) { buy += t.Price * t.Shares; commission += t.Price * t.Shares * a.CommissionBuy; }
-                if (t.Sell.Account == a) { sell += t.Price * t.Shares; commission += t.Price * t.Shares * a.CommissionSell; }
+                if (t.Buy.Account == a) buy += t.Price * t.Shares;
+                if (t.Sell.Account == a) sell += t.Price * t.Shares;
             }
+            // Keys 7 and 8 are rates (commission; the sales levy on top of it for sells). Key 9 holds the
+            // unsettled cash movements due at T0^T1^T2: the stand-in settles at once, so none.
             return Wire.Line(r, "2", "prdt", u.Id, "i", Wire.Body("0", a.Owner.Id, "1", a.Id, "2", a.OpenCash, "3", bid, "4", offer,
-                "5", buy, "6", sell, "7", Math.Round(commission), "8", 0, "9", a.Cash, "10", a.Cash, "11", Math.Floor(a.Cash + a.CreditLimit - bidTn)));
+                "5", buy, "6", sell, "7", a.CommissionBuy, "8", a.CommissionSell - a.CommissionBuy, "9", "0^0^0", "10", a.Cash, "11", Math.Floor(a.Cash + a.CreditLimit - bidTn)));
         }
 
         public string ClientPositionLine(string r, User u, Account a)
@@ -442,7 +446,7 @@ namespace TradingServer
 
         public string RuleLine(string r, string user, string flag, RuleOrder x, string cmd = "rolr")
         {
-            return Wire.Line(r, "2", cmd, user, flag, Wire.Body("0", x.Id, "1", x.Account.Owner.FullName, "2", x.Stock, "3", x.InputBy,
+            return Wire.Line(r, "2", cmd, user, flag, Wire.Body("0", x.Id, "1", x.Account.Owner.Login, "2", x.Stock, "3", x.InputBy,
                 "4", x.Side, "5", x.Session, "6", x.Board, "7", x.Lots, "8", x.Price, "9", x.SplitQty, "10", x.PriceRule, "11", x.RuleDate,
                 "12", x.ExpDate, "13", x.MatchTime, "14", x.WithdrawTime, "15", x.WithdrawTime != "" ? x.InputBy : "", "16", x.Account.Id,
                 "17", x.AmendTime, "18", x.AmendTime != "" ? x.InputBy : "", "19", x.NextOrderId > 0 ? x.NextOrderId.ToString() : ""));
@@ -451,7 +455,7 @@ namespace TradingServer
         public string DealLine(string r, string user, string flag, NegDeal d)
         {
             return Wire.Line(r, "2", "nglr", user, flag, Wire.Body("0", d.Id, "1", d.OrderId, "2", d.Time, "3", d.JatsDealNo, "4", d.ContraBroker,
-                "5", d.ContraTrader, "6", d.Price, "7", d.Shares, "8", d.Stock, "9", d.Side, "10", d.Account, "11", d.Status, "12", d.Text,
+                "5", d.ContraTrader, "6", d.Price, "7", d.Shares, "8", d.Stock, "9", d.Side == "B" ? 1 : 2, "10", d.Account, "11", d.Status, "12", d.Text,
                 "13", d.Customer, "14", d.SettleDate, "15", d.Instruction));
         }
 

@@ -22,12 +22,13 @@ namespace TradingServer
             if (Publisher != null && u != null && line != null) Publisher.Trans(u, cmd, line, needSub);
         }
 
-        /// <summary>Order list row to its owner (and dealers) as insert or update.</summary>
+        /// <summary>Order list row to its owner (and dealers) as insert or update; the owner's limit follows, open orders count in it.</summary>
         public void PublishOrder(Order o, string flag)
         {
             if (o.Account == null) return;
             foreach (User u in Users.Where(x => x == o.Account.Owner || x.Type == "U"))
                 T(u, "odlr", OrderListLine(Push, u.Id, flag, o), true);
+            PublishLimit(o.Account.Owner);
         }
 
         public void PublishLimit(User u)

@@ -522,7 +522,8 @@ namespace TradingServer
             Stock st;
             Stocks.TryGetValue(Wire.Get(f, "1"), out st);
             int side = Wire.ToInt(Wire.Get(f, "2"));
-            long lots = Wire.ToLong(Wire.Get(f, "3"));
+            // The deal tickets send the quantity in shares.
+            long lots = Wire.ToLong(Wire.Get(f, "3")) / (st != null && st.Lot > 0 ? st.Lot : 1);
             double price = Wire.ToDouble(Wire.Get(f, "4"));
             Account acc = AccountFor(u, Wire.Get(f, "6"));
             OrderInput inp = new OrderInput { Stock = Wire.Get(f, "1"), Board = "NG", Side = side, Lots = lots, Price = price, AccountId = Wire.Get(f, "6"), Investor = Wire.Get(f, "7") };
@@ -534,7 +535,9 @@ namespace TradingServer
                 Order own;
                 Orders.TryGetValue(offered.OrderId, out own);
                 if (own != null && own.Account != null && own.Account.Owner == u) return "A deal can not be confirmed by its own side";
-                if (st == null || !string.Equals(st.Code, offered.Stock, StringComparison.OrdinalIgnoreCase)) return "Stock does not match the deal";
+                // The confirmation names only the deal: its stock, side, price and quantity are the deal's.
+                Stocks.TryGetValue(offered.Stock, out st);
+                inp.Stock = offered.Stock;
                 inp.Side = offered.Side == "B" ? 2 : 1;
                 inp.Lots = offered.Shares / st.Lot;
                 inp.Price = offered.Price;
@@ -607,13 +610,14 @@ namespace TradingServer
         {
             Stock st;
             Stocks.TryGetValue(Wire.Get(f, "0"), out st);
-            OrderInput inp = new OrderInput { Stock = Wire.Get(f, "0"), Board = "NG", Side = Wire.ToInt(Wire.Get(f, "1")), Lots = Wire.ToLong(Wire.Get(f, "2")), OrderType = Wire.ToInt(Wire.Get(f, "3")), Price = Wire.ToDouble(Wire.Get(f, "4")), AccountId = Wire.Get(f, "7"), Investor = Wire.Get(f, "6") };
+            // The advertising ticket sends its quantity in shares.
+            OrderInput inp = new OrderInput { Stock = Wire.Get(f, "0"), Board = "NG", Side = Wire.ToInt(Wire.Get(f, "1")), Lots = Wire.ToLong(Wire.Get(f, "2")) / (st != null && st.Lot > 0 ? st.Lot : 1), OrderType = Wire.ToInt(Wire.Get(f, "3")), Price = Wire.ToDouble(Wire.Get(f, "4")), AccountId = Wire.Get(f, "7"), Investor = Wire.Get(f, "6") };
             Account acc = AccountFor(u, inp.AccountId);
             error = Check(u, acc, st, inp);
             if (error != null) return null;
             Order o = NewUserOrder(u, acc, st, inp);
             o.Board = "NG";
-            o.HandlInst = "A";
+            o.HandlInst = "2";
             o.JatsNo = (nextJats++).ToString();
             o.Seq = nextSeq++;
             o.Status = "0";
@@ -635,6 +639,7 @@ namespace TradingServer
             if (Wire.Get(f, "0") == "1" || Wire.Get(f, "0").ToUpperInvariant() == "D")
             {
                 int n = Splits.RemoveAll(s => s.OrderId == id);
+                if (n > 0) PublishOrder(o, "u");
                 return n == 0 ? "Order " + id + " has no split" : null;
             }
             long done = o.Matched - Splits.Where(s => s.OrderId == id).Sum(s => s.Shares);
@@ -652,6 +657,7 @@ namespace TradingServer
             if (add.Sum(s => s.Shares) > done) return "Split quantity is above the matched quantity left (" + done + " shares)";
             foreach (OrderSplit s in add) s.Count = add.Count;
             Splits.AddRange(add);
+            PublishOrder(o, "u");
             return null;
         }
 

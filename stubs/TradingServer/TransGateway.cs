@@ -63,6 +63,7 @@ namespace TradingServer
             handlers["cwdr"] = CashWithdraw;
             handlers["cwls"] = CashWithdrawList;
             handlers["cwdc"] = CashWithdrawCancel;
+            handlers["dpsc"] = DepositConfirm;
             handlers["epls"] = IpoList;
             handlers["epdt"] = IpoDetail;
             handlers["epno"] = IpoNewOrder;
@@ -130,7 +131,7 @@ namespace TradingServer
                     "4", a.Owner.FullName, "5", a.Type.ToLowerInvariant(), "6", a.Owner.Type, "7", a.Owner.Level, "8", "A", "9", "1", "10", a.Investor,
                     "11", a.Name, "12", a.Owner.Login, "13", a.Office, "14", "Head Office")));
             s.Send(Wire.Line("0", "2", "cupi", u.Id, "i", Wire.Body("0", u.Id, "1", u.AllowMock ? 1 : 0, "2", u.SessionMinutes, "3", 0, "4", 1, "5", 1,
-                "6", 10, "7", 1, "8", 50000, "9", 5000000, "10", 1, "11", 1, "12", 1, "13", 5)));
+                "6", 10, "7", 1, "8", 50000000, "9", 5000000, "10", 1, "11", 1, "12", 1, "13", 5)));
             Account first = u.Accounts.FirstOrDefault();
             s.Send(Wire.Line("0", "2", "cudi", u.Id, "i", Wire.Body("0", u.Id, "1", first != null ? first.Id : "", "2", u.Email,
                 "3", first != null ? first.BankName : "", "4", first != null ? first.BankAccount : "", "5", first != null ? first.BankHolder : "", "6", "", "7", "", "8", "")));
@@ -531,9 +532,19 @@ namespace TradingServer
             CashWithdraw c = St.CashWithdraws.FirstOrDefault(x => x.Id == q["0"] && (x.Account.Owner == s.User || s.User.Type == "U"));
             if (c == null) { Error(s, "Cash Withdrawal", "Request " + q["0"] + " not found"); return; }
             if (c.Status != "0") { Error(s, "Cash Withdrawal", "Request " + q["0"] + " is already processed"); return; }
-            c.Status = "2";
+            c.Status = "3";
             c.ProcessDate = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             server.Trans(c.Account.Owner, "cwls", CashLine("0", c.Account.Owner.Id, "u", c), false);
+        }
+
+        /// <summary>Deposit confirmation: the client says it transferred cash; it is acknowledged, the cash itself moves only when the broker sees it.</summary>
+        void DepositConfirm(Session s, Req q)
+        {
+            Account a = St.AccountFor(s.User, q["1"]);
+            double amount = Wire.ToDouble(q["2"]);
+            if (a == null) { Error(s, "Cash Deposit", "Account " + q["1"] + " not found"); return; }
+            if (amount <= 0) { Error(s, "Cash Deposit", "Invalid amount"); return; }
+            s.Send(St.TransMessageLine(s.User, "i", "Cash Deposit", "Deposit confirmation of " + Wire.Num(amount) + " to account " + a.Id + " (ref " + q["4"] + ") received"));
         }
 
         #endregion
@@ -646,7 +657,7 @@ namespace TradingServer
             IpoOrder o = IpoOrderOf(s, q["0"]);
             if (o == null) { IpoReply(s, q, "0", "IPO order " + q["0"] + " not found"); return; }
             if (o.Status != 1) { IpoReply(s, q, "0", "IPO order " + q["0"] + " can not be cancelled"); return; }
-            o.Status = 0;
+            o.Status = 3;
             o.StatusMessage = "Cancelled";
             IpoReply(s, q, "1", "IPO order " + o.RefId + " cancelled");
             server.Trans(s.User, "epol", IpoOrderLine("0", Uid(s), "u", o), true);

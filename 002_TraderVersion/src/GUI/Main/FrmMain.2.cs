@@ -10,94 +10,22 @@ using JalsaNor;
 using EvteRio.Windows.iGridLib;
 using TraderVersion.Code.Config;
 using TraderVersion.Code.Connectivity.MarketInfo;
-using TraderVersion.Code.Connectivity.Security;
 using TraderVersion.Code.Data;
 using TraderVersion.Code.Data.BrokerNews;
-using TraderVersion.Code.Data.CashInOut;
-using TraderVersion.Code.Data.Company.Type;
-using TraderVersion.Code.Data.Currency.Type;
-using TraderVersion.Code.Data.Favorite;
-using TraderVersion.Code.Data.Holiday;
-using TraderVersion.Code.Data.Index;
-using TraderVersion.Code.Data.IPO;
-using TraderVersion.Code.Data.IPOOrder;
-using TraderVersion.Code.Data.News;
-using TraderVersion.Code.Data.Order;
-using TraderVersion.Code.Data.Order.Type;
-using TraderVersion.Code.Data.Remark;
-using TraderVersion.Code.Data.RuleOrder;
-using TraderVersion.Code.Data.Session;
-using TraderVersion.Code.Data.Session.Type;
 using TraderVersion.Code.Data.Stock;
-using TraderVersion.Code.Data.Stock.type;
-using TraderVersion.Code.Data.Stock.TypeConverter;
-using TraderVersion.Code.Data.StockRank;
-using TraderVersion.Code.Data.StockTrans;
 using TraderVersion.Code.Data.User;
-using TraderVersion.Code.Data.User.Type;
-using TraderVersion.Code.Data.WatchList;
-using TraderVersion.Code.Delegate.Cbo;
-using TraderVersion.Code.Message.IPO.Wrapper;
-using TraderVersion.Code.Message.Info.Wrapper;
 using TraderVersion.Code.Message.Market.Wrapper;
 using TraderVersion.Code.Message.Trans.Wrapper;
-using TraderVersion.Code.Message.WatchList.Wrapper;
 using TraderVersion.Code.Transaction.Connectivity;
 using TraderVersion.Code.Utililty;
 using TraderVersion.Code.Utility.Access;
-using TraderVersion.Code.Utility.Message;
-using TraderVersion.Code.Utility.Message.Type;
-using TraderVersion.Code.Utility.Transaction;
-using TraderVersion.Code.Utility.Transaction.Type;
-using TraderVersion.GUI.Information;
-using TraderVersion.GUI.Information.AllBroker;
-using TraderVersion.GUI.Information.BrokerNews;
-using TraderVersion.GUI.Information.BrokerRank;
-using TraderVersion.GUI.Information.Company;
-using TraderVersion.GUI.Information.CorporateAction;
-using TraderVersion.GUI.Information.Favourite;
-using TraderVersion.GUI.Information.History;
-using TraderVersion.GUI.Information.IPO;
-using TraderVersion.GUI.Information.News;
-using TraderVersion.GUI.Information.StockRank;
-using TraderVersion.GUI.Information.StockTransAna;
-using TraderVersion.GUI.Information.TadingSum;
-using TraderVersion.GUI.Info.Broker;
-using TraderVersion.GUI.Info.Running;
-using TraderVersion.GUI.Information.Remark;
-using TraderVersion.GUI.Main.Advertise;
 using TraderVersion.GUI.Banner;
-using TraderVersion.GUI.Member.ConditionalOrder;
-using TraderVersion.GUI.Member.Currency;
-using TraderVersion.GUI.Member.Khusus;
-using TraderVersion.GUI.Member.MemberList;
-using TraderVersion.GUI.Member.OwnerGroup;
-using TraderVersion.GUI.Member.PengaduanNasabah;
-using TraderVersion.GUI.Member.PengkinianData;
-using TraderVersion.GUI.Member.SectoralIndex;
-using TraderVersion.GUI.Member.User;
-using TraderVersion.GUI.Transaction.IPO;
-using TraderVersion.GUI.Transaction.MulktaList;
 using TraderVersion.GUI.Transaction.Order;
 using TraderVersion.GUI.Transaction.RegularOrder;
-using TraderVersion.GUI.Transaction.SquareOff;
-using TraderVersion.GUI.Transaction.StockList;
-using TraderVersion.GUI.Transaction.Stock.Listing;
 using TraderVersion.GUI.Transaction.Trade;
 using TraderVersion.GUI.Transaction.Portfolio;
-using TraderVersion.GUI.Transaction.TimeSales;
-using CashWithdrawalApprovalList.GUI.Transaction.CashWithdrawalApproval;
 using Newtonsoft.Json;
-using TraderVersion.GUI.Transaction.ClientPosition;
-using TraderVersion.GUI.Transaction.CashWithdrawal;
-using TraderVersion.GUI.Transaction.CashDepositConfirmation;
 using TraderVersion.GUI.Transaction.Negotiation;
-using TraderVersion.GUI.Transaction.HistoricalOrderRule;
-using TraderVersion.GUI.Transaction.MarginCall;
-using TraderVersion.GUI.Transaction.ForcedSell;
-using TraderVersion.GUI.Message.Confirm;
-using TraderVersion.GUI.MessageBox;
-using TraderVersion.GUI.Transaction.ChangePassword;
 
 
 namespace TraderVersion.GUI.Main
@@ -115,7 +43,8 @@ namespace TraderVersion.GUI.Main
        /// <summary>
        /// Another process can open a buy or sell form by sending WM_COPYDATA with the text
        /// "yhrn:order?" followed by side,stock,price,volume. For example,
-       /// "yhrn:order?BUY,ABCD,1500,10" opens a buy form with stock ABCD, price 1500 and volume 10.
+       /// "yhrn:order?BUY,ABCD,1500,10" opens a buy form with stock ABCD and price 1500 (the order
+       /// form takes no volume, so the volume is not used).
        /// </summary>
        protected override void WndProc(ref System.Windows.Forms.Message m)
         {
@@ -135,9 +64,9 @@ namespace TraderVersion.GUI.Main
                     {
                         String strValue = strMy.Substring(11);
                         String[] strArr = strValue.Split(',');
-                        // At least a side and a stock code are required. A missing price or volume
-                        // reaches the order form as an empty string, and any text after the fourth
-                        // comma is ignored.
+                        // At least a side and a stock code are required. A missing price reaches
+                        // the order form as an empty string, and any text after the fourth comma is
+                        // ignored.
                         if (strArr.Length >= 2)
                         {
                             // A minimized main window is restored as maximized, never as normal,
@@ -181,7 +110,7 @@ namespace TraderVersion.GUI.Main
                                         volume = strArr[3];
                                     }
                                     FrmRegularOrder frmRegOrder = (Object)formRegOrd as FrmRegularOrder;
-                                    frmRegOrder.SetOrderFormWndProc(stockCode, price, volume);
+                                    frmRegOrder.SetOrderFormWndProc(stockCode, "", price);
                                     BringToFront();
                                 }
 
@@ -258,6 +187,9 @@ namespace TraderVersion.GUI.Main
 
         //Announcement News
         public List<Form> lstFormAnnouncementNews = new List<Form>();
+
+        //General Info of the other link types, one list per type
+        public Dictionary<TraderVersion.Code.Consts.LinkTypeURL, List<Form>> lstFormGeneralInfo = new Dictionary<TraderVersion.Code.Consts.LinkTypeURL, List<Form>>();
 
         //Company Profile News
         public List<Form> lstFormCompanyProfileNews = new List<Form>();
@@ -481,6 +413,10 @@ namespace TraderVersion.GUI.Main
                 //Font font default
             }
 
+            this.isDisposed = false;
+            // Taken after InitializeComponent, so the designer size becomes the smallest size the
+            // user can resize to.
+            this.MinimumSize = this.Size;
         }
 
         #region Load New Form Function

@@ -1,32 +1,13 @@
 using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
-using Skin_Studio;
-using SkinSoft.VisualStyler;
-using Skin_Studio.SubClass;
 using TraderVersion.Code.Utility.Access;
-using TraderVersion.GUI.Block.MsgBox;
-using JalsaNor.Infrastructure.Helpers;
-using JalsaNor.Infrastructure.Configurations;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.Code.Message.Market.Response.Object;
-using TraderVersion.Code.Message.Transaction.Response.Data;
-using TraderVersion.Code.Message.News.Response.Data;
 using TraderVersion.Code.Consts;
-using TraderVersion.Code.Data.DataTable;
-using TraderVersion.Code.Utility.Helper;
-using JalsaNor.Infrastructure.Connections;
-using TraderVersion.Code.Channels;
 using TraderVersion.Code.Data.User;
-using TraderVersion.GUI.Transaction.Historical.Order;
-using TraderVersion.GUI.Classes;
 using TraderVersion.GUI.Quotes.FixedList;
-using TraderVersion.Code.Connectivity.Socket.Management.Base;
-using LiteVersion.Code.Message.Transaction.Request.IPO.Input;
-using LiteVersion.GUI.Ipo.Order;
-using TraderVersion.Code.Message.Transaction.Response.Object;
-using TraderVersion.Code.Message.Transaction.Request.Mobile.Input;
-using JalsaNor.Infrastructure.Component;
 namespace TraderVersion.GUI.Main
 {
     public partial class FrmMain : System.Windows.Forms.Form, IGeneralSocket
@@ -205,10 +186,17 @@ namespace TraderVersion.GUI.Main
             {
                 frm = StartForm(lstFormMarketNews, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
             }
+            else if (formObjectType == typeof(GUI.News.MisaRia.FrmMisaRia))
+            {
+                frm = StartForm(lstFormMisaRia, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+            }
+            else if (formObjectType == typeof(GUI.News.Announcement.FrmAnnouncement))
+            {
+                frm = StartForm(lstFormAnnouncementNews, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+            }
             else if (formObjectType == typeof(GUI.News.GeneralInfo.FrmGeneralInfo))
             {
                 // For this type, loadParam must box a LinkTypeURL or its underlying integer type.
-                // Link types with no case here leave frm null.
                 switch ((LinkTypeURL)loadParam)
                 {
                     case LinkTypeURL.EMITEN_NEWS:
@@ -244,6 +232,13 @@ namespace TraderVersion.GUI.Main
                         break;
                     case LinkTypeURL.EMITEN_CORP_ACTION:
                         frm = StartForm(lstFormCompanyProfileNews, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        break;
+                    // Every other link type (news, announcements, market review, stock info...)
+                    // has one window of its own.
+                    default:
+                        if (!lstFormGeneralInfo.ContainsKey((LinkTypeURL)loadParam))
+                            lstFormGeneralInfo[(LinkTypeURL)loadParam] = new List<Form>();
+                        frm = StartForm(lstFormGeneralInfo[(LinkTypeURL)loadParam], 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                         break;
                 }
             }
@@ -511,7 +506,7 @@ namespace TraderVersion.GUI.Main
             {
                 if (CheckForTransactionAllowance())
                 {
-                    frm = StartForm(lstFormCashWithdrawal, 1, typeof(GUI.Transaction.CashManagement.FrmCashDepositConfirmation), false, null);
+                    frm = StartForm(lstFormCashDepositConfirm, 1, typeof(GUI.Transaction.CashManagement.FrmCashDepositConfirmation), false, null);
                 }
             }
             else if (formObjectType == typeof(GUI.Transaction.Historical.FrmHistOrderRule))

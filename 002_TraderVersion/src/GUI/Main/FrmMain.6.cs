@@ -560,7 +560,7 @@ namespace TraderVersion.GUI.Main
         }
 
         #region windows keypress
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             // keyData includes modifier bits, so Shift+F5 or Ctrl+F2 do not match these cases and
             // fall through to the base handler.

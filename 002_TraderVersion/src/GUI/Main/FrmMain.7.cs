@@ -18,28 +18,20 @@ using TraderVersion.Code;
 using TraderVersion.Code.Consts;
 using TraderVersion.Code.Utililty;
 using TraderVersion.Code.Utility;
-using TraderVersion.Code.Connectivity.GeneralInfo;
 using TraderVersion.Code.Connectivity;
 using TraderVersion.Code.Connectivity.LoginCenter;
 using TraderVersion.Code.Connectivity.MarketInfo;
-using TraderVersion.Code.Data.Token;
 
 using TraderVersion.Code.Transaction.Connectivity;
 
-using TraderVersion.Code.Library;
 
 using TraderVersion.Code.Data.User;
-using TraderVersion.Code.Data.BaseInfo;
 
-using TraderVersion.Code.Data.MarketStatus;
 
 using TraderVersion.Code.Message.Trans.Wrapper;
-using TraderVersion.Code.Data.IndexInfo;
 using TraderVersion.Code.Data.StockSummary;
 using TraderVersion.GUI.Pin2;
 
-using TraderVersion.GUI.Utilities;
-using TraderVersion.GUI.Main.Links;
 using TraderVersion.GUI.Quotes.FavoriteStock;
 using TraderVersion.GUI.Transaction.Order;
 using TraderVersion.GUI.Transaction.RuleOrder;

@@ -12,63 +12,28 @@ using TraderVersion.Code.Consts;
 using TraderVersion.Code.Data;
 using TraderVersion.Code.Data.BrokerNews;
 using TraderVersion.Code.Data.ClientNotification;
-using TraderVersion.Code.Data.Research;
-using TraderVersion.Code.Data.Research.Models;
-using TraderVersion.Code.Data.RunningTrade;
 using TraderVersion.Code.Data.Stock;
 using TraderVersion.Code.Data.User;
-using TraderVersion.Code.Data.Workspace;
 using TraderVersion.Code.Utility.Access;
-using TraderVersion.Code.Workspace;
 using TraderVersion.Connectivity.Socket.Management;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.GUI.Chart;
 using TraderVersion.GUI.File.Report.File;
-using TraderVersion.GUI.General;
 using TraderVersion.GUI.News.Notification;
 using TraderVersion.GUI.Quotes;
 using TraderVersion.GUI.Quotes.RemarkInfo;
 using TraderVersion.GUI.Register;
-using TraderVersion.GUI.User;
-using TraderVersion.GUI.UserControl;
-using TraderVersion.GUI.UserControl.StockTrueChart;
 using TraderVersion.GUI.Help;
-using TraderVersion.GUI.Help.Thanks;
 using TraderVersion.GUI.Transaction.CashManagement.CashWithdrawal;
 using TraderVersion.GUI.Transaction.ClientNotification.ForcedSell;
 using TraderVersion.GUI.Transaction.ClientNotification.MarginCall;
 using TraderVersion.GUI.Transaction.Trade;
-using TraderVersion.Properties;
 using TraderVersion.Utililty;
-using JalsaNor.Code.Images;
 using TraderVersion.Code.Connectivity.MarketInfo;
-using TraderVersion.Code.Data.MarketInfo;
-using TraderVersion.Code.Data.Option;
-using TraderVersion.Code.Data.Order;
-using TraderVersion.Code.Data.Stock.StockSahamer;
 using TraderVersion.Code.Message.Market.Response.Object;
-using TraderVersion.Code.Online.Client.Account;
-using TraderVersion.Code.Online.Client.Metadata;
-using TraderVersion.Code.Online.Client.Trade;
-using TraderVersion.Code.Online.Data.Market.Stock;
-using TraderVersion.Code.Online.OnlineData;
 using TraderVersion.Code.Transaction.Connectivity;
-using TraderVersion.GUI.About;
-using TraderVersion.GUI.Chart.ChartHistorical;
-using TraderVersion.GUI.Client.DetailClient;
-using TraderVersion.GUI.Client.MutualFund;
-using TraderVersion.GUI.File.Report.AverageReport;
-using TraderVersion.GUI.Option;
-using TraderVersion.GUI.Quotes.Watchlist;
-using TraderVersion.GUI.Transaction.AmendCancel.Order;
-using TraderVersion.GUI.Transaction.ClientNotification.Negosiasi;
-using TraderVersion.GUI.Transaction.ClientNotification.WaitingList;
-using TraderVersion.GUI.Transaction.History;
 using TraderVersion.GUI.Transaction.Order;
-using TraderVersion.GUI.Transaction.Order.GTC;
-using TraderVersion.GUI.Transaction.Order.OpenOrder;
 using TraderVersion.GUI.Transaction.Portfolio;
-using TraderVersion.GUI.Update;
 using TraderVersion.Code.Utililty;
 using LiteVersion.GUI.Ipo;
 
@@ -305,7 +270,7 @@ namespace TraderVersion.GUI.Main
                 string filename = VisualSkinPath + name;
                 // A missing file is thrown here so that the catch below reports it through the
                 // same message as any load error.
-                if (!File.Exists(filename))
+                if (!System.IO.File.Exists(filename))
                 {
                     throw new FileNotFoundException(string.Format("Could not find VSSF skin file in {0}", filename));
                 }
@@ -632,7 +597,7 @@ namespace TraderVersion.GUI.Main
         {
             try
             {
-                if (File.Exists("UserGuide.pdf"))
+                if (System.IO.File.Exists("UserGuide.pdf"))
                 {
                     System.Diagnostics.Process.Start("UserGuide.pdf");
                 }

@@ -4,73 +4,35 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
-using System.Windows.Forms.DataVisualization.Charting;
 
 using TraderVersion.Code.Consts;
-using TraderVersion.Code.Data.Market;
 using TraderVersion.Code.Message.Market.Response;
 using TraderVersion.Code.Message.Market.Response.Object;
-using TraderVersion.Code.Translator.Market;
 using TraderVersion.Code.Utililty;
 using TraderVersion.Code.Utililty.Controls;
-using TraderVersion.Code.Utililty.Controls.Data;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Data.Server;
-using TraderVersion.Code.Utililty.Tool;
-using TraderVersion.Code.Utililty.Controls.Const;
 using TraderVersion.GUI.Quotes.FavoriteStock;
 using TraderVersion.GUI.Order.TimeAndOrderByStock;
 using TraderVersion.GUI.Order.BidOffer;
-using TraderVersion.GUI.Other.StockComparing;
 using TraderVersion.GUI.Other;
 
 using EvteRio.Windows.iGridLib;
-using STOCKCHARTXLib;
 
-using Utility = TraderVersion.Code.Utililty.Tool.Utility;
 
-using AxSTOCKCHARTXLib;
 using TraderVersion.Code.Transaction.Connectivity;
 using TraderVersion.GUI.Order.NonRegularOrder;
-using TraderVersion.Configuration.Setting;
 using TraderVersion.Code.Data.User;
 using TraderVersion.Code.Message.Trans.Response.Object;
 using TraderVersion.Code.Data.Pin2;
-using TraderVersion.Code.Utililty.Helpers;
-using TraderVersion.Code.Message.Generic;
-using TraderVersion.Code.Data.Form;
-using TraderVersion.Code.Utililty.Messaging;
-using TraderVersion.GUI.Order.StockInfo;
-using TraderVersion.GUI.Reporting;
 using TraderVersion.GUI.News.GeneralInfo;
-using TraderVersion.GUI.News.CompanyProfile;
-using TraderVersion.GUI.News.ResearchReport;
-using TraderVersion.Code.Data.WatchList;
 using TraderVersion.GUI.News.MarketNews;
 using System.Linq;
-using TraderVersion.Code.Data.Trans;
-using TraderVersion.Code.DataFeed.MiGeneral.Request;
-using TraderVersion.Code.DataFeed.MiGeneral.Response.Object;
-using TraderVersion.Code.DataFeed.Mig;
-using TraderVersion.Code.DataFeed.Tg;
 using TraderVersion.Connectivity.Socket.Management.Interface;
-using TraderVersion.GUI.Dialog;
-using TraderVersion.GUI.Quotes.TimeAndSalesByTime;
-using TraderVersion.LogFile;
-using TraderVersion.Code.Utililty.Log;
-using TraderVersion.Code.Connectivity.Socket;
-using TraderVersion.Code.Connectivity.Socket.Event;
-using TraderVersion.Configuration.Profile;
-using TraderVersion.Code.DataFeed.BackgroundWorker;
-using TraderVersion.Code.Utililty.Event;
-using TraderVersion.Code.Data.Grid;
 using System.Diagnostics.Eventing.Reader;
 using TraderVersion.Code.Message.Trans;
-using TraderVersion.GUI.Order.ConditionalOrder;
-using TraderVersion.Code.Message.Socket;
 using TraderVersion.GUI.Help.Bandwidth;
 using TraderVersion.GUI.Help.About;
-using System.Windows.Forms.DataVisualization.Charting;
 
 
 
@@ -429,7 +391,8 @@ namespace TraderVersion.GUI.Main
          // The link type goes to GetFormStart, and the returned window is then told to reload its
          // link.
          Form iDiv = GetFormStart(typeof(FrmGeneralInfo), linktypeurl, -1, -1, true, -1, -1);
-         (iDiv as FrmGeneralInfo).ReloadLink();
+         if (iDiv != null)
+            (iDiv as FrmGeneralInfo).ReloadLink();
       }
 
       private void menuNewMisaRia_Click(object sender, EventArgs e)

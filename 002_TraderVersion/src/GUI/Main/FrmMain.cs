@@ -6,24 +6,10 @@ using System.Drawing.Text;
 using System.Linq;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
-using TraderVersion.Code.ClientData;
-using TraderVersion.Code.IniFile;
-using TraderVersion.Code.CustomContainer;
-using TraderVersion.Code.Net;
-using TraderVersion.Code.Sockets;
-using TraderVersion.Code.Utililty.Component;
-using TraderVersion.Code.Enum;
 using TraderVersion.Code.Message;
-using TraderVersion.Code.Utililty.Scheduler;
-using TraderVersion.Code.FixedList;
 using TraderVersion.Code.Message.Market.Response;
 using TraderVersion.Code.Utililty;
-using TraderVersion.Code.Common;
-using TraderVersion.GUI.Transaction.QuickRegularOrder;
-using TraderVersion.GUI.Login;
 using TraderVersion.GUI.Other;
-using TraderVersion.Code.Tab;
-using TraderVersion.Code.Utililty.Custom;
 using TraderVersion.GUI.Quotes.RemarkInfo;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 
@@ -163,7 +149,6 @@ namespace TraderVersion.GUI.Main
         bool bFlagStillShowMessage = false;
         bool bFlagRelogin = false;
 
-        delegate void DelIndexTickerRespond(Code.Message.Market.Response.Object.IndexTickerRespond ir);
         DelIndexTickerRespond delItr;
 
         bool isDisposed = false;
@@ -179,115 +164,6 @@ namespace TraderVersion.GUI.Main
 
 
         #region "FORM"
-
-        public FrmMain()
-        {
-            InitializeComponent();
-            this.isDisposed = false;
-            // Taken after InitializeComponent, so the designer size becomes the smallest size the
-            // user can resize to.
-            this.MinimumSize = this.Size;
-        }
-
-        /// <summary>
-        /// Copies each most-recent-workspace path into the menu slot with the same index. The
-        /// drop-down must have at least as many items as the array, and each of those items must be
-        /// a ToolStripMenuItem, or the cast throws.
-        /// </summary>
-        private void UpdateWorkspaceRecentSequenceMenu()
-        {
-            for (int i = 0; i < Global.ClsClientData.arrWorkspaceMRUFullFile.Length; i++)
-            {
-                int lastIndex = ((ToolStripMenuItem)this.menuFilRecentWorkspace.DropDown.Items[i]).Text.LastIndexOf('\\');
-                ((ToolStripMenuItem)this.menuFilRecentWorkspace.DropDown.Items[i]).Text = Global.ClsClientData.arrWorkspaceMRUFullFile[i];
-                // Only an empty string disables a slot; a null entry leaves the item enabled with
-                // empty text.
-                if (Global.ClsClientData.arrWorkspaceMRUFullFile[i] == "")
-                {
-                    this.menuFilRecentWorkspace.DropDown.Items[i].Enabled = false;
-                }
-                else
-                {
-                    this.menuFilRecentWorkspace.DropDown.Items[i].Enabled = true;
-                }
-            }
-        }
-        
-        /// <summary>
-        /// Finds a position for a new window of the given type, trying up to 20 candidates and
-        /// returning the first that passes ValidatePosisiMaximum. If none passes, the shared
-        /// default position is returned unchanged.
-        /// </summary>
-        private ClsPosition GetClsPosition(int form_type)
-        {
-            Control ctrl = null;
-            int x = 0, y = 0, width = 0, height = 0;
-            ClsPosition pos;
-            for (int i = 0; i < 20; i++)
-            {
-                ctrl = GetCurrentPositionOfForm((int)form_type);
-                if (ctrl != null)
-                {
-                    x = ctrl.Left;
-                    y = ctrl.Top;
-                    width = ctrl.Width;
-                    height = ctrl.Height;
-                }
-                else
-                {
-                    // With no window of this type to follow, candidates cascade 7 px down-right
-                    // per attempt from the default. With default (100, 80), attempt i = 2 starts
-                    // from (114, 94).
-                    x = Global.ClsClientData.formDefaultPos.x + (int)(i * 7);
-                    y = Global.ClsClientData.formDefaultPos.y + (int)(i * 7);
-                    width = Global.ClsClientData.formDefaultPos.width;
-                    height = Global.ClsClientData.formDefaultPos.height;
-                }
-                // Only the last assignment to each field takes effect, so the candidate is x, y +
-                // 7, width + 10 and height + 10. From (114, 94, 400, 300) that gives (114, 101,
-                // 410, 310).
-                pos = new ClsPosition();
-                pos.type = form_type; pos.x = x;
-                pos.x = x + 7;
-                pos.y = y;
-                pos.x = x;
-                pos.y = y + 7;
-                pos.width = width;
-                pos.width = width + 10;
-                pos.height = height;
-                pos.height = height + 10;
-                if (ValidatePosisiMaximum(pos) == true) return pos;
-            }
-            return Global.ClsClientData.formDefaultPos;
-        }
-
-        /// <summary>
-        /// Rejects only negative coordinates; size and desktop bounds are not checked here.
-        /// </summary>
-        private bool ValidatePosisiMinimum(ClsPosition pos)
-        {
-            if (pos.x < 0) return false;
-            if (pos.y < 0) return false;
-            return true;
-        }
-
-        /// <summary>
-        /// Rejects positions with negative coordinates or whose leading part would fall past the
-        /// desktop's right or bottom margins.
-        /// </summary>
-        private bool ValidatePosisiMaximum(ClsPosition pos)
-        {
-            if (pos.x < 0) return false;
-            if (pos.y < 0) return false;
-            // A window 300 px or wider must leave room for 300 px of itself left of the desktop
-            // width minus 15. Narrower windows only need their left edge inside that limit. With a
-            // 1280-wide desktop and width 400, x may be at most 965.
-            if ((pos.x + (pos.width >= 300 ? 300 : 0)) > Global.ClsClientData.desktopSize.Width - 15) return false;
-            // Same rule vertically, with 200 px and a 90 px margin. With an 800-high desktop and
-            // height 250, y may be at most 510.
-            if ((pos.y + (pos.height >= 200 ? 200 : 0)) > Global.ClsClientData.desktopSize.Height - 90) return false;
-            return true;
-        }
 
         /// <summary>
         /// Group id for price updates of one stock: "ABCD" gives "TRANSACTION_UPD_ABCD". A null
@@ -314,64 +190,10 @@ namespace TraderVersion.GUI.Main
 
         #region "Menu event"
 
-        private void OpenAccumWindow(int formType, int watchStart, int watchEnd, int win)
-        {
-            if (Global.ClsClientData.autoAccumMeasureTimer.Enabled == true)
-            {
-                if (Global.ListOfWatcherMistate.ContainsKey(win) == true)
-                {
-                    if (Global.ClsClientData.autoAccumMeasureTimer.Enabled == false)
-                        Global.ListOfWatcherMistate[win].StartMeasure(false);
-                }
-            }
-        }
-
-        /// <summary>
-        /// Stops the measurement for a window only while the automatic accumulation timer is off.
-        /// Window ids with no watcher are ignored.
-        /// </summary>
-        public void CloseAccumWindow(int win)
-        {
-            if (Global.ListOfWatcherMistate.ContainsKey(win) == true)
-            {
-                if (Global.ClsClientData.autoAccumMeasureTimer.Enabled == false)
-                    Global.ListOfWatcherMistate[win].StopMeasure();
-            }
-        }
-
-        /// <summary>
-        /// Shared closing handler for bid/offer, trade done and best quote windows. Each one stops
-        /// the measurement registered under its WindowID, and any other sender passes through
-        /// untouched.
-        /// </summary>
-        private void FormWindow_FormClosing(object sender, FormClosingEventArgs e)
-        {
-            if (sender is FrmBidOffer)
-            {
-                CloseAccumWindow(((FrmBidOffer)sender).WindowID);
-            }
-            if (sender is FrmTradeDone)
-            {
-                CloseAccumWindow(((FrmTradeDone)sender).WindowID);
-            }
-            if (sender is FrmBestQuote)
-            {
-                CloseAccumWindow(((FrmBestQuote)sender).WindowID);
-            }
-        }
-
         #endregion
 
         #region"Window Management"
 
-        public void UpdateWidgetAccum(ClsWatcherMistate msg)
-        {
-
-        }
-
-        public void UpdateWidgetMonitored(ClsWidgetMonitor msg)
-        {
-        }
         #endregion "Event handler for notification"
 
         public void WidgetStatusUpdate(string Status)
@@ -387,20 +209,6 @@ namespace TraderVersion.GUI.Main
         private bool isLogout = false;
         string lastMsgRefBrokerNews = "";
         private string msg;
-        /// <summary>
-        /// Takes at most one queued notification per tick, so a backlog of N entries needs N ticks
-        /// to drain. An entry that is not an IndivNotify makes the cast throw.
-        /// </summary>
-        private void tmrProcessSocketIndvlNotif_Tick(object sender, EventArgs e)
-        {
-            if (Global.ClsClientData.MIGGIndvlNotif.CountEntries() > 0)
-            {
-                IndivNotify objIndv = (IndivNotify)Global.ClsClientData.MIGGIndvlNotif.Dequeue();
-                if (objIndv != null)
-                {
-                }
-            }
-        }
 
         GUI.Quotes.RemarkInfo.FrmListStockNotation frmListNotation;
         GUI.Quotes.RemarkInfo.FrmListStockAcceleration frmListAccel;
@@ -451,11 +259,6 @@ namespace TraderVersion.GUI.Main
         private TraderVersion.GUI.Transaction.Order.FrmOrderWithdrawList formOrderWithdrawList = null;
         private TraderVersion.GUI.Transaction.Order.FrmOrderSendList formOrderSendList = null;
 
-        private void FrmMain_Load(object sender, EventArgs e)
-        {
-            
-        }
-
         private void gridIndexTicker_AfterRowCountChange(object sender, EventArgs e)
         {
         }
@@ -465,11 +268,6 @@ namespace TraderVersion.GUI.Main
         #region Session
 
         #region Login
-
-        private void migReloginBGWorker_DoWork(object sender, DoWorkEventArgs e)
-        {
-            
-        }
 
         private void migReloginBGWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
@@ -510,13 +308,6 @@ namespace TraderVersion.GUI.Main
         {
         }
 
-        private void FrmMain_ResizeBegin(object sender, EventArgs e)
-        {
-            // Snapshot of the docked panel size taken when a resize starts, so the size from
-            // before the drag is still available afterwards.
-            Global.ClsClientData.porsePanelDockSizeTmp = new Size(Global.ClsClientData.porsePanelDockSize.Width, Global.ClsClientData.porsePanelDockSize.Height);
-        }
-        
         /// <summary>
         /// Paints a vertical fade from the parent form's back colour, then a grey line just above
         /// the content panel. Errors are swallowed so a paint failure never reaches the message
@@ -621,11 +412,6 @@ namespace TraderVersion.GUI.Main
 
         #region "NEW SESSION LOGIC"
 
-        private void tgReloginBGWorker_DoWork(object sender, DoWorkEventArgs e)
-        {
-            
-        }
-
         private void tgReloginBGWorker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
         }
@@ -657,23 +443,9 @@ namespace TraderVersion.GUI.Main
 
         
 
-        void manager_TGColdAliveInterceptorCommand(TraderVersion.Code.Net.NonConvensionalHostCommandParsingArgs arg)
-        {
-            
-        }
         #endregion
 
-        //Sementara pake timerjuga saat tick
-        private void tmrPing_Tick(object sender, EventArgs e)
-        {
-            // Disables itself on the first tick, so each Enabled = true gives exactly one tick.
-            this.tmrPing.Enabled = false;
-        }
 
-
-        private void tmrSessionHelper_Tick(object sender, EventArgs e)
-        {
-        }
 
         #region loginSocket
         #endregion
@@ -703,10 +475,6 @@ namespace TraderVersion.GUI.Main
         {
         }
         #endregion        
-
-        private void indexTimer_Tick(object sender, EventArgs e)
-        {
-        }
 
         #region change auto CRLF logic
         
@@ -858,16 +626,6 @@ namespace TraderVersion.GUI.Main
         {
         }
 
-        private void corporateActionToolStripMenuItem_Click(object sender, EventArgs e)
-        {
-            if (this.corporateActionToolStripMenuItem.Checked == true)
-            {
-            }
-            else
-            {
-            }
-        }
-
         #region Market Review
 
         #endregion
@@ -890,15 +648,6 @@ namespace TraderVersion.GUI.Main
 
         }
 
-        /// <summary>
-        /// Hands the UI thread its own copy of the text and waits until SetPriceDifference has run.
-        /// A null strDiff throws on the calling thread before anything is marshalled.
-        /// </summary>
-        public void updatePriceDiffer(string strDiff)
-        {
-            Invoke(new DelSetPriceDifference(SetPriceDifference), new object[] { new string(strDiff.ToCharArray()) });
-        }
-
 
         private void productToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -906,21 +655,6 @@ namespace TraderVersion.GUI.Main
 
         #region .Net 2.0 code lost after pulling the source code
 
-        /// <summary>
-        /// Bounds are set before WindowState. A form then maximized or minimized returns to these
-        /// bounds when restored.
-        /// </summary>
-        private void SetFormPosition(ClsPosition obj, BaseForm form)
-        {
-            form.Left = obj.x;
-            form.Top = obj.y;
-            form.Width = obj.width;
-            form.Height = obj.height;
-            // The stored state is cast straight to FormWindowState, so it must hold a defined
-            // member of that enum. The WindowState setter rejects any other value with
-            // InvalidEnumArgumentException.
-            form.WindowState = (FormWindowState)obj.state;
-        }
         #endregion
         private void mdiWindowCleaner_Tick(object sender, EventArgs e)
         {

@@ -20,7 +20,6 @@ using TraderVersion.Code.Message.Market.Response.Object;
 
 using TraderVersion.GUI.Main;
 using TraderVersion.GUI.Trade;
-using TraderVersion.GUI.CustomControl;
 
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.Connectivity.Socket.Management.Event;

@@ -9,25 +9,19 @@ using TraderVersion.Utililty;
 using TraderVersion.Message.Market.Response.Object;
 using TraderVersion.GUI.Main;
 using TraderVersion.Code.Data.User;
-using TraderVersion.Code.Order;
 using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Code.Data.Stock;
 using TraderVersion.Connectivity.Socket.Management.Interface;
-using TraderVersion.Definition;
 using TraderVersion.Code.Message.Market.Wrapper;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Data.Broker;
 
-using TraderVersion.Code.Config.File;
 using TraderVersion.Code.Utililty;
 using TraderVersion.GUI.Trade;
 using TraderVersion.Code.Utililty.Controls;
-using TraderVersion.Code.Utililty.FontColor;
 using TraderVersion.Code.Utility;
-using TraderVersion.Code.Utililty.Notification;
-using TraderVersion.Code.Config.AppConfig;
-using TraderVersion.Code.Config.AppSetting;
-using TraderVersion.Code.Data.Index;
+using static TraderVersion.Code.Config.AppConfig;
+using static TraderVersion.Code.Config.AppSetting;
 
 
 namespace TraderVersion.GUI.Trade

@@ -6,22 +6,19 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using TraderVersion.Code.Utililty.AdvancedType;
 using TraderVersion.Code.Utililty.Controls;
 using TraderVersion.Code.Utililty.ColumnSelector;
 using TraderVersion.Code.Message.Market.Wrapper;
-using TraderVersion.Code.Exchange.Data;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Message.Market.Response.Object;
-using TraderVersion.Code.Config.AppConfig;
+using static TraderVersion.Code.Config.AppConfig;
 using TraderVersion.Code.Consts;
 using TraderVersion.Code.Utility;
-using TraderVersion.Code.Config.AppSetting;
+using static TraderVersion.Code.Config.AppSetting;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Message.Market;
 using TraderVersion.Code.Message.Market.Response.Object;
-using TraderVersion.Code.Exchange;
 
 namespace TraderVersion.GUI.Trade
 {

@@ -8,23 +8,20 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using TraderVersion.Code.Utililty.AdvancedType;
 using System.Diagnostics;
 using TraderVersion.Code.Utililty.Controls;
 using TraderVersion.Code.Utililty.ColumnSelector;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Message.Market.Wrapper;
-using TraderVersion.Code.Exchange.Data;
 using TraderVersion.Code.Consts;
-using TraderVersion.Code.Config.AppConfig;
+using static TraderVersion.Code.Config.AppConfig;
 using TraderVersion.Code.Utility;
 using TraderVersion.Message.Market.Response.Object;
 using TraderVersion.Code.Message.Market.Response.Object;
-using TraderVersion.Code.Exchange;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.Message.Market;
 using System.Drawing;
-using TraderVersion.Code.Config.AppSetting;
+using static TraderVersion.Code.Config.AppSetting;
 using TraderVersion.Connectivity.Socket.Management.Event;
 
 namespace TraderVersion.GUI.Trade

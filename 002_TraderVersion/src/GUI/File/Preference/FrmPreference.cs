@@ -740,7 +740,7 @@ namespace TraderVersion.GUI.File.Preference
         /// ProcessCmdKey runs before the focused control handles the key, so Escape closes the
         /// window from any tab or control. Returning true stops further handling of the key.
         /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             if (keyData == (Keys.Escape))
             {

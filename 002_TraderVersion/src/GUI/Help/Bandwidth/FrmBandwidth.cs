@@ -156,7 +156,7 @@ namespace TraderVersion.GUI.Help.Bandwidth
         }
 
         //Key listener
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             // Returning true marks Escape as handled after closing.
             if (keyData == (Keys.Escape))

@@ -10,7 +10,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using TraderVersion.Code.Config.AppSetting;
+using static TraderVersion.Code.Config.AppSetting;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Message.Market.Wrapper;
 using TraderVersion.Code.Utililty.ColumnSelector;

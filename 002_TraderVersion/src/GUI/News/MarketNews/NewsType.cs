@@ -7,6 +7,7 @@ namespace TraderVersion.GUI.News.MarketNews
     {
         MARKET,
         RENBEVEX,
-        ANNOUNCEMENT
+        ANNOUNCEMENT,
+        RELI = RENBEVEX
     }
 }

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
-using TraderVersion.Code.Config.AppSetting;
+using static TraderVersion.Code.Config.AppSetting;
 using TraderVersion.Code.Data.BrokerNews;
 using TraderVersion.Code.Message.Market.Wrapper;
 using TraderVersion.Code.Utililty;
@@ -206,7 +206,7 @@ namespace TraderVersion.GUI.News.MisaRia
         /// <summary>
         /// Escape -> Close
         /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             if (keyData == Keys.Escape)
             {

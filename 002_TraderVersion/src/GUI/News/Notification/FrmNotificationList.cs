@@ -7,7 +7,7 @@
  */
 using System.Collections.Generic;
 using System.Windows.Forms;
-using TraderVersion.Code.Config.AppSetting;
+using static TraderVersion.Code.Config.AppSetting;
 using TraderVersion.Code.Consts;
 using TraderVersion.Code.Data.ClientNotification;
 using TraderVersion.Code.Message.Trans.Response.Object;

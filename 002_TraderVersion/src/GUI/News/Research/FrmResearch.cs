@@ -2,9 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using TraderVersion.Code.Config.AppSetting;
+using static TraderVersion.Code.Config.AppSetting;
 using TraderVersion.Code.Connectivity.MarketInfo;
-using TraderVersion.Code.Data.Client;
 using TraderVersion.Code.Data.Stock;
 using TraderVersion.Code.Message.Market.Wrapper;
 using TraderVersion.Code.Utililty;
@@ -169,7 +168,7 @@ namespace TraderVersion.GUI.News.Research
         /// <summary>
         /// Escape -> Close
         /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             if (keyData == Keys.Escape)
             {

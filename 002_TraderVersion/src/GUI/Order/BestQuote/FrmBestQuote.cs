@@ -623,7 +623,7 @@ namespace TraderVersion.GUI.Order.BestQuote
         {
         }
 
-        protected override Boolean ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override Boolean ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             if (this.userControl != null)
             {

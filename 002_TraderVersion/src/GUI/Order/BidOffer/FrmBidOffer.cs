@@ -22,7 +22,6 @@ using TraderVersion.Code.Utililty.ITMComboBox;
 using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.GUI.Main;
-using TraderVersion.GUI.Order.SingleOrder;
 using TraderVersion.Message.Market.Response.Object;
 
 

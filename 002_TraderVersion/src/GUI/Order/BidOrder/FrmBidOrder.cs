@@ -1,5 +1,5 @@
 using EvteRio.Windows.iGridLib;
-using TraderVersion.Code.Config.AppSetting;
+using static TraderVersion.Code.Config.AppSetting;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Data.StockSummary;
 using TraderVersion.Code.Message.Market.Response.Object;
@@ -15,7 +15,7 @@ using System.Collections;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using TraderVersion.Code.Config.AppConfig;
+using static TraderVersion.Code.Config.AppConfig;
 using TraderVersion.Code.Consts;
 
 
@@ -442,7 +442,7 @@ namespace TraderVersion.GUI.Order.BidOrder
             }
         }
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             // Escape closes the form, which also runs the unsubscribe in FormClosed.
             if (keyData == Keys.Escape)

@@ -519,7 +519,7 @@ namespace TraderVersion.GUI.Order.OfferOrder
             }
         }
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             // Escape closes the window, which sends the unsubscribe in FormClosed.
             if (keyData == Keys.Escape)

@@ -5,21 +5,14 @@ using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
-using TraderVersion.Code.MyInterface.ViewTypeInterface;
-using TraderVersion.Code.Utililty.Common.PropertyKey;
-using TraderVersion.Code.Config.AppSetting;
-using TraderVersion.Code.Data.View;
+using static TraderVersion.Code.Config.AppSetting;
 using TraderVersion.Code.Utility;
-using TraderVersion.Code.ExceptionHandler;
 
 using TraderVersion.Code.Message.Market.Wrapper;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Consts;
 using TraderVersion.Code.Data.Stock;
-using TraderVersion.Family;
-using TraderVersion.GUI.MasterOrder;
 using System.Collections.Generic;
-using TraderVersion.Message.Common;
 using TraderVersion.Message.Market.Response.Object;
 using TraderVersion.Code.Utililty;
 using TraderVersion.Code.Utililty.Helper;
@@ -27,15 +20,7 @@ using TraderVersion.Utililty;
 
 using TraderVersion.Code.Utililty.Controls;
 using TraderVersion.Code.Utililty.ColumnSelector;
-using TraderVersion.Code.Utility.Coordination;
 
-using TraderVersion.Code.Utility.Coordination.FormByStock;
-using TraderVersion.Code.Utility.Coordination.FormByBuyerSeller;
-using TraderVersion.Code.Utility.Language;
-using TraderVersion.WebService.ServiceResponse;
-using TraderVersion.Code.Utility.Coordination.Event;
-using TraderVersion.Code.Data.View.Interface;
-using TraderVersion.Code.Consts.Message.Market;
 
 namespace TraderVersion.GUI.Order.TimeAndOrderByStock
 {

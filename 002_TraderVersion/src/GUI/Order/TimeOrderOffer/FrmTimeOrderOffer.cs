@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
-using TraderVersion.Code.Connectivity.BrokerInfo;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Consts;
 using TraderVersion.Code.Message.Market.Response.Object;

@@ -6,15 +6,12 @@ using System.Threading;
 
 using EvteRio.Windows.iGridLib;
 
-using TraderVersion.Code.Lib;
 using TraderVersion.Code.Data;
-using TraderVersion.Code.Message.General;
 using TraderVersion.Code.Message.Market.Wrapper;
 using TraderVersion.Code.Connectivity;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Data.Stock;
 using TraderVersion.Code.Data.StockSummary;
-using TraderVersion.Code.CustomEvents;
 using TraderVersion.Code.Utililty;
 using TraderVersion.Code.Utility;
 using TraderVersion.Code.Config;

@@ -15,7 +15,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Linq;
 
-using TraderVersion.Code.Config.AppSetting;
+using static TraderVersion.Code.Config.AppSetting;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Utility;
 using TraderVersion.Code.Message.Market.Wrapper;

@@ -11,7 +11,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 
-using TraderVersion.Code.Definition.Language;
 using TraderVersion.Code.Transaction.Connectivity;
 using TraderVersion.Code.Utililty;
 
@@ -260,7 +259,7 @@ namespace TraderVersion.GUI.Quotes.FavoriteStock
             }
         }
 
-        protected override bool ProcessCmdKey( ref Message msg, Keys keyData )
+        protected override bool ProcessCmdKey( ref System.Windows.Forms.Message msg, Keys keyData )
         {
             // Escape closes the form, and returning true marks the key as handled so it is not
             // processed further.

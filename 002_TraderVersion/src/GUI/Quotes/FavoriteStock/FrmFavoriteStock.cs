@@ -133,7 +133,7 @@ namespace TraderVersion.GUI.Quotes.FavoriteStock
             }
         }
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             // Escape closes the form, and this returns true so the key goes no further.
             if (keyData == Keys.Escape)

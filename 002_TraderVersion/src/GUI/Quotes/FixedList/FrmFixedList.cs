@@ -15,7 +15,7 @@ using TraderVersion.Code.Utililty;
 using TraderVersion.Code.Utility;
 using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;
-using TraderVersion.Consts.MsgConst;
+using static TraderVersion.Consts.MsgConst;
 using TraderVersion.Message.Market.Response.Object;
 
 #endregion

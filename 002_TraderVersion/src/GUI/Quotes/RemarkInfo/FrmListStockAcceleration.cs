@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using TraderVersion.Code.Config.AppSetting;
+using static TraderVersion.Code.Config.AppSetting;
 using TraderVersion.Code.Data.Stock;
 using TraderVersion.Code.Message.Market.Response.Object;
 using TraderVersion.Code.Utililty;
 using TraderVersion.Code.Utililty.ColumnSelector;
 using TraderVersion.Code.Utililty.Controls;
-using TraderVersion.Code.Utililty.DynamicDataDisplay.Charts;
-using TraderVersion.Code.Utililty.DynamicDataDisplay.DataSources;
-using TraderVersion.Code.Utililty.UnitConverter;
 using TraderVersion.Code.Utility;
 using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;
@@ -189,7 +186,7 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
         /// <summary>
         /// Returning true marks Escape as handled, so the grid does not also receive it.
         /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             if (keyData == Keys.Escape)
             {

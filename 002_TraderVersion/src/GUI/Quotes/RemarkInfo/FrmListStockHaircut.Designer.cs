@@ -3,8 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
 using EvteRio.Windows.iGridLib.Filtering;
-using TraderVersion.Forms;
-using TraderVersion.Code.Utilities;
 namespace TraderVersion.GUI.Quotes.RemarkInfo
 {
     partial class FrmListStockHaircut

@@ -2,28 +2,20 @@ using System;
 using System.Windows.Forms;
 using TraderVersion.Code.Data.Stock;
 using EvteRio.Windows.iGridLib;
-using TraderVersion.Code.Config.AppSetting;
+using static TraderVersion.Code.Config.AppSetting;
+using TraderVersion.Code.Config;
 using TraderVersion.Code.Data;
 using System.Collections.Generic;
 using TraderVersion.Code.Message.Market.Response.Object;
 using TraderVersion.Code.Utility;
-using TraderVersion.Code.Message.Trading.Response.Object;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket;
-using TraderVersion.Code.Event;
-using TraderVersion.Forms;
-using TraderVersion.Code.Data.Client;
 using TraderVersion.Code.Utililty.Controls;
 using TraderVersion.Code.Utililty.ColumnSelector;
 using System.Linq;
-using TraderVersion.Code.Log;
-using TraderVersion.Utils;
-using TraderVersion.Code.Utility.Cryptography;
 using TraderVersion.Code.Utililty;
-using TraderVersion.Code.Data.Config;
-using TraderVersion.Code.Log.LogClient;
-using TraderVersion.Code.Utililty.ControlsColor;
+using static TraderVersion.Code.Utililty.ControlsColor;
 
 namespace TraderVersion.GUI.Quotes.RemarkInfo
 {
@@ -208,7 +200,7 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
                 }
             }
         }
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             // Escape closes the form whichever control has focus. Returning true consumes the key.
             if (keyData == Keys.Escape)

@@ -1,17 +1,14 @@
 using System;
 using System.Collections.Generic;
-using TraderVersion.Code.Observer;
 using TraderVersion.Code.Message.Market.Response.Object;
 using TraderVersion.Code.Message.Market.Wrapper;
 using TraderVersion.Code.Message.Market.Response;
-using TraderVersion.Connectivity.Protocol;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Utility;
 using EvteRio.Windows.iGridLib;
 using EvteRio.Windows.iGridLib.Filtering;
 
 using TraderVersion.Code.Utililty.Controls;
-using TraderVersion.Code.Utililty.Controls.Elegance;
 using TraderVersion.Code.Utililty.ColumnSelector;
 
 using TraderVersion.Connectivity.Socket.Management.Event;
@@ -22,9 +19,6 @@ using TraderVersion.Code.Utililty;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using TraderVersion.Code.Connectivity.Trading;
-using TraderVersion.Code.Message.Trading.Wrapper;
-using TraderVersion.Code.Message.Trading.Response;
 
 namespace TraderVersion.GUI.Quotes.RemarkInfo
 {
@@ -190,7 +184,7 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
             }
         }
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             // Escape closes the window from anywhere in it, including the grid.
             if (keyData == Keys.Escape)

@@ -5,7 +5,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
-using TraderVersion.Code.Config.AppSetting;
+using static TraderVersion.Code.Config.AppSetting;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Data.Broker;
 using TraderVersion.Code.Data.FavouriteStock;

@@ -1,6 +1,5 @@
 using System.Windows.Forms;
 using System;
-using TraderVersion.Code.Connectivity.Socket.Event;
 using TraderVersion.Code.Data.BestBidOffer;
 using TraderVersion.Code.Data.Stock;
 using TraderVersion.Code.Data.User;
@@ -10,7 +9,7 @@ using TraderVersion.Code.Transaction.Connectivity;
 using TraderVersion.Code.Utility;
 using TraderVersion.Code.Utililty;
 using TraderVersion.GUI.Main;
-using TraderVersion.Code.Config.AppSetting;
+using static TraderVersion.Code.Config.AppSetting;
 using TraderVersion.Code.Consts;
 using TraderVersion.Code.Data.StockSummary;
 using TraderVersion.Code.Utililty.ITMComboBox;
@@ -628,7 +627,7 @@ namespace TraderVersion.GUI.Transaction.AdvertisingOrder
                 this.bestBidOffer = new BestBidOffer(this.cboStock.GetValue.ToString(), "NG");
                 // lastMsgRef goes by ref so the request's message reference can be kept here and
                 // matched in OnMessage.
-                this.bestBidOffer.BidOfferRequestList(ref this.lastMsgRef);
+                this.bestBidOffer.BidOfferRequestList(out this.lastMsgRef);
 
                 this.UpdateGridWithBestBidOffer();
 

@@ -23,8 +23,7 @@ using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.Connectivity.Socket.Management.Event;
 
 using TraderVersion.Message.Trans.Response.Object;
-using TraderVersion.Message.Trans.Response.IQ.Object;
-using TraderVersion.Consts.MsgConst;
+using static TraderVersion.Consts.MsgConst;
 
 #endregion
 

@@ -9,7 +9,7 @@ using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management;
 using TraderVersion.Code.Utility;
 using TraderVersion.Code.Message.Trans.Response.Object;
-using TraderVersion.Code.Config.AppSetting;
+using static TraderVersion.Code.Config.AppSetting;
 
 
 namespace TraderVersion.GUI.Transaction.Limit
@@ -194,7 +194,7 @@ namespace TraderVersion.GUI.Transaction.Limit
         /// <param name="msg">The MSG.</param>
         /// <param name="keyData">The key data.</param>
         /// <returns></returns>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             // Check if key is escape
             if (keyData == Keys.Escape)

@@ -2,8 +2,7 @@ using System;
 using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
-using TraderVersion.Code.Config.AppSetting;
-using TraderVersion.Code.Data.Order;
+using static TraderVersion.Code.Config.AppSetting;
 using TraderVersion.Code.Data.User;
 using TraderVersion.Code.Message.Trans.Request.Object;
 using TraderVersion.Code.Message.Trans.Response.Object;
@@ -316,7 +315,7 @@ namespace TraderVersion.GUI.Transaction.Negotiation
             }
             
         }
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             if (keyData == Keys.Escape)
             {

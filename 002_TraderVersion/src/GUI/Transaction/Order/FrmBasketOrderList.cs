@@ -4,14 +4,12 @@ using System.Linq;
 using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
 using TraderVersion.Message.Trans.Response.Object;
-using TraderVersion.Message.Trans.Response.Json.OrderList;
 using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.GUI.Main;
 using TraderVersion.Code.Message.Trans.Filter;
 using TraderVersion.Code.Message.Trans.Request;
 using TraderVersion.Code.Message.Trans.Request.Object;
-using TraderVersion.Code.Message.Trans.Request.Json;
 using TraderVersion.Code.Transaction.Connectivity;
 using TraderVersion.Code.Utililty.ColumnSelector;
 using TraderVersion.Code.Utility;
@@ -23,7 +21,6 @@ using TraderVersion.Utililty;
 using System.Globalization;
 using System.IO;
 using TraderVersion.Code.Utililty.Controls;
-using TraderVersion.Code.Data.Trade;
 using TraderVersion.GUI.Transaction.NegotiatedDeal.Input;
 using TraderVersion.Code.Data.User;
 using TraderVersion.Code.Utility.Access;
@@ -31,14 +28,8 @@ using TraderVersion.GUI.Transaction.AdvertisingOrder.Amend;
 using TraderVersion.Code.Data.Stock;
 using TraderVersion.Code.Config;
 using TraderVersion.GUI.Transaction.RegularOrder.RegularOrderAmend;
-using TraderVersion.GUI.Socket;
-using TraderVersion.Code.Data.Streaming;
-using TraderVersion.Message.Trans.Response.Socket;
-using TraderVersion.GUI.Transaction.AdvertisingOrder.Input;
-using TraderVersion.Utililty.Logging;
-using TraderVersion.Consts.MsgConst;
+using static TraderVersion.Consts.MsgConst;
 using TraderVersion.GUI.Transaction;
-using TraderVersion.GUI.Transaction.Windows;
 
 namespace TraderVersion.GUI.Transaction.Order
 {
@@ -1993,7 +1984,7 @@ namespace TraderVersion.GUI.Transaction.Order
         /// </summary>
         private void PlaySound()
         {
-            if (File.Exists(@"approval.wav"))
+            if (System.IO.File.Exists(@"approval.wav"))
             {
                 System.Media.SoundPlayer simpleSound = new System.Media.SoundPlayer(@"approval.wav");
                 simpleSound.Play();
@@ -2056,7 +2047,7 @@ namespace TraderVersion.GUI.Transaction.Order
                 saveFileDialog1.ShowDialog();
                 if (saveFileDialog1.FileName != "")
                 {
-                    File.WriteAllText(saveFileDialog1.FileName, output);
+                    System.IO.File.WriteAllText(saveFileDialog1.FileName, output);
                     MessageBox.Show("File exported sucesfully.");
                 }
             }

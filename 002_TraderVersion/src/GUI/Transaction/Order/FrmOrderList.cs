@@ -116,7 +116,7 @@ namespace TraderVersion.GUI.Transaction.Order
 
             ApplyIGridStyleColumn();
             SetGridOrderSummaryCellStyle();
-            new ColumnSelector.ColumnSelector(gridOrderList);
+            new Code.Utililty.ColumnSelector.ColumnSelector(gridOrderList);
             // Starts from an empty grid so the subscription snapshot is the only source of rows.
             gridOrderList.Rows.Clear();
             SubscribeOrderList();
@@ -1610,7 +1610,7 @@ namespace TraderVersion.GUI.Transaction.Order
         /// Form-wide shortcuts. Each handled key returns true, so the grid never receives it. Space
         /// is therefore used only for checking rows, never for editing.
         /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             if (keyData == Keys.F11)
             {
@@ -1997,7 +1997,7 @@ namespace TraderVersion.GUI.Transaction.Order
         /// </summary>
         private void PlaySound()
         {
-            if (File.Exists("approval.wav"))
+            if (System.IO.File.Exists("approval.wav"))
             {
                 SoundPlayer soundToPlay = new SoundPlayer("approval.wav");
                 soundToPlay.Play();
@@ -2066,7 +2066,7 @@ namespace TraderVersion.GUI.Transaction.Order
                 // An empty file name means the save dialog was cancelled, and nothing is written.
                 if (!(saveFileDialog1.FileName == ""))
                 {
-                    File.WriteAllText(saveFileDialog1.FileName, csv);
+                    System.IO.File.WriteAllText(saveFileDialog1.FileName, csv);
                     MessageBox.Show("File exported sucesfully.");
                 }                               
             }

@@ -9,7 +9,8 @@ using EvteRio.Windows.iGridLib;
 
 using TraderVersion.Code.Message.Trans;
 using TraderVersion.Message.Trans.Response.Object;
-using TraderVersion.Consts.MsgConst;
+using static TraderVersion.Consts.MsgConst;
+using TraderVersion.Consts;
 using TraderVersion.Code.Data.Stock;
 using TraderVersion.Code.Utililty.Controls;
 using TraderVersion.Code.Data.User;
@@ -1663,7 +1664,7 @@ namespace TraderVersion.GUI.Transaction.Order {
 		/// when it is absent.
 		/// </summary>
 		private void PlaySound() {
-			if(File.Exists("approval.wav")) {
+			if(System.IO.File.Exists("approval.wav")) {
 				System.Media.SoundPlayer s = new System.Media.SoundPlayer("approval.wav");
 				s.Play();
 			} else {
@@ -1712,7 +1713,7 @@ namespace TraderVersion.GUI.Transaction.Order {
 
                     // An empty file name means nothing is written.
                     if (saveFileDialog1.FileName != "") {
-                        File.WriteAllText(saveFileDialog1.FileName, csvData);
+                        System.IO.File.WriteAllText(saveFileDialog1.FileName, csvData);
                         MessageBox.Show("File exported sucesfully.");
                     }
                 } catch (Exception ex) {

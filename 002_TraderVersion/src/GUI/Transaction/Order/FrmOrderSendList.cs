@@ -12,6 +12,7 @@ using UserMemberTable = TraderVersion.Code.Data.User.UserMemberTable;
 using FormUtil = TraderVersion.Code.Utility.FormUtil;
 using OrderListRespond = TraderVersion.Message.Trans.Response.Object.OrderListRespond;
 using IGridHelper = TraderVersion.Code.Utililty.Controls.IGridHelper;
+using TraderVersion.Code.Utililty.Controls;
 using TraderVersion.Code.Utililty;
 using TraderVersion.Code.Config;
 using TraderVersion.Code.Utility.Trade;

@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using TraderVersion.Code.Message.Trans.Request.Object;
 using TraderVersion.Code.Transaction.Connectivity;
 using TraderVersion.Code.Utililty;
+using TraderVersion.Code.Utililty.Controls;
 using TraderVersion.Consts;
 using TraderVersion.Code.Data.User;
 using TraderVersion.Message.Trans.Response.Object;

@@ -13,24 +13,17 @@ using System.Linq;
 using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
 using TraderVersion.Code.Data.User;
-using TraderVersion.Code.Enum;
-using TraderVersion.Code.Enum.GUI;
 using TraderVersion.Code.Message.Trans;
 using TraderVersion.Code.Message.Trans.Request.Object;
 using TraderVersion.Code.Message.Trans.Response.Object;
-using TraderVersion.Code.StaticMemory;
 using TraderVersion.Code.Transaction.Connectivity;
-using TraderVersion.Code.SCStream.Event;
 using TraderVersion.Code.Utililty;
-using TraderVersion.Code.Utililty.Log;
-using TraderVersion.Code.Utililty.SCStream;
 using TraderVersion.Consts;
 using TraderVersion.Message.Trans.Response.Object;
 using TraderVersion.Utililty;
 using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.Code.Utililty.ColumnSelector;
-using TraderVersion.Message.Trans.Request.Object;
 
 namespace TraderVersion.GUI.Transaction.Order
 {

@@ -259,7 +259,7 @@ namespace TraderVersion.GUI.Transaction.Portfolio
             }
         }
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             // Escape closes the form whatever modifier keys are held.
             if ((keyData & Keys.KeyCode) == Keys.Escape)

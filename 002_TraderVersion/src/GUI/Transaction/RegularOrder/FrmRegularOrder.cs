@@ -5,13 +5,12 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using LiteVersion.GUI.Quotes.RemarkInfo;
-using TraderVersion.Code.Config.AppSetting;
+using TraderVersion.Code.Config;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Consts;
 using TraderVersion.Code.Data.Stock;
 using TraderVersion.Code.Data.StockSummary;
 using TraderVersion.Code.Data.User;
-using TraderVersion.Code.Data.Watchlist;
 using TraderVersion.Code.Message.Market.Response.Object;
 using TraderVersion.Code.Message.Market.Wrapper;
 using TraderVersion.Code.Message.Trans.Request.Object;
@@ -849,7 +848,7 @@ namespace TraderVersion.GUI.Transaction.RegularOrder
             return true;
         }
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             if (keyData == Keys.Tab)
             {

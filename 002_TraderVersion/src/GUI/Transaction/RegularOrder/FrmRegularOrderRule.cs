@@ -3,12 +3,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using TraderVersion.Code.Config.AppSetting;
+using TraderVersion.Code.Config;
 using TraderVersion.Code.Consts;
 using TraderVersion.Code.Data.Stock;
 using TraderVersion.Code.Data.User;
-using TraderVersion.Code.Master.Stock;
-using TraderVersion.Code.Message.Broadcast.Wrapper;
 using TraderVersion.Code.Message.Trans.Request.Object;
 using TraderVersion.Code.Message.Trans.Response.Object;
 using TraderVersion.Code.Message.Trans.Wrapper;
@@ -19,7 +17,6 @@ using TraderVersion.Code.Utililty.ITMComboBox;
 using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.GUI.Main;
-using TraderVersion.GUI.Utility.Message;
 using TraderVersion.Utililty;
 
 #endregion
@@ -600,7 +597,7 @@ namespace TraderVersion.GUI.Transaction.RegularOrder
 
         #endregion
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             // Tab, Shift+Tab and Enter are handled here. Returning true keeps the key away from
             // the focused control.

@@ -16,11 +16,9 @@ using LiteVersion.Properties;
 
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.Connectivity.Socket.Management.Event;
-using TraderVersion.Code.Message.Trans.SearchFilter;
-using TraderVersion.Code.Message.Trans.Response.Field;
 using TraderVersion.Code.Message.Trans.Response.Object;
 using TraderVersion.Code.Message.Trans.Wrapper;
-using TraderVersion.Code.Config.AppSetting;
+using TraderVersion.Code.Config;
 
 namespace TraderVersion.GUI.Transaction.RuleOrder
 {
@@ -625,7 +623,7 @@ namespace TraderVersion.GUI.Transaction.RuleOrder
         /// false, so Tab on the last stop does not cycle back to the first. Enter clicks a focused
         /// Button and otherwise acts like Tab.
         /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             if (keyData == Keys.Tab)
             {

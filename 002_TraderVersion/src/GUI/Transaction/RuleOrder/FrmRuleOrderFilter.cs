@@ -158,7 +158,7 @@ namespace TraderVersion.GUI.Transaction.RuleOrder
         /// Keys handled here never reach controls or the KeyDown handler. F-keys, Escape, Return,
         /// PageUp and PageDown ignore modifiers. Alt shortcuts and Tab must match exactly.
         /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             if ((keyData == Keys.Tab))
             {

@@ -502,7 +502,7 @@ namespace TraderVersion.GUI.Transaction.RuleOrder {
         /// <summary>
         /// Runs before the focused control sees the key. Returning true stops further handling.
         /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             if (keyData == Keys.Escape)
             {

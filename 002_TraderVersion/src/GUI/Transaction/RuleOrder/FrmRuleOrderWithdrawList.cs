@@ -14,15 +14,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using LiteVersion.Properties;
-using JalsaNor.ConnectionProtocol;
-using JalsaNor.Consts;
-using JalsaNor.TransportObject;
 using EvteRio.Windows.iGridLib;
 using TraderVersion.Code.Message.Trans.Response.Object;
 using TraderVersion.Code.Message.Trans.Wrapper;
-using TraderVersion.Code.Security;
 using TraderVersion.Code.Transaction.Connectivity;
-using TraderVersion.Code.Transaction.Parameter;
 using TraderVersion.Code.Utililty;
 using TraderVersion.Code.Utililty.ColumnSelector;
 using TraderVersion.Code.Utililty.Controls;
@@ -358,7 +353,7 @@ namespace TraderVersion.GUI.Transaction.RuleOrder
         /// Handled keys return true so the grid and other controls never receive them; anything
         /// else goes to the base handler.
         /// </summary>
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             if (keyData == Keys.Escape)
             {

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using TraderVersion.Code.Utililty.ColumnSelector;
-using TraderVersion.Code.Config.AppSetting;
+using static TraderVersion.Code.Config.AppSetting;
 using System.IO;
 using System.Media;
 using TraderVersion.Code.Utililty;
@@ -354,7 +354,7 @@ namespace TraderVersion.GUI.Transaction.Trade
         /// KeyCode mask means Enter with any modifier is caught too. Alt+F, Alt+R and Alt+E match
         /// the menu labels.
         /// </summary>
-        protected override Boolean ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override Boolean ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             if ((keyData & Keys.KeyCode) == Keys.Return)
             {
@@ -654,7 +654,7 @@ namespace TraderVersion.GUI.Transaction.Trade
         /// </summary>
         private void PlaySound()
         {
-            if (File.Exists("approval.wav"))
+            if (System.IO.File.Exists("approval.wav"))
             {
                 SoundPlayer soundPlayer = new SoundPlayer("approval.wav");
                 soundPlayer.Play();

@@ -8,7 +8,6 @@ using TraderVersion.Code.Message.Trans.Response.Object;
 using TraderVersion.Code.Transaction.Connectivity;
 using TraderVersion.Code.Utililty;
 using TraderVersion.Code.Utililty.Controls.Custom;
-using TraderVersion.Code.Variabel;
 using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.GUI.Main;

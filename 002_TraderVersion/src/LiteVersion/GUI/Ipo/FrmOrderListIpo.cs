@@ -14,9 +14,6 @@ using TraderVersion.GUI.Main;
 using EvteRio.Windows.iGridLib;
 using TraderVersion.Code.Message.Trans;
 using TraderVersion.Utililty;
-using TraderVersion.Code.Message.Trans.Response.Object.Text;
-using TraderVersion.Code.Message.Trans.Request.Object.Text;
-using TraderVersion.Code.Message.Trans.Response.Object.List;
 using TraderVersion.Code.Utility;
 using LiteVersion.Properties;
 
@@ -102,7 +99,7 @@ namespace LiteVersion.GUI.Ipo
                 }
                 lock (listData)
                 {
-                    if (Code.Utility.FilterIpo.ApplyFilterOrderList(IpoOrderList, FilterGrid))
+                    if (TraderVersion.Code.Utility.FilterIpo.ApplyFilterOrderList(IpoOrderList, FilterGrid))
                     {
                         listData.Add(IpoOrderList);
                         hasDataToWrite = true;
@@ -696,7 +693,7 @@ namespace LiteVersion.GUI.Ipo
             UserMemberData data = UserMemberTable.Instance.GetMemberDataByAccountName(cboClient.Text);
             for (int i = 0; i < LOLR.Count; i++)
             {
-                if (Code.Utility.FilterIpo.ApplyFilterOrderList(LOLR[i], FilterGrid))
+                if (TraderVersion.Code.Utility.FilterIpo.ApplyFilterOrderList(LOLR[i], FilterGrid))
                 {
                     // A null member means every account passes. Otherwise the account IDs are
                     // compared as strings.

@@ -742,7 +742,7 @@ namespace TraderVersion.GUI.Transaction.AdvertisingOrder.Amend
 
                 // This fills lastMsgRef with the reference that OnMessage matches list replies
                 // against.
-                bestBidOffer.BidOfferRequestList(ref lastMsgRef);
+                bestBidOffer.BidOfferRequestList(out lastMsgRef);
 
                 this.UpdateGridWithBestBidOffer();
             }

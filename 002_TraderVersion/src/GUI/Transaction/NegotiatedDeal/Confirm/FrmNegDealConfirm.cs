@@ -15,15 +15,10 @@ using System.Drawing;
 using TraderVersion.Code.Consts;
 using TraderVersion.Code.Data.User;
 using TraderVersion.Code.Data.Stock;
-using TraderVersion.Code.Data.Order;
 using TraderVersion.Code.Message.Trans.Request.Object;
-using TraderVersion.Code.Utililty.AppConfig;
-using TraderVersion.Code.Utililty.Resources;
 using TraderVersion.Code.Message.Market.Request.Object;
 using TraderVersion.Utililty;
 using TraderVersion.Code.Message.Trans.Response.Object;
-using TraderVersion.Code.Utililty.AppConfig.Parser;
-using TraderVersion.Code.Connectivity.Freedll.Utililty;
 
 namespace TraderVersion.GUI.Transaction.NegotiatedDeal.Confirm
 {
@@ -552,8 +547,8 @@ namespace TraderVersion.GUI.Transaction.NegotiatedDeal.Confirm
                 // The previous stock's feed is unsubscribed first, so that only one BestBidOffer
                 // stays subscribed. BidOfferRequestList writes the request's ref into lastMsgRef
                 // for the check in OnMessage.
-                bestBidOffer = new BestBidOffer(cboStock.GetValue.ToString(), TTConst.BOARD_NEGO_DEAL);
-                bestBidOffer.BidOfferRequestList(ref lastMsgRef);
+                bestBidOffer = new BestBidOffer(cboStock.GetValue.ToString(), TraderVersion.Consts.MsgConst.MSG_MARKET_TYPE_NEGOTIATION);
+                bestBidOffer.BidOfferRequestList(out lastMsgRef);
                 UpdateGridWithBestBidOffer();
             }
             else
@@ -731,7 +726,7 @@ namespace TraderVersion.GUI.Transaction.NegotiatedDeal.Confirm
             txtAmount.Text = amount.ToString("N0");
         }
 
-        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
         {
             // Tab is handled here so that focus stops at the last tab stop instead of wrapping to
             // the first.

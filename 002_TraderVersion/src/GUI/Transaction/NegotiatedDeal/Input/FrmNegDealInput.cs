@@ -7,7 +7,7 @@ using TraderVersion.Code.Message.Trans.Request.Object;
 using TraderVersion.Code.Utililty;
 using TraderVersion.Code.Data.User;
 using TraderVersion.Code.Data.Stock;
-using TraderVersion.Code.Config.AppSetting;
+using static TraderVersion.Code.Config.AppSetting;
 using TraderVersion.Code.Data.BestBidOffer;
 using TraderVersion.Message.Market.Response.Object;
 using TraderVersion.Code.Message.Market.Response.Object;
@@ -739,7 +739,7 @@ namespace TraderVersion.GUI.Transaction.NegotiatedDeal.Input
                 bestBidOffer = new BestBidOffer(cboStock.GetValue.ToString(), "NG");
                 // lastMsgRef is updated by ref. OnMessage accepts only the ListIdentityRespond
                 // with this reference, so replies to earlier stock selections are ignored.
-                bestBidOffer.BidOfferRequestList(ref lastMsgRef);
+                bestBidOffer.BidOfferRequestList(out lastMsgRef);
 
                 UpdateGridWithBestBidOffer();
 

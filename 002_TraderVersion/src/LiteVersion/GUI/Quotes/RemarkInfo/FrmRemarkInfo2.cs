@@ -4,12 +4,10 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
-using TraderVersion.Code.Observer;
 using TraderVersion.Code.Message.Market.Response.Object;
 using TraderVersion.Code.Data.Stock;
 using TraderVersion.Code.Message.Market.Wrapper;
 using TraderVersion.Code.Message.Market.Response;
-using TraderVersion.Connectivity.Protocol;
 using TraderVersion.Code.Connectivity.MarketInfo;
 using TraderVersion.Code.Utility;
 namespace LiteVersion.GUI.Quotes.RemarkInfo

@@ -1,0 +1,64 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using EvteRio.Windows.iGridLib;
+using LiteVersion.GUI.Ipo;
+using Tests.Support;
+using Xunit;
+
+namespace Tests.Transaction
+{
+    [Collection("Client")]
+    public class IpoTests
+    {
+        private readonly ClientSession s;
+
+        public IpoTests(ClientSession s)
+        {
+            this.s = s;
+        }
+
+        // The IPO list shows the stand-in's offerings; the detail shows one, and an order bought
+        // from the list reaches the stand-in. The IPO order list asks to confirm its prospectus,
+        // amends its lots and cancels it.
+        [Fact]
+        public void IpoIsBoughtConfirmedAmendedAndCancelled()
+        {
+            FrmIpo ipo = Trans.Open<FrmIpo>(s);
+            s.WaitFor(() => Trans.GridRow(s, ipo, "gridIpoList", "Emiten", "TEKN") != null);
+
+            s.Ui(() => s.Main.OpenIpoDetail_Toolbar(FrmIpo.ilrData["TEKN"]));
+            FrmIpoDetail detail = s.WaitFor(() => s.Child<FrmIpoDetail>());
+            Assert.Equal("Teknologi Kita Tbk", s.Ui(() => Trans.Get<Label>(detail, "lblEmiten").Text));
+
+            int before;
+            lock (s.Server.State.Sync) before = s.Server.State.IpoOrders.Count;
+            s.Ui(() => s.Main.OpenIpoNewOrder_Toolbar(FrmIpo.ilrData["TEKN"]));
+            FrmBuyIpo buy = s.WaitFor(() => s.Child<FrmBuyIpo>());
+            s.Ui(() => Trans.Get<NumericUpDown>(buy, "numLot").Value = 10);
+            s.UiPost(() => Trans.Get<Button>(buy, "btnBuy").PerformClick());
+            Trans.Answer(s, "Confirmation", DialogResult.OK);
+            TradingServer.IpoOrder order = s.WaitFor(() => { lock (s.Server.State.Sync) return s.Server.State.IpoOrders.Skip(before).FirstOrDefault(); });
+            Assert.Equal(10, order.Lots);
+            Assert.Equal(180, order.Price);
+            Trans.CloseBox(s, "E-IPO Order");
+
+            FrmOrderListIpo list = Trans.Open<FrmOrderListIpo>(s);
+            Trans.Answer(s, "Confirm Prospectus", DialogResult.Yes);
+            s.WaitFor(() => order.IsConfirmed == 1);
+
+            iGRow row = s.WaitFor(() => Trans.GridRow(s, list, "gridOrderListIpo", "RefID", order.RefId));
+            s.Ui(() => { Trans.Select(row); Trans.Field<ToolStripMenuItem>(list, "amendToolStripMenuItem").PerformClick(); });
+            FrmAmendIpo amend = s.WaitFor(() => s.Child<FrmAmendIpo>());
+            s.Ui(() => Trans.Get<NumericUpDown>(amend, "numLot").Value = 20);
+            s.UiPost(() => Trans.Get<Button>(amend, "btnAmend").PerformClick());
+            Trans.Answer(s, "Confirmation", DialogResult.OK);
+            s.WaitFor(() => order.Lots == 20);
+
+            s.Ui(() => Trans.Select(Trans.GridRow(s, list, "gridOrderListIpo", "RefID", order.RefId)));
+            s.UiPost(() => Trans.Field<ToolStripMenuItem>(list, "withdrawToolStripMenuItem").PerformClick());
+            Trans.Answer(s, "IPO Order Withdraw", DialogResult.OK);
+            s.WaitFor(() => s.Ui(() => Convert.ToString(Trans.GridRow(s, list, "gridOrderListIpo", "RefID", order.RefId).Cells["Status"].Value)) == "CANCEL");
+        }
+    }
+}
