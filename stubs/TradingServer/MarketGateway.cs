@@ -180,7 +180,8 @@ namespace TradingServer
                         yield return st.NonRegularLine(r, o);
                     break;
                 case "orth":
-                    foreach (Order o in st.Orders.Values.Where(o => o.JatsNo != "" && o.JatsNo == a))
+                    // The client asks by the full number: the date and the exchange number padded to 10 digits.
+                    foreach (Order o in st.Orders.Values.Where(o => o.JatsNo != "" && (o.JatsNo == a || st.Today + o.JatsNo.PadLeft(10, '0') == a)))
                         yield return st.OrderTrackingLine(r, user, o);
                     break;
                 case "idxt":
@@ -329,6 +330,12 @@ namespace TradingServer
             return St.Stocks.TryGetValue(stock ?? "", out x) ? x.Lot : 100;
         }
 
+        /// <summary>The chart replies (hsfc, hifc) carry the day as yyyy-MM-dd.</summary>
+        static string ChartDate(string yyyyMMdd)
+        {
+            return yyyyMMdd.Substring(0, 4) + "-" + yyyyMMdd.Substring(4, 2) + "-" + yyyyMMdd.Substring(6, 2);
+        }
+
         IEnumerable<string> HistRows(string r, string cmd, string user, string[] p)
         {
             string a = P(p, 0), b = P(p, 1), c = P(p, 2), d = P(p, 3);
@@ -340,7 +347,7 @@ namespace TradingServer
                     break;
                 case "hsfc":
                     foreach (DayStock x in StockDays(a, b).Where(x => InRange(x.Date, c, null)).OrderBy(x => x.Date))
-                        yield return Wire.Line(r, "4", cmd, x.Date, user, x.Code, x.Board, x.Prev, x.Open, x.High, x.Low, x.Close, x.Close - x.Prev, Pct(x.Close - x.Prev, x.Prev), x.Freq, x.Volume, x.Value);
+                        yield return Wire.Line(r, "4", cmd, ChartDate(x.Date), user, x.Code, x.Board, x.Prev, x.Open, x.High, x.Low, x.Close, x.Close - x.Prev, Pct(x.Close - x.Prev, x.Prev), x.Freq, x.Volume, x.Value);
                     break;
                 case "hsrk":
                     foreach (DayStock x in StockDays(a, b).Where(x => x.Date == c).OrderByDescending(x => x.Value))
@@ -356,7 +363,7 @@ namespace TradingServer
                     break;
                 case "hifc":
                     foreach (DayIndex x in IndexDays(a).Where(x => InRange(x.Date, b, null)).OrderBy(x => x.Date))
-                        yield return Wire.Line(r, "4", cmd, x.Date, user, x.Code, x.Prev, x.Open, x.High, x.Low, x.Close, Math.Round(x.Close - x.Prev, 3), x.Freq, x.Volume, x.Value);
+                        yield return Wire.Line(r, "4", cmd, ChartDate(x.Date), user, x.Code, x.Prev, x.Open, x.High, x.Low, x.Close, Math.Round(x.Close - x.Prev, 3), x.Freq, x.Volume, x.Value);
                     break;
                 case "hsta":
                     foreach (IGrouping<string, DayBroker> g in BrokerDays("*", a, b).Where(x => InRange(x.Date, c, d)).GroupBy(x => x.Broker).OrderBy(x => x.Key))

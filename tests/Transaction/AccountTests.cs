@@ -12,13 +12,10 @@ using Xunit;
 namespace Tests.Transaction
 {
     [Collection("Client")]
-    public class AccountTests
+    public class AccountTests : TransactionTestBase
     {
-        private readonly ClientSession s;
-
-        public AccountTests(ClientSession s)
+        public AccountTests(ClientSession s) : base(s)
         {
-            this.s = s;
         }
 
         // The portfolio shows the account's stocks and its cash as the stand-in holds them.

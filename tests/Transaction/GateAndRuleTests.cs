@@ -13,13 +13,10 @@ using Xunit;
 namespace Tests.Transaction
 {
     [Collection("Client")]
-    public class GateAndRuleTests
+    public class GateAndRuleTests : TransactionTestBase
     {
-        private readonly ClientSession s;
-
-        public GateAndRuleTests(ClientSession s)
+        public GateAndRuleTests(ClientSession s) : base(s)
         {
-            this.s = s;
         }
 
         // A wrong PIN is refused by the stand-in, and the main window then opens no transaction

@@ -9,13 +9,10 @@ using Xunit;
 namespace Tests.Transaction
 {
     [Collection("Client")]
-    public class IpoTests
+    public class IpoTests : TransactionTestBase
     {
-        private readonly ClientSession s;
-
-        public IpoTests(ClientSession s)
+        public IpoTests(ClientSession s) : base(s)
         {
-            this.s = s;
         }
 
         // The IPO list shows the stand-in's offerings; the detail shows one, and an order bought

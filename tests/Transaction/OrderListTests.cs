@@ -11,13 +11,10 @@ using Xunit;
 namespace Tests.Transaction
 {
     [Collection("Client")]
-    public class OrderListTests
+    public class OrderListTests : TransactionTestBase
     {
-        private readonly ClientSession s;
-
-        public OrderListTests(ClientSession s)
+        public OrderListTests(ClientSession s) : base(s)
         {
-            this.s = s;
         }
 
         private FrmOrderList OrderList()
@@ -99,6 +96,7 @@ namespace Tests.Transaction
             s.UiPost(() => Trans.Get<Button>(splits, "button1").PerformClick());
             Trans.Answer(s, "Confirm", DialogResult.OK);
             s.WaitFor(() => { lock (s.Server.State.Sync) return !s.Server.State.Splits.Any(x => x.OrderId == order.Id); });
+            Trans.CloseBox(s, "Order Split");
         }
 
         // A matched order shows as a trade in the trade list, and the detail groups it by client,

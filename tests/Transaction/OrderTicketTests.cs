@@ -62,12 +62,12 @@ namespace Tests.Transaction
             s.Ui(() => box.Close());
         }
 
-        /// <summary>The visible window with this caption; a timeout names the windows that are open instead.</summary>
+        /// <summary>The visible box (not a screen) with this caption; a timeout names the windows that are open instead.</summary>
         private static Form Box(ClientSession s, string caption)
         {
             try
             {
-                return s.WaitFor(() => s.OpenForm(x => x.Text == caption && x.Visible));
+                return s.WaitFor(() => s.OpenForm(x => x.Text == caption && x.Visible && !x.IsMdiChild));
             }
             catch (TimeoutException)
             {
@@ -181,14 +181,27 @@ namespace Tests.Transaction
         }
     }
 
-    [Collection("Client")]
-    public class OrderTicketTests
+    /// <summary>Each transaction test closes the screens it left open, so the next test (of any class) starts from the main window.</summary>
+    public abstract class TransactionTestBase : IDisposable
     {
-        private readonly ClientSession s;
+        protected readonly ClientSession s;
 
-        public OrderTicketTests(ClientSession s)
+        protected TransactionTestBase(ClientSession s)
         {
             this.s = s;
+        }
+
+        public void Dispose()
+        {
+            s.Ui(() => { foreach (Form f in s.Main.MdiChildren) f.Close(); });
+        }
+    }
+
+    [Collection("Client")]
+    public class OrderTicketTests : TransactionTestBase
+    {
+        public OrderTicketTests(ClientSession s) : base(s)
+        {
         }
 
         // A buy order sent from the ticket reaches the stand-in, shows in the order list with the

@@ -377,22 +377,32 @@ namespace TraderVersion.GUI.Chart
             // The old code is read before SetStock replaces it, because the "u" request must name
             // the stock being left.
             string oldStockCode = histStockRequester.Stock;
-            if (histStockRequester.SetStock(stockCode))
+            // SetStock sends the request at once. The type and the summary flag are set for the
+            // new stock first, and the list stays locked until the chart is cleared, so rows of
+            // the new request that arrive meanwhile wait and are kept.
+            lock (lstHistStockForChart)
             {
+                CurrentType oldType = currentType;
+                bool oldSubscribed = isStockSummarySubscribed;
+                currentType = CurrentType.Stock;
                 // Reset so that the first summary for the new stock rebuilds the chart again in
                 // OnMessage.
                 isStockSummarySubscribed = false;
-                string reqMsg = MarketMessageWrapper.GetRequestMsgStockSummary("u", oldStockCode, histStockRequester.Board);
-                MarketInfoConnection.Instance.WriteSocketData(reqMsg);
-                currentType = CurrentType.Stock;
+                if (histStockRequester.SetStock(stockCode))
+                {
+                    string reqMsg = MarketMessageWrapper.GetRequestMsgStockSummary("u", oldStockCode, histStockRequester.Board);
+                    MarketInfoConnection.Instance.WriteSocketData(reqMsg);
 
-                ClearChart();
-                LoadChart(histStockRequester.Stock);
-                // The form stays disabled until the worker finishes or the 5-second timer fires,
-                // whichever comes first.
-                SetEnable(false);
-                StartTimer();
-                return true;
+                    ClearChart();
+                    LoadChart(histStockRequester.Stock);
+                    // The form stays disabled until the worker finishes or the 5-second timer fires,
+                    // whichever comes first.
+                    SetEnable(false);
+                    StartTimer();
+                    return true;
+                }
+                currentType = oldType;
+                isStockSummarySubscribed = oldSubscribed;
             }
             return false;
         }
@@ -402,15 +412,21 @@ namespace TraderVersion.GUI.Chart
         /// </summary>
         public bool RequestDataByIndice(string indice)
         {
-            if (histIndiceRequester.SetIndice(indice))
+            // As for a stock: the type is set and the list locked before SetIndice sends the
+            // request, so its rows are kept.
+            lock (lstHistIndiceForChart)
             {
+                CurrentType oldType = currentType;
                 currentType = CurrentType.Indice;
-
-                ClearChart();
-                LoadChart(histIndiceRequester.Indice);
-                SetEnable(false);
-                StartTimer();
-                return true;
+                if (histIndiceRequester.SetIndice(indice))
+                {
+                    ClearChart();
+                    LoadChart(histIndiceRequester.Indice);
+                    SetEnable(false);
+                    StartTimer();
+                    return true;
+                }
+                currentType = oldType;
             }
             return false;
         }

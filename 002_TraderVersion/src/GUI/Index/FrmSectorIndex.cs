@@ -69,8 +69,8 @@ namespace TraderVersion.GUI.Index
                 this.gridSectorIndex.Cols["Down"].CellStyle.ForeColor = Color.Red;
                 this.gridSectorIndex.Cols["Volume"].CellStyle.ForeColor = ColorTranslator.FromHtml(AppConfig.ConfigColor.GeneralVolume);
                 this.gridSectorIndex.Cols["Value"].CellStyle.ForeColor = ColorTranslator.FromHtml(AppConfig.ConfigColor.GeneralValue);
-                RequestListSectorIndex();
                 SocketEvent.Instance.AddEventListener(SocketConnType.QC_MARKET, this);
+                RequestListSectorIndex();
                 RefreshComboSeconds();
             }
             catch (Exception)

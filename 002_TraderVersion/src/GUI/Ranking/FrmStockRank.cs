@@ -111,10 +111,10 @@ namespace TraderVersion.GUI.Ranking
             // explicit sort below.
             cboRanking.SelectedIndex = 0;
             SortStockRank();
+            SocketEvent.Instance.AddEventListener(SocketConnType.MARKET_INFO, this);
             RequestListStockRank();
       
             cboRanking.Focus();
-            SocketEvent.Instance.AddEventListener(SocketConnType.MARKET_INFO, this);
 
             // Selecting "30 second(s)" raises SelectedIndexChanged. tmrRefresh stays off until
             // ckReload is checked.

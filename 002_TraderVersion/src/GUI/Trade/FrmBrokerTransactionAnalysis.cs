@@ -335,6 +335,11 @@ namespace TraderVersion.GUI.Trade
                         }
                     }
 
+                    // Promoted before the requests are written. OnMessage filters incoming data on
+                    // these old values, and later calls compare against them to detect a change.
+                    zBrokerOld = zBrokerNew;
+                    zMTypeOld = zMTypeNew;
+
                     // Broker summary sends its "l" and "s" requests back to back. Transaction
                     // analysis sends only "l" here and keeps the returned reference in lstmsgRef;
                     // its "s" request waits for the matching ListIdentityRespond in OnMessage.
@@ -344,12 +349,6 @@ namespace TraderVersion.GUI.Trade
                     MarketInfoConnection.Instance.WriteSocketData(msg);
                     msg = MarketMessageWrapper.GetRequestMsgBrokerTransAna("l", zBrokerNew, zMTypeNew, ref lstmsgRef);
                     MarketInfoConnection.Instance.WriteSocketData(msg);
-
-                    // Promoted only after the requests are written. OnMessage filters incoming
-                    // data on these old values, and later calls compare against them to detect a
-                    // change.
-                    zBrokerOld = zBrokerNew;
-                    zMTypeOld = zMTypeNew;
                 }
             }
         }

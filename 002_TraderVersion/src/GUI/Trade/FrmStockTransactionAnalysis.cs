@@ -383,6 +383,11 @@ namespace TraderVersion.GUI.Trade
                          }
                      }
 
+                     // Old is updated before the requests are written, so CheckFilter accepts the
+                     // new pair's messages from the first one.
+                     zStockOld = zStockNew;
+                     zMTypeOld = zMTypeNew;
+
                      msg = MarketMessageWrapper.GetRequestMsgStockSummary("l", zStockNew, zMTypeNew);
                      MarketInfoConnection.Instance.WriteSocketData(msg);
 
@@ -393,12 +398,6 @@ namespace TraderVersion.GUI.Trade
                      // reference. OnMessage matches the ListIdentityRespond against it.
                      msg = MarketMessageWrapper.GetRequestMsgStockTransAna("l", zStockNew, zMTypeNew, ref lstmsgRef);
                      MarketInfoConnection.Instance.WriteSocketData(msg);
-
-
-                     // Old is updated only after the requests are written. From here CheckFilter
-                     // accepts the new pair's messages.
-                     zStockOld = zStockNew;
-                     zMTypeOld = zMTypeNew;
                  }
                 }
         }

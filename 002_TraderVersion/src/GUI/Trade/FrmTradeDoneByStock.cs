@@ -372,6 +372,12 @@ namespace TraderVersion.GUI.Trade
                         }
                     }
 
+                    // Old is updated before the new requests are sent, and from then on
+                    // CheckFilter accepts only the new pair.
+                    zStockOld = zStockNew;
+                    zMTypeOld = zMTypeNew;
+                    zTimeOld = zTimeNew;
+
                     msg = MarketMessageWrapper.GetRequestMsgStockSummary("l", zStockNew, zMTypeNew);
                     MarketInfoConnection.Instance.WriteSocketData(msg);
 
@@ -382,12 +388,6 @@ namespace TraderVersion.GUI.Trade
                     // the matching ListIdentityRespond.
                     msg = MarketMessageWrapper.GetRequestMsgTradeDoneByStock("l", zStockNew, zMTypeNew, zTimeNew, "", "", ref lstmsgRef);
                     MarketInfoConnection.Instance.WriteSocketData(msg);
-
-                    // Old is updated last, after every request has been sent, and from then on
-                    // CheckFilter accepts only the new pair.
-                    zStockOld = zStockNew;
-                    zMTypeOld = zMTypeNew;
-                    zTimeOld = zTimeNew;
                 }
             }
         }

@@ -118,14 +118,13 @@ namespace TraderVersion.GUI.Trade
             IGridHelper.ApplyColorToIGVColumn(this.gridTradingSummaryBoard.Cols["Value"], System.Drawing.Color.Lime);
             IGridHelper.ApplyColorToIGVColumn(this.gridTradingSummaryBoard.Cols["Freq"], System.Drawing.Color.Lime);
 
+            SocketEvent.Instance.AddEventListener(SocketConnType.GENERAL_SOCKET, this);
+
             this.msg = MarketMessageWrapper.GetRequestMsgTradingSummary("l", "*");
             MarketInfoConnection.Instance.WriteSocketData(this.msg);
 
             this.msg = MarketMessageWrapper.GetRequestMsgTradingSummary("s", "*");
             MarketInfoConnection.Instance.WriteSocketData(this.msg);
-
-            // The listener is registered after both requests have been written to the socket.
-            SocketEvent.Instance.AddEventListener(SocketConnType.GENERAL_SOCKET, this);
         }
 
         public void OnConnected(object data, SocketConnType sockType)

@@ -720,6 +720,17 @@ namespace TraderVersion.GUI.Historical.HistoricalBrokerTrans
                     gridBrokerTransAna.Rows.Clear();
                     string fromDate = GetDateIndex(zDateNew);
                     string toDate = GetDateIndex(zDateNew, 1);
+
+                    // Must run before the Old fields are overwritten, because the unsubscribe goes
+                    // out for zBrokerOld and zMTypeOld.
+                    ProcessUnsubscribeIfAnyTodayDate();
+
+                    // The summary reply is filtered on the Old fields, so they take the new
+                    // values before the requests go out.
+                    zDateOld = zDateNew;
+                    zBrokerOld = zBrokerNew;
+                    zMTypeOld = zMTypeNew;
+
                     // The summary request carries only the from-date, while the transaction
                     // request carries the whole range.
                     msg = MarketMessageWrapper.GetRequestMsgHistBrokerSum(zBrokerNew, zMTypeNew, fromDate);
@@ -730,14 +741,6 @@ namespace TraderVersion.GUI.Historical.HistoricalBrokerTrans
                     // are dropped.
                     msg = MarketMessageWrapper.GetRequestMsgHistBrokerTrans(zBrokerNew, zMTypeNew, fromDate, toDate, ref lstmsgRef);
                     MarketInfoConnection.Instance.WriteSocketData(msg);
-
-                    // Must run before the Old fields are overwritten, because the unsubscribe goes
-                    // out for zBrokerOld and zMTypeOld.
-                    ProcessUnsubscribeIfAnyTodayDate();
-
-                    zDateOld = zDateNew;
-                    zBrokerOld = zBrokerNew;
-                    zMTypeOld = zMTypeNew;
                 }
             }
         }

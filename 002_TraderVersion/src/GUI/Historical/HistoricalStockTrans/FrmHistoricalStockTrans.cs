@@ -696,6 +696,15 @@ namespace TraderVersion.GUI.Historical.HistoricalStockTrans
             string zDayfrom = GetDateIndex(zDateNew);
             string zDayTo = GetDateIndex(zDateNew, 1);
 
+            // This runs before the Old fields are overwritten, so "u" is sent for the previous
+            // stock and board. Whether it is sent depends on the new range ending today.
+            ProcessUnsubscribeIfAnyTodayDate();
+
+            // The Old fields record what is requested; OnMessage uses them to filter replies, so
+            // they are set before the requests go out.
+            zDateOld = zDateNew;
+            zStockOld = zStockNew;
+            zMTypeOld = zMTypeNew;
 
             // The summary is requested for the start date only.
             msg = MarketMessageWrapper.GetRequestMsgHistStockSum(zStockNew, zMTypeNew, zDayfrom);
@@ -704,18 +713,6 @@ namespace TraderVersion.GUI.Historical.HistoricalStockTrans
             // lstmsgRef is set through ref here, and OnMessage matches history replies against it.
             msg = MarketMessageWrapper.GetRequestMsgHistStockTrans(zStockNew, zMTypeNew, zDayfrom, zDayTo, ref lstmsgRef);
             MarketInfoConnection.Instance.WriteSocketData(msg);
-
-
-
-            // This runs before the Old fields are overwritten, so "u" is sent for the previous
-            // stock and board. Whether it is sent depends on the new range ending today.
-            ProcessUnsubscribeIfAnyTodayDate();
-
-            // The Old fields record what was last requested; OnMessage uses them to filter
-            // replies.
-            zDateOld = zDateNew;
-            zStockOld = zStockNew;
-            zMTypeOld = zMTypeNew;
         }
 
         private void ProcessRequestIfAnyTodayDate()

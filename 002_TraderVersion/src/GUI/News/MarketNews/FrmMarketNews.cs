@@ -70,9 +70,10 @@ namespace TraderVersion.GUI.News.MarketNews
             new ColumnSelector(gridMarketNews);
             try
             {
+                SocketEvent.Instance.AddEventListener(SocketConnType.MARKET_INFO, this);
 
                 // Only MARKET sends requests here; RELI and ANNOUNCEMENT only set the title,
-                // though the listener below is registered for all three types.
+                // though the listener above is registered for all three types.
                 switch (this.newsType)
                 {
                     case NewsType.MARKET:
@@ -91,9 +92,6 @@ namespace TraderVersion.GUI.News.MarketNews
                         this.Text = "Announcement News";
                         break;
                 }
-
-
-                SocketEvent.Instance.AddEventListener(SocketConnType.MARKET_INFO, this);
             }
             catch (Exception er)
             {

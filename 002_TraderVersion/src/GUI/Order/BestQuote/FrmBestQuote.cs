@@ -129,7 +129,10 @@ namespace TraderVersion.GUI.Order.BestQuote
                         // after it are coloured against this reference. Until the first summary
                         // arrives it stays 0.
                         prevPrice = ssr.GetPrev();
-                        lstData.Add(ssr);
+                        // The worker takes items off on its own thread, so both sides lock the
+                        // list.
+                        lock (lstData)
+                            lstData.Add(ssr);
 
                         if (StockTable.Instance.IsStockInCABoard(ssr.GetStock()))
                         {
@@ -185,7 +188,8 @@ namespace TraderVersion.GUI.Order.BestQuote
                     TradeDoneRespond ssr = (TradeDoneRespond)data;
                     if (CheckFilter(ssr.GetStock(), ssr.GetBoard(), zStockOld, zMTypeOld))
                     {
-                        lstData.Add(ssr);
+                        lock (lstData)
+                            lstData.Add(ssr);
                     }
                 }
             }
@@ -513,6 +517,11 @@ namespace TraderVersion.GUI.Order.BestQuote
                         }
                     }
 
+                    // Committing Old here switches the OnMessage filter to the new stock and
+                    // board before the first response for it can arrive.
+                    zStockOld = zStockNew;
+                    zMTypeOld = zMTypeNew;
+
                     //Subscript
                     msg = MarketMessageWrapper.GetRequestMsgStockSummary("l", zStockNew, zMTypeNew);
                     MarketInfoConnection.Instance.WriteSocketData(msg);
@@ -528,10 +537,6 @@ namespace TraderVersion.GUI.Order.BestQuote
                     MarketInfoConnection.Instance.WriteSocketData(msg);
                     msg = MarketMessageWrapper.GetRequestMsgTradeDone("s", zStockNew, zMTypeNew);
                     MarketInfoConnection.Instance.WriteSocketData(msg);
-                    // Committing Old here switches the OnMessage filter to the new stock and
-                    // board.
-                    zStockOld = zStockNew;
-                    zMTypeOld = zMTypeNew;          
 
                     userControl.SetBidOffer(zStockOld, zMTypeOld, true);
                 }
@@ -570,8 +575,11 @@ namespace TraderVersion.GUI.Order.BestQuote
                 Object data = null;
                 while (lstData.Count > 0)
                 {
-                    data = lstData[0];
-                    lstData.RemoveAt(0);
+                    lock (lstData)
+                    {
+                        data = lstData[0];
+                        lstData.RemoveAt(0);
+                    }
 
                     if (data.GetType() == typeof(BidOfferRespond))
                     {

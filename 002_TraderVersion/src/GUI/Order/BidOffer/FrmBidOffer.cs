@@ -669,6 +669,11 @@ namespace TraderVersion.GUI.Order.BidOffer
                         MarketInfoConnection.Instance.WriteSocketData(msg);
                     }
 
+                    // The pair is committed before the requests are sent, so CheckFilter already
+                    // matches the new pair when its first responses arrive.
+                    zStockOld = zStockNew;
+                    zMTypeOld = zMTypeNew;
+
                     // The stock summary gets a list request and a subscription at once. Bid-offer
                     // gets only the list request here; its subscription is sent when that list
                     // completes.
@@ -680,12 +685,6 @@ namespace TraderVersion.GUI.Order.BidOffer
 
                     msg = MarketMessageWrapper.GetRequestMsgBidOffer("l", zStockNew, zMTypeNew, ref lstmsgRef);                   
                     MarketInfoConnection.Instance.WriteSocketData(msg);
-
-                    // The pair is committed after the requests are sent. Until then CheckFilter
-                    // still matches the old pair, so responses for the new pair that arrive
-                    // earlier are discarded.
-                    zStockOld = zStockNew;
-                    zMTypeOld = zMTypeNew;
 
                     userControl.SetBidOffer(zStockOld, zMTypeOld, true);
                 }

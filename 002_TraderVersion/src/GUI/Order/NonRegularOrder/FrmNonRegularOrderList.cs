@@ -112,15 +112,15 @@ namespace TraderVersion.GUI.Order.NonRegularOrder
             // The selector attaches itself to the grid, and the instance is not kept.
             new ColumnSelector(this.gridNonRegOrderList);
             ApplyIGridStyleColumn();
+            // From here OnMessage receives every market message, not only this window's, so it
+            // filters by type and by reference.
+            SocketEvent.Instance.AddEventListener(SocketConnType.MarketMessage, this);
             // Sends the "l" request and stores its reference, and rows are buffered until the
             // status for that reference arrives.
             msg = MarketMessageWrapper.GetRequestMsgNonRegularOrderList("l", "*", ref lstmsgRef);
             MarketInfoConnection.Instance.WriteSocketData(msg);
             this.gridNonRegOrderList.Cols["Time"].CellStyle.ForeColor = ColorConst.GENERAL_DEFAULT_COLOR;
             this.gridNonRegOrderList.Cols["Board"].CellStyle.ForeColor = ColorConst.GENERAL_DEFAULT_COLOR;
-            // From here OnMessage receives every market message, not only this window's, so it
-            // filters by type and by reference.
-            SocketEvent.Instance.AddEventListener(SocketConnType.MarketMessage, this);
         }
 
         /// <summary>

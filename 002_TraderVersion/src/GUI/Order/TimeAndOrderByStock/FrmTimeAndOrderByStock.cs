@@ -356,18 +356,18 @@ namespace TraderVersion.GUI.Order.TimeAndOrderByStock
                         }
                     }
 
+                    // These become the filter for incoming replies and the key for the summary
+                    // poll, before the request goes out.
+                    zStockOld = zStockNew;
+                    zMTypeOld = zMTypeNew;
+                    zTimeOld = zTimeNew;
+
                     // lstmsgRef is passed by ref so the wrapper can store this request's
                     // reference. OnMessage compares it with the list-complete reply.
                     msg = MarketMessageWrapper.GetRequestMsgTimeOrderByStock("l", zStockNew,
                         zMTypeNew, zTimeNew, "0", "0", ref lstmsgRef);
 
                     MarketInfoConnection.Instance.WriteSocketData(msg);
-
-                    // These become the filter for incoming replies and the key for the summary
-                    // poll.
-                    zStockOld = zStockNew;
-                    zMTypeOld = zMTypeNew;
-                    zTimeOld = zTimeNew;
                 }
             }
         }

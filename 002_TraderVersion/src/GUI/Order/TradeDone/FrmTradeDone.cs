@@ -126,7 +126,9 @@ namespace TraderVersion.GUI.Order.TradeDone
                 {
                     // Only queued here; the background worker moves each item to the UI thread
                     // with BeginInvoke before the grid is touched.
-                    this.lstData.Add(trdn);
+                    // The worker takes items off on its own thread, so both sides lock the list.
+                    lock (this.lstData)
+                        this.lstData.Add(trdn);
                 }
 
             }
@@ -238,15 +240,15 @@ namespace TraderVersion.GUI.Order.TradeDone
                         }
                     }
 
+                    // The old fields are what OnMessage filters on, so they take the new pair
+                    // before its trades are asked for.
+                    this.zStockOld = this.zStockNew;
+                    this.zMTypeOld = this.zMTypeNew;
+
                     this.msg = MarketMessageWrapper.GetRequestMsgTradeDone("l", this.zStockNew, this.zMTypeNew);
                     MarketInfoConnection.Instance.WriteSocketData(msg);
                     this.msg = MarketMessageWrapper.GetRequestMsgTradeDone("s", this.zStockNew, this.zMTypeNew);
                     MarketInfoConnection.Instance.WriteSocketData(msg);
-
-                    // The old fields are what OnMessage filters on, so trades for the new pair
-                    // pass the filter only from this point on.
-                    this.zStockOld = this.zStockNew;
-                    this.zMTypeOld = this.zMTypeNew;
 
                 }
             }
@@ -283,8 +285,11 @@ namespace TraderVersion.GUI.Order.TradeDone
 
                 while (this.lstData.Count > 0)
                 {
-                    queueData = this.lstData[0];
-                    lstData.RemoveAt(0);
+                    lock (this.lstData)
+                    {
+                        queueData = this.lstData[0];
+                        lstData.RemoveAt(0);
+                    }
 
                     if (queueData != null)
                     {

@@ -107,16 +107,16 @@ namespace TraderVersion.GUI.Quotes.CorporateAction
                 cboFavStock.Items.Add("(ALL)");
                 RefreshComboBoxFavStock();
 
+                // Registers this form for market-information messages, which arrive through
+                // OnMessage.
+                SocketEvent.Instance.AddEventListener(SocketConnType.MARKET_INFO, this);
+
                 // Asks for the full list ("l") for all stocks ("*"); the wrapper writes the
                 // message reference into lastMsgRef.
                 msg = MarketMessageWrapper.GetRequestMsgCorporateAction("l", "*", ref lastMsgRef);
                 MarketInfoConnection.Instance.WriteSocketData(msg);
 
                 cboFavStock.Focus();
-
-                // Registers this form for market-information messages, which arrive through
-                // OnMessage.
-                SocketEvent.Instance.AddEventListener(SocketConnType.MARKET_INFO, this);
 
             }
             catch (Exception) { 

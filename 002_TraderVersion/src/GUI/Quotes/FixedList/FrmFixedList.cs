@@ -205,13 +205,13 @@ namespace TraderVersion.GUI.Quotes.FixedList
 
                 gridFixedList.Cols["Code"].DoDefaultSort(Keys.Return, iGSortOrder.Ascending);
 
+                SocketEvent.Instance.AddEventListener(SocketConnType.MARKET_INFO, this);
                 msg = MarketMessageWrapper.GetRequestMsgFixedList("l", indexCode);
                 MarketInfoConnection.Instance.WriteSocketData(msg);
                 // The "l" and "s" requests are undone by the single "u" request sent when the form
                 // closes.
                 msg = MarketMessageWrapper.GetRequestMsgFixedList("s", indexCode);
                 MarketInfoConnection.Instance.WriteSocketData(msg);
-                SocketEvent.Instance.AddEventListener(SocketConnType.MARKET_INFO, this);
                 btnRefesh.Focus();
                 
             }

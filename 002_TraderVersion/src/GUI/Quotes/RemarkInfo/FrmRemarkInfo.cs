@@ -73,10 +73,10 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
            new ColumnSelector(gridRemarkInfo);
             try
             {
+                SocketEvent.Instance.AddEventListener(SocketConnType.SOCKET_TYPE_MARKET, this);
                 msg = MarketMessageWrapper.GetRequestMsgRemarkInfo(remarkInfoType);
                 MarketInfoConnection.Instance.WriteSocketData(msg);
                 btnRefresh.Focus();
-                SocketEvent.Instance.AddEventListener(SocketConnType.SOCKET_TYPE_MARKET, this);
                 formAttribute.UpdateAttributeOnClosed(this);
             }
             catch (Exception)

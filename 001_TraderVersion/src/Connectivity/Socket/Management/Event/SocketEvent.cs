@@ -145,8 +145,16 @@ namespace TraderVersion.Connectivity.Socket.Management.Event
                     while (enumer.MoveNext())
                     {
                         IGeneralSocket client = (IGeneralSocket)enumer.Current;
-                        if (client != null)
-                            client.OnMessage(data, sockType);
+                        // A listener that fails does not keep the message from the listeners
+                        // after it.
+                        try
+                        {
+                            if (client != null)
+                                client.OnMessage(data, sockType);
+                        }
+                        catch (Exception)
+                        {
+                        }
                     }
                 }
             }

@@ -1,0 +1,65 @@
+using System.Collections;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using Tests.Support;
+using TraderVersion.GUI.Chart;
+using Xunit;
+
+namespace Tests.Market
+{
+    [Collection("Client")]
+    public class ChartScreensTests
+    {
+        private readonly ClientSession s;
+
+        public ChartScreensTests(ClientSession s)
+        {
+            this.s = s;
+        }
+
+        /// <summary>Finds a stock in a chart screen's stock list by typing it, and opens it with Enter.</summary>
+        private void Search(Form f, string stock)
+        {
+            TextBox search = Screens.Find<TextBox>(s, f, "txtSearch");
+            s.Ui(() => search.Text = stock);
+            Screens.Key(s, search, Keys.Return);
+        }
+
+        // Chart > Intraday: a stock's price line through the trading hours (09:00 to 16:59), a
+        // point for each minute with trades.
+        [Fact]
+        public void IntradayChartDrawsTheStocksPrices()
+        {
+            s.Ui(() => s.Menu("intraDayToolStripMenuItem").PerformClick());
+            FrmChartStockIntraday f = s.WaitFor(() => s.Child<FrmChartStockIntraday>());
+            Search(f, "TLKM");
+
+            Chart chart = Screens.Find<Chart>(s, f, "chartStockIntraday");
+            s.WaitFor(() => s.Ui(() => f.Text.Contains("TLKM")));
+            string[] minutes = Screens.Stand(s, () => s.Server.State.Trades.Where(t => t.Stock == "TLKM" && string.CompareOrdinal(t.Time, "09:00") >= 0
+                && string.CompareOrdinal(t.Time, "17:00") < 0).Select(t => t.Time.Substring(0, 5)).Distinct().ToArray());
+            s.WaitFor(() => s.Ui(() => chart.Series["TLKM"].Points.Count) >= minutes.Length);
+            double[] prices = s.Ui(() => ((IEnumerable)typeof(DataPointCollection).GetField("Items", BindingFlags.Instance | BindingFlags.NonPublic)
+                .GetValue(chart.Series["TLKM"].Points)).Cast<object>().Select(p => (double)p.GetType().GetField("Y", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(p)).ToArray());
+            Assert.All(prices, p => Assert.True(Screens.Stand(s, () => s.Server.State.Trades.Any(t => t.Stock == "TLKM" && t.Price == p))));
+            Screens.Close(s, f);
+        }
+
+        // Chart > Chart: a stock's daily bars from its history.
+        [Fact]
+        public void HistoricalChartDrawsTheDailyBars()
+        {
+            s.Ui(() => s.Menu("chartToolStripMenuItem1").PerformClick());
+            FrmChartHistoricalStock f = (FrmChartHistoricalStock)s.WaitFor(() => s.OpenForm(x => x is FrmChartHistoricalStock && x.Visible));
+            Search(f, "BBCA");
+
+            AxSTOCKCHARTXLib.AxStockChartX chart = Screens.Find<AxSTOCKCHARTXLib.AxStockChartX>(s, f, "histStockChart");
+            double[] closes = s.Server.State.HistStocks.Where(d => d.Code == "BBCA").OrderBy(d => d.Date).Select(d => d.Close).ToArray();
+            s.WaitFor(() => s.Ui(() => chart.RecordCount >= closes.Length));
+            Assert.Equal(closes, s.Ui(() => Enumerable.Range(1, closes.Length).Select(r => chart.GetValue("BBCA.close", r)).ToArray()));
+            Screens.Close(s, f);
+        }
+    }
+}
