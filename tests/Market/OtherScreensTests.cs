@@ -32,10 +32,6 @@ namespace Tests.Market
         {
             string buy = AppConfig.ConfigColor.GeneralBuy;
             bool confirm = AppSetting.SettingOrder.OrderConfirmation;
-            // The screen reads config.xml when it opens, the login address too, which the session
-            // points at the stand-in: it is put back at the end.
-            string ip = AppConfig.DefaultLogin.IP;
-            int port = AppConfig.DefaultLogin.PORT;
             s.Ui(() => s.Menu("menuFilPreferences").PerformClick());
             FrmPreference f = s.WaitFor(() => s.Child<FrmPreference>());
             try
@@ -88,8 +84,6 @@ namespace Tests.Market
             }
             finally
             {
-                AppConfig.DefaultLogin.IP = ip;
-                AppConfig.DefaultLogin.PORT = port;
                 AppConfig.ConfigColor.GeneralBuy = buy;
                 AppSetting.SettingOrder.OrderConfirmation = confirm;
                 s.Ui(() => { new AppConfig().SaveConfig("config.xml"); AppSetting.SaveConfig("setting.xml"); f.Close(); });

@@ -114,6 +114,7 @@ namespace Tests.Support
                     AppConfig.DefaultLogin.IP = "127.0.0.1";
                     AppConfig.DefaultLogin.PORT = Server.LoginPort;
                     AppConfig.DefaultLogin.SSL = false;
+                    new AppConfig().SaveConfig("config.xml");
 
                     Login = new FrmLogin();
                     context = new ApplicationContext(Login);

@@ -11,6 +11,8 @@ using TraderVersion.Code.Data.Company;
 using TraderVersion.Code.Data.FavouriteStock;
 using TraderVersion.Code.Data.Link;
 using TraderVersion.Code.Data.Stock;
+using TraderVersion.Code.Data.StockSummary;
+using TraderVersion.Code.Data.TradingLimit;
 using TraderVersion.Code.Data.User;
 using TraderVersion.Code.Message.Trans;
 using TraderVersion.Code.Message.Trans.Response.Object;
@@ -424,6 +426,15 @@ namespace TraderVersion.GUI
                 else if (data.GetType() == typeof(DailyAlertRespond))
                 {
                     BrokerNewsTable.Instance.AddDailyAlert((DailyAlertRespond)data);
+                }
+                else if (data.GetType() == typeof(StockSummaryRespond))
+                {
+                    StockSummaryRespond msg = (StockSummaryRespond)data;
+                    StockSummaryTable.Instance.AddStockSum(msg.GetStock(), new StockSummaryData(msg));
+                }
+                else if (data.GetType() == typeof(TradingLimitRespond))
+                {
+                    BrokerTradingLimit.Instance.UpdateData((TradingLimitRespond)data);
                 }
             }
             catch (Exception)

@@ -40,6 +40,7 @@ namespace TraderVersion.Connectivity.Socket.Client
             thrWriter = new Thread(StartWriter);
 
             thrReader.IsBackground = true;
+            thrWriter.IsBackground = true;
 
             thrReader.Start();
             thrWriter.Start();

@@ -34,6 +34,7 @@ namespace TraderVersion.Connectivity.Socket.Management.Event
                     ThreadStart sth;
                     sth = new ThreadStart(this.OnMessageBrodcaster);
                     broadCasterThread = new Thread(sth);
+                    broadCasterThread.IsBackground = true;
                     broadCasterThread.Start();
 
                 }
