@@ -444,6 +444,32 @@ namespace TradingServer
                 "5", lq, "6", sv, "7", a.Owner.FullName, "8", ratio, "9", a.TopupRatio, "10", a.ForcedSellRatio));
         }
 
+        /// <summary>
+        /// Client notices (clnf) for the accounts a user sees whose debt to stock value ratio has reached the top-up ratio
+        /// ("mc", margin call) or the forced-sell ratio ("fs"); sent when an account's notice changes, "d" when it ends.
+        /// </summary>
+        public List<string> NoticeLines(User u, Dictionary<string, string> sent)
+        {
+            List<string> lines = new List<string>();
+            foreach (Account a in VisibleAccounts(u))
+            {
+                double sv = StockValue(a), lq = LiquidValue(a), debt = Math.Max(0, -a.Cash);
+                double ratio = sv > 0 ? Math.Round(debt / sv, 4) : 0;
+                string type = debt <= 0 ? "" : ratio >= a.ForcedSellRatio ? "fs" : ratio >= a.TopupRatio ? "mc" : "", old;
+                if (!sent.TryGetValue(a.Id, out old)) old = "";
+                if (type == old) continue;
+                sent[a.Id] = type;
+                foreach (string t in new[] { old, type }.Where(t => t != ""))
+                {
+                    string text = (t == "fs" ? "Forced sell: " : "Margin call: ") + "account " + a.Id + " ratio " + Wire.Num(Math.Round(ratio * 100, 2)) + "% is past "
+                        + Wire.Num((t == "fs" ? a.ForcedSellRatio : a.TopupRatio) * 100) + "%" + (t == "fs" ? ", stocks will be sold" : ", please top up");
+                    lines.Add(Wire.Line(Push, "2", "clnf", u.Id, t == type ? "i" : "d", Wire.Body("0", a.Owner.Id, "1", a.Owner.FullName, "2", a.Id, "3", a.Name,
+                        "4", a.Type, "5", t, "6", t == "fs" ? 2 : 1, "7", text, "8", (long)a.Cash, "9", (long)sv, "10", lq, "11", lq > 0 ? Math.Round(debt / lq, 4) : 0, "12", ratio, "13", 1)));
+                }
+            }
+            return lines;
+        }
+
         public string RuleLine(string r, string user, string flag, RuleOrder x, string cmd = "rolr")
         {
             return Wire.Line(r, "2", cmd, user, flag, Wire.Body("0", x.Id, "1", x.Account.Owner.Login, "2", x.Stock, "3", x.InputBy,

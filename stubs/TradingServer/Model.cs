@@ -344,6 +344,12 @@ namespace TradingServer
                 Stock st;
                 if (!s.Stocks.TryGetValue(o.Stock, out st)) continue;
                 o.Shares = (long)D(e, "lots") * st.Lot;
+                Account acc;
+                if (s.Accounts.TryGetValue(A(e, "account"), out acc))
+                {
+                    // A user's own resting order (account="..."): entered through the own broker.
+                    o.Account = acc; o.Broker = s.OwnBroker; o.ClientId = o.InputBy = acc.Owner.Id; o.Investor = acc.Investor == "a" ? "F" : "D";
+                }
                 s.EnterSeed(o);
             }
             foreach (XElement e in Elements(root, "news", "item"))
@@ -356,7 +362,7 @@ namespace TradingServer
             }
             foreach (XElement e in Elements(root, "runningText", "item"))
             {
-                s.RunningText.Add(new TextItem { Type = (int)D(e, "type", 1), Time = A(e, "time", "08:00:00"), Content = e.Value.Trim(), Expired = A(e, "expired"), Status = (int)D(e, "status", 1) });
+                s.RunningText.Add(new TextItem { Type = (int)D(e, "type", 1), Time = s.TradingDate.ToString("yyyy-MM-dd ") + A(e, "time", "08:00:00"), Content = e.Value.Trim(), Expired = A(e, "expired"), Status = (int)D(e, "status", 1) });
             }
             foreach (XElement e in Elements(root, "dailyAlerts", "item"))
             {

@@ -31,6 +31,13 @@ namespace TradingServer
             PublishLimit(o.Account.Owner);
         }
 
+        /// <summary>Approval list row (odal, the order list's keys) to the order's owner and dealers: "i" waiting, "d" answered.</summary>
+        void PublishApproval(Order o, string flag)
+        {
+            foreach (User u in Users.Where(x => x == o.Account.Owner || x.Type == "U"))
+                T(u, "odal", OrderListLine(Push, u.Id, flag, o).Replace("|odlr|", "|odal|"), true);
+        }
+
         public void PublishLimit(User u)
         {
             T(u, "btlm", TradingLimitLine(Push, u), false);

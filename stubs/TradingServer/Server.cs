@@ -163,7 +163,7 @@ namespace TradingServer
             }
         }
 
-        /// <summary>Once a second: ping_gw to both gateways, the time to the transaction gateway every 10 s, due basket orders.</summary>
+        /// <summary>Once a second: ping_gw to both gateways, the time to the transaction gateway every 10 s, due basket orders, margin call / forced sell notices.</summary>
         void Tick()
         {
             int n = 0;
@@ -179,7 +179,12 @@ namespace TradingServer
                 }
                 lock (State.Sync)
                 {
-                    try { State.SendDueBaskets(); }
+                    try
+                    {
+                        State.SendDueBaskets();
+                        foreach (Session s in Sessions().Where(x => x.Role == "tg" && x.User != null && DateTime.Now >= x.ReadyAt))
+                            foreach (string line in State.NoticeLines(s.User, s.Notices)) s.Send(line);
+                    }
                     catch (Exception ex) { Log("ticker: " + ex.Message); }
                 }
             }

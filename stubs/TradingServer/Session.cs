@@ -27,6 +27,8 @@ namespace TradingServer
         public DateTime ReadyAt = DateTime.MaxValue;
         public bool Closed;
         public readonly List<Subscription> Subs = new List<Subscription>();
+        /// <summary>Margin call / forced sell notice last sent per account ("mc", "fs" or "").</summary>
+        public readonly Dictionary<string, string> Notices = new Dictionary<string, string>();
         /// <summary>Log the lines sent as well (the command line's --verbose); requests and connections are always logged.</summary>
         public static bool LogReplies;
 

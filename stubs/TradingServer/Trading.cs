@@ -107,6 +107,20 @@ namespace TradingServer
                 return made;
             }
 
+            if (error != null && error.StartsWith("Insufficient trading limit") && acc.CreditLimit > 0 && inp.SendTo != 1)
+            {
+                // Over the limit of an account with a credit line: the order waits for approval (status 10) instead of a reject.
+                Order w = NewUserOrder(requester, acc, st, inp);
+                w.Status = "10";
+                w.Message = error;
+                Orders[w.Id] = w;
+                made.Add(w);
+                PublishOrder(w, "i");
+                PublishApproval(w, "i");
+                error = null;
+                return made;
+            }
+
             if (error != null)
             {
                 if (acc != null)
@@ -271,6 +285,25 @@ namespace TradingServer
             if (!Orders.TryGetValue(id, out o) || o.Account == null) return null;
             if (o.Account.Owner != u && u.Type != "U") return null;
             return o;
+        }
+
+        /// <summary>Answer to an order waiting for approval (odap): "1"/"a" puts it on the market, "0"/"r" rejects it.</summary>
+        public string Approve(User u, long id, string action)
+        {
+            Order o = OwnOrder(u, id);
+            if (o == null || o.Status != "10") return "Order " + id + " is not waiting for approval";
+            PublishApproval(o, "d");
+            if (action == "1" || action == "a")
+            {
+                o.Message = "Approved by " + u.Login;
+                Enter(o, "u");
+                return null;
+            }
+            o.Status = "8";
+            o.Message = "Rejected by " + u.Login;
+            o.LastUpdate = Now;
+            PublishOrder(o, "u");
+            return null;
         }
 
         /// <summary>Withdraw (odrw): the rest of the order leaves the book.</summary>

@@ -71,6 +71,7 @@ namespace TradingServer
             handlers["epco"] = IpoCancel;
             handlers["epol"] = IpoOrderList;
             handlers["epcp"] = IpoConfirm;
+            handlers["rptf"] = Report;
         }
 
         public void Handle(Session s, string[] f)
@@ -199,7 +200,7 @@ namespace TradingServer
             string error;
             List<Order> made = St.NewOrder(s.User, inp, out error);
             Order first = made.FirstOrDefault();
-            s.Send(Wire.Line(q.Ref, "2", "odrr", Uid(s), "i", Wire.Body("0", first != null ? first.Id.ToString() : "", "1", error == null ? "0" : "8", "2", error ?? (inp.Rule != "" && inp.Rule != "0" ? "Rule order received" : "Order received"))));
+            s.Send(Wire.Line(q.Ref, "2", "odrr", Uid(s), "i", Wire.Body("0", first != null ? first.Id.ToString() : "", "1", error == null ? (first != null && first.Status == "10" ? "10" : "0") : "8", "2", error ?? (first != null && first.Status == "10" ? "Order waits for approval: " + first.Message : inp.Rule != "" && inp.Rule != "0" ? "Rule order received" : "Order received"))));
             if (error != null) Error(s, "Order Rejected", error);
         }
 
@@ -223,17 +224,20 @@ namespace TradingServer
             if (error != null) Error(s, "Send Order Rejected", error);
         }
 
-        /// <summary>No order here waits for approval, so the list is empty; the end line closes it.</summary>
+        /// <summary>Orders waiting for approval (status 10) that the user sees, then the end line.</summary>
         void ApprovalList(Session s, Req q)
         {
             if (q.Type == "u") { s.Unsubscribe("odal", "", ""); return; }
             if (q.Type == "s") s.Subscribe("odal", "", "");
+            foreach (Order o in St.VisibleOrders(s.User).Where(o => o.Status == "10"))
+                s.Send(St.OrderListLine(q.Ref, Uid(s), "i", o).Replace("|odlr|", "|odal|"));
             End(s, q, "odal");
         }
 
         void ApprovalConfirm(Session s, Req q)
         {
-            Error(s, "Order Approval", "Order " + q["0"] + " is not waiting for approval");
+            string error = St.Approve(s.User, Wire.ToLong(q["0"]), q["1"]);
+            if (error != null) Error(s, "Order Approval", error);
         }
 
         void RuleList(Session s, Req q)
@@ -545,6 +549,85 @@ namespace TradingServer
             if (a == null) { Error(s, "Cash Deposit", "Account " + q["1"] + " not found"); return; }
             if (amount <= 0) { Error(s, "Cash Deposit", "Invalid amount"); return; }
             s.Send(St.TransMessageLine(s.User, "i", "Cash Deposit", "Deposit confirmation of " + Wire.Num(amount) + " to account " + a.Id + " (ref " + q["4"] + ") received"));
+        }
+
+        #endregion
+
+        #region report
+
+        /// <summary>
+        /// File report (rptf) of one account from the state: client overlimit (rovl), short sell (rshs), order list (rpbs)
+        /// or trade list (rtdl) between the two dates (yyyyMMdd) for side a/b/s, as csv, xls (tab-separated text) or a
+        /// one-page pdf, sent in parts of 3000 bytes: 0 file type, 1 part, 2 parts, 3 part length, 4 file length, 5 base64.
+        /// </summary>
+        void Report(Session s, Req q)
+        {
+            Account a = St.AccountFor(s.User, q["2"]);
+            if (a == null) { Error(s, "Report", "Account " + q["2"] + " not found"); return; }
+            string from = q["3"], to = q["4"], side = q["6"], type = q["5"].ToLowerInvariant();
+            Func<int, bool> sideOk = x => side != (x == 1 ? "s" : "b");
+            Func<string, bool> dayOk = d => (from == "" || string.CompareOrdinal(d, from) >= 0) && (to == "" || string.CompareOrdinal(d, to) <= 0);
+            List<object[]> rows = new List<object[]>();
+            switch (q["0"])
+            {
+                case "rovl":
+                    rows.Add(new object[] { "Account", "Name", "Cash", "Credit Limit", "Open Buy", "Trading Limit", "Overlimit" });
+                    double power = St.BuyingPower(a);
+                    rows.Add(new object[] { a.Id, a.Name, a.Cash, a.CreditLimit, St.OpenBuyValue(a), Math.Floor(power), power < 0 ? Math.Ceiling(-power) : 0 });
+                    break;
+                case "rshs":
+                    rows.Add(new object[] { "Account", "Stock", "Balance", "Open Sell", "Short" });
+                    foreach (Position p in a.Positions.Values.Where(p => p.Balance - St.OpenSellShares(a, p.Stock) < 0))
+                        rows.Add(new object[] { a.Id, p.Stock, p.Balance, St.OpenSellShares(a, p.Stock), St.OpenSellShares(a, p.Stock) - p.Balance });
+                    break;
+                case "rpbs":
+                    rows.Add(new object[] { "Order", "Date", "Time", "Stock", "Board", "B/S", "Price", "Shares", "Matched", "Status" });
+                    foreach (Order o in St.Orders.Values.Where(o => o.Account == a && sideOk(o.Side) && dayOk(o.Date)).OrderBy(o => o.Id))
+                        rows.Add(new object[] { o.Id, o.Date, o.Time, o.Stock, o.Board, o.Side == 1 ? "B" : "S", o.Price, o.Shares, o.Matched, o.Status });
+                    break;
+                case "rtdl":
+                    rows.Add(new object[] { "Trade", "Date", "Time", "Stock", "Board", "B/S", "Price", "Shares", "Value", "Order" });
+                    foreach (Trade t in St.Trades.Where(t => dayOk(St.Today)))
+                        foreach (Order o in new[] { t.Buy, t.Sell }.Where(o => o.Account == a && sideOk(o.Side)))
+                            rows.Add(new object[] { t.No, St.Today, t.Time, t.Stock, t.Board, o.Side == 1 ? "B" : "S", t.Price, t.Shares, t.Price * t.Shares, o.Id });
+                    break;
+                default:
+                    Error(s, "Report", "Unknown report " + q["0"]);
+                    return;
+            }
+            List<string> lines = rows.Select(r => string.Join(type == "xls" ? "\t" : ",", r.Select(Wire.Text))).ToList();
+            lines.Insert(0, q["0"] + " " + a.Id + " " + a.Name + " " + from + "-" + to);
+            byte[] file = type == "pdf" || type == "" ? Pdf(lines) : Encoding.ASCII.GetBytes(string.Join("\r\n", lines) + "\r\n");
+            int parts = (file.Length + 2999) / 3000;
+            for (int i = 0; i < parts; i++)
+            {
+                int len = Math.Min(3000, file.Length - i * 3000);
+                s.Send(Wire.Line(q.Ref, "2", "rptf", Uid(s), "i", Wire.Body("0", type == "" ? "pdf" : type, "1", i + 1, "2", parts, "3", len, "4", file.Length,
+                    "5", Convert.ToBase64String(file, i * 3000, len))));
+            }
+        }
+
+        /// <summary>A one-page PDF of text lines in Courier.</summary>
+        static byte[] Pdf(List<string> lines)
+        {
+            StringBuilder c = new StringBuilder("BT /F1 8 Tf 20 815 Td 10 TL\n");
+            foreach (string l in lines) c.Append('(').Append(l.Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)")).Append(") '\n");
+            c.Append("ET");
+            string[] objs = { "<< /Type /Catalog /Pages 2 0 R >>", "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Resources << /Font << /F1 4 0 R >> >> /Contents 5 0 R >>",
+                "<< /Type /Font /Subtype /Type1 /BaseFont /Courier >>", "<< /Length " + c.Length + " >>\nstream\n" + c + "\nendstream" };
+            StringBuilder pdf = new StringBuilder("%PDF-1.4\n");
+            List<int> offsets = new List<int>();
+            for (int i = 0; i < objs.Length; i++)
+            {
+                offsets.Add(pdf.Length);
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objs[i]).Append("\nendobj\n");
+            }
+            int xref = pdf.Length;
+            pdf.Append("xref\n0 ").Append(objs.Length + 1).Append("\n0000000000 65535 f \n");
+            foreach (int o in offsets) pdf.Append(o.ToString("D10")).Append(" 00000 n \n");
+            pdf.Append("trailer\n<< /Size ").Append(objs.Length + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+            return Encoding.ASCII.GetBytes(pdf.ToString());
         }
 
         #endregion

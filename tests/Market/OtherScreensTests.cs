@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
@@ -58,11 +59,15 @@ namespace Tests.Market
                         ok.PerformClick();
                     return !dialog.Visible;
                 }));
+                // The handler goes on after the box has closed.
+                s.WaitFor(() => AppConfig.ConfigColor.GeneralBuy != buy);
                 string picked = s.Ui(() => ColorTranslator.ToHtml(general.BackColor));
                 Assert.Equal(picked, AppConfig.ConfigColor.GeneralBuy);
 
                 s.UiPost(() => Screens.Find<Button>(s, f, "btnApply").PerformClick());
                 s.Answer("Confirmation", "OK");
+                // The handler saves once the box has closed.
+                s.WaitFor(() => { try { return File.ReadAllText(Path.Combine(s.WorkDir, "config.xml")).Contains("GeneralBuy=\"" + picked + "\""); } catch (IOException) { return false; } });
                 CheckBox orderConfirm = Screens.Find<CheckBox>(s, f, "chkOrderConfirm");
                 s.Ui(() =>
                 {
@@ -103,7 +108,8 @@ namespace Tests.Market
             s.WaitFor(() => s.Ui(() =>
             {
                 Screens.Raise(refresh, "OnTick", EventArgs.Empty);
-                return Convert.ToString(grid.Rows[5].Cells[2].Value) == StringUtil.GetByteString(MarketBandwithInfo.Instance.TotalDownloadData)
+                return MarketBandwithInfo.Instance.TotalDownloadData > 0
+                    && Convert.ToString(grid.Rows[5].Cells[2].Value) == StringUtil.GetByteString(MarketBandwithInfo.Instance.TotalDownloadData)
                     && Convert.ToString(grid.Rows[4].Cells[2].Value) == StringUtil.GetByteString(MarketBandwithInfo.Instance.TotalUploadData);
             }));
             Assert.NotEqual(StringUtil.GetByteString(0), s.Ui(() => Convert.ToString(grid.Rows[5].Cells[2].Value)));

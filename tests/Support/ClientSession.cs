@@ -43,13 +43,16 @@
  * its "txtPin", click its "btnOK", then Answer("Pin2", "OK"); it holds for the rest of the session.
  */
 using System;
+using System.Collections;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using TraderVersion.Code.Config;
 using TraderVersion.Code.Consts;
+using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.GUI;
 using TraderVersion.GUI.Main;
 using Xunit;
@@ -260,6 +263,9 @@ namespace Tests.Support
         public void Dispose()
         {
             Environment.CurrentDirectory = oldDirectory;
+            // The client's listeners go first, so that no disconnect handler (the relogin) runs on a
+            // socket thread while the test host shuts down.
+            ((ArrayList)typeof(SocketEvent).GetField("_listenersGeneral", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Clear();
             Server.Stop();
             try
             {
@@ -268,6 +274,7 @@ namespace Tests.Support
             catch (Exception)
             {
             }
+            uiThread.Join(5000);
         }
     }
 }
