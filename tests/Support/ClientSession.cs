@@ -146,6 +146,10 @@ namespace Tests.Support
             if (!ok)
                 throw new InvalidOperationException("Login to the stand-in failed: " + message);
             Main = Ui(() => Application.OpenForms.OfType<FrmMain>().First());
+            // The stock list comes after the login reply, line by line; screens list what has come.
+            int stocks;
+            lock (Server.State.Sync) stocks = Server.State.Stocks.Count;
+            WaitFor(() => TraderVersion.Code.Data.Stock.StockTable.Instance.GetStockList().Count >= stocks);
         }
 
         /// <summary>Runs func on the UI thread and returns its result.</summary>
