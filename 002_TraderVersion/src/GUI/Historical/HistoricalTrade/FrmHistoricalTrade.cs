@@ -1,14 +1,7 @@
-using System;
-using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
-using TraderVersion.Code.Connectivity.MarketInfo;
-using TraderVersion.Code.Data.Stock;
-using TraderVersion.Code.Data.User;
 using TraderVersion.Code.Utililty;
-using TraderVersion.Connectivity.Socket.Management.Event;
-using TraderVersion.Connectivity.Socket.Management.Interface;
 using TraderVersion.Message.History.Response.Object;
 using TraderVersion.Message.Market.Request.Object;
 
@@ -18,74 +11,27 @@ namespace TraderVersion.GUI.Historical.HistoricalTrade
     /// Historical > Trade: the trades of one stock (or all, "*") on one board and day, from the
     /// market history server (htrd).
     /// </summary>
-    public class FrmHistoricalTrade : Form, IGeneralSocket
+    public class FrmHistoricalTrade : FrmHistoricalDay<HistTradeRespond>
     {
         private static FormAttribute formAttribute = new FormAttribute();
-        private Form mdiParent;
-        private string lastMsgRef = "";
-
-        private Label lblStock;
-        private ComboBox cboStock;
-        private Label lblBoard;
-        private ComboBox cboBoard;
-        private Label lblDate;
-        private DateTimePicker dateDate;
-        private Button btnSearch;
-        private iGrid gridHistTrade;
 
         public FrmHistoricalTrade(Form mdiParent)
+            : base(mdiParent, formAttribute, MarketInfoRequest.RequestCommand.HIST_TRADE, "FrmHistoricalTrade", "Historical Trade", "gridHistTrade", new iGColPattern[] {
+                new iGColPattern() { Key = "Time", Text = "Time", Width = 65 },
+                new iGColPattern() { Key = "Stock", Text = "Stock", Width = 60 },
+                new iGColPattern() { Key = "Board", Text = "Board", Width = 45 },
+                new iGColPattern() { Key = "TradeNo", Text = "Trade No", Width = 75 },
+                new iGColPattern() { Key = "Price", Text = "Price", Width = 65, CellStyle = new iGCellStyle() { FormatString = "{0:n0}", TextAlign = iGContentAlignment.TopRight } },
+                new iGColPattern() { Key = "Chg", Text = "Chg", Width = 55, CellStyle = new iGCellStyle() { FormatString = "{0:n0}", TextAlign = iGContentAlignment.TopRight } },
+                new iGColPattern() { Key = "Vol", Text = "Lot", Width = 65, CellStyle = new iGCellStyle() { FormatString = "{0:n0}", TextAlign = iGContentAlignment.TopRight } },
+                new iGColPattern() { Key = "Buyer", Text = "Buyer", Width = 60 },
+                new iGColPattern() { Key = "Seller", Text = "Seller", Width = 60 } })
         {
-            InitializeComponent();
-            Icon = LiteVersion.Properties.Resources.Icon;
-            ControlsColor.ApplyColorToControls(this, ControlsColor.COLOR_MODE.DEFAULT);
-            this.mdiParent = mdiParent;
-            MdiParent = this.mdiParent;
-            formAttribute.ApplyAttributeOnConstructor(this);
         }
 
-        private void FrmHistoricalTrade_Load(object sender, EventArgs e)
+        protected override void AddRow(HistTradeRespond htrd)
         {
-            cboStock.DisplayMember = "StockCode";
-            cboStock.ValueMember = "StockCode";
-            cboStock.DataSource = StockTable.Instance.GetStockDataTable();
-            cboStock.SelectedIndex = -1;
-            cboBoard.SelectedIndex = 0;
-            DateTime today = DateTime.Now;
-            dateDate.MaxDate = today;
-            dateDate.Value = today;
-            SocketEvent.Instance.AddEventListener(SocketConnType.MARKET_INFO, this);
-        }
-
-        private void FrmHistoricalTrade_FormClosed(object sender, FormClosedEventArgs e)
-        {
-            SocketEvent.Instance.RemoveEventListener(SocketConnType.MARKET_INFO, this);
-            formAttribute.UpdateAttributeOnClosed(this);
-        }
-
-        private void btnSearch_Click(object sender, EventArgs e)
-        {
-            string stock = cboStock.Text.Trim().ToUpper();
-            if (stock.Length == 0)
-            {
-                stock = "*";
-            }
-            gridHistTrade.Rows.Clear();
-            lastMsgRef = AppUtil.GenerateNumber();
-
-            MarketInfoRequest mir = new MarketInfoRequest(true);
-            mir.SetMessageRef(lastMsgRef);
-            mir.SetReqCommand(MarketInfoRequest.RequestCommand.HIST_TRADE);
-            mir.SetReqType(MarketInfoRequest.RequestType.LIST);
-            mir.SetUserReq(UserData.Instance.GetUserID());
-            mir.SetStock(stock);
-            mir.SetBoard(cboBoard.Text);
-            mir.SetDate(dateDate.Value.ToString("yyyyMMdd"));
-            MarketInfoConnection.Instance.WriteSocketData(mir.MsgToString());
-        }
-
-        private void AddRow(HistTradeRespond htrd)
-        {
-            iGRow row = gridHistTrade.Rows.Add();
+            iGRow row = gridHist.Rows.Add();
             row.Cells["Time"].Value = htrd.GetTime();
             row.Cells["Stock"].Value = htrd.GetStock();
             row.Cells["Board"].Value = htrd.GetBoard();
@@ -97,141 +43,6 @@ namespace TraderVersion.GUI.Historical.HistoricalTrade
             row.Cells["Seller"].Value = htrd.GetSell() + " " + htrd.GetSellType();
             row.Cells["Price"].ForeColor = htrd.GetChgSymbol() == "+" ? Color.Lime : htrd.GetChgSymbol() == "-" ? Color.Red : Color.Yellow;
             row.Cells["Chg"].ForeColor = row.Cells["Price"].ForeColor;
-        }
-
-        #region IGeneralSocket Members
-
-        public void OnConnected(object data, SocketConnType sockType)
-        {
-        }
-
-        public void OnMessage(object data, SocketConnType sockType)
-        {
-            HistTradeRespond htrd = data as HistTradeRespond;
-            // Only rows of the last search are kept; late rows of an earlier one are dropped.
-            if (htrd != null && htrd.GetMsgRef() == lastMsgRef && !IsDisposed)
-            {
-                BeginInvoke(new Action<HistTradeRespond>(AddRow), htrd);
-            }
-        }
-
-        public void OnDisconnected(object data, SocketConnType sockType)
-        {
-        }
-
-        public void OnError(object data, SocketConnType sockType)
-        {
-        }
-
-        #endregion
-
-        protected override bool ProcessCmdKey(ref System.Windows.Forms.Message msg, Keys keyData)
-        {
-            if (keyData == Keys.Escape)
-            {
-                Close();
-                return true;
-            }
-            return base.ProcessCmdKey(ref msg, keyData);
-        }
-
-        private void InitializeComponent()
-        {
-            this.lblStock = new Label();
-            this.cboStock = new ComboBox();
-            this.lblBoard = new Label();
-            this.cboBoard = new ComboBox();
-            this.lblDate = new Label();
-            this.dateDate = new DateTimePicker();
-            this.btnSearch = new Button();
-            this.gridHistTrade = new iGrid();
-            ((ISupportInitialize)(this.gridHistTrade)).BeginInit();
-            this.SuspendLayout();
-            // 
-            // lblStock, cboStock
-            // 
-            this.lblStock.Location = new Point(8, 11);
-            this.lblStock.Name = "lblStock";
-            this.lblStock.Size = new Size(40, 20);
-            this.lblStock.Text = "Stock";
-            this.cboStock.Location = new Point(50, 8);
-            this.cboStock.Name = "cboStock";
-            this.cboStock.Size = new Size(90, 21);
-            this.cboStock.TabIndex = 0;
-            // 
-            // lblBoard, cboBoard
-            // 
-            this.lblBoard.Location = new Point(150, 11);
-            this.lblBoard.Name = "lblBoard";
-            this.lblBoard.Size = new Size(40, 20);
-            this.lblBoard.Text = "Board";
-            this.cboBoard.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cboBoard.Items.AddRange(new object[] { "RG", "TN", "NG" });
-            this.cboBoard.Location = new Point(192, 8);
-            this.cboBoard.Name = "cboBoard";
-            this.cboBoard.Size = new Size(55, 21);
-            this.cboBoard.TabIndex = 1;
-            // 
-            // lblDate, dateDate
-            // 
-            this.lblDate.Location = new Point(257, 11);
-            this.lblDate.Name = "lblDate";
-            this.lblDate.Size = new Size(35, 20);
-            this.lblDate.Text = "Date";
-            this.dateDate.CustomFormat = "dd-MM-yyyy";
-            this.dateDate.Format = DateTimePickerFormat.Custom;
-            this.dateDate.Location = new Point(294, 8);
-            this.dateDate.Name = "dateDate";
-            this.dateDate.Size = new Size(100, 20);
-            this.dateDate.TabIndex = 2;
-            // 
-            // btnSearch
-            // 
-            this.btnSearch.Location = new Point(404, 7);
-            this.btnSearch.Name = "btnSearch";
-            this.btnSearch.Size = new Size(75, 23);
-            this.btnSearch.TabIndex = 3;
-            this.btnSearch.Text = "Search";
-            this.btnSearch.Click += new EventHandler(this.btnSearch_Click);
-            // 
-            // gridHistTrade
-            // 
-            this.gridHistTrade.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
-            this.gridHistTrade.Cols.AddRange(new iGColPattern[] {
-                new iGColPattern() { Key = "Time", Text = "Time", Width = 65 },
-                new iGColPattern() { Key = "Stock", Text = "Stock", Width = 60 },
-                new iGColPattern() { Key = "Board", Text = "Board", Width = 45 },
-                new iGColPattern() { Key = "TradeNo", Text = "Trade No", Width = 75 },
-                new iGColPattern() { Key = "Price", Text = "Price", Width = 65, CellStyle = new iGCellStyle() { FormatString = "{0:n0}", TextAlign = iGContentAlignment.TopRight } },
-                new iGColPattern() { Key = "Chg", Text = "Chg", Width = 55, CellStyle = new iGCellStyle() { FormatString = "{0:n0}", TextAlign = iGContentAlignment.TopRight } },
-                new iGColPattern() { Key = "Vol", Text = "Lot", Width = 65, CellStyle = new iGCellStyle() { FormatString = "{0:n0}", TextAlign = iGContentAlignment.TopRight } },
-                new iGColPattern() { Key = "Buyer", Text = "Buyer", Width = 60 },
-                new iGColPattern() { Key = "Seller", Text = "Seller", Width = 60 } });
-            this.gridHistTrade.Location = new Point(0, 36);
-            this.gridHistTrade.Name = "gridHistTrade";
-            this.gridHistTrade.ReadOnly = true;
-            this.gridHistTrade.RowMode = true;
-            this.gridHistTrade.Size = new Size(560, 330);
-            this.gridHistTrade.TabIndex = 4;
-            // 
-            // FrmHistoricalTrade
-            // 
-            this.AcceptButton = this.btnSearch;
-            this.ClientSize = new Size(560, 366);
-            this.Controls.Add(this.lblStock);
-            this.Controls.Add(this.cboStock);
-            this.Controls.Add(this.lblBoard);
-            this.Controls.Add(this.cboBoard);
-            this.Controls.Add(this.lblDate);
-            this.Controls.Add(this.dateDate);
-            this.Controls.Add(this.btnSearch);
-            this.Controls.Add(this.gridHistTrade);
-            this.Name = "FrmHistoricalTrade";
-            this.Text = "Historical Trade";
-            this.Load += new EventHandler(this.FrmHistoricalTrade_Load);
-            this.FormClosed += new FormClosedEventHandler(this.FrmHistoricalTrade_FormClosed);
-            ((ISupportInitialize)(this.gridHistTrade)).EndInit();
-            this.ResumeLayout(false);
         }
     }
 }
