@@ -19,6 +19,22 @@ namespace TraderVersion.Code.Utililty.Controls
 {
     public class IGridHelper
     {
+        /// <summary>
+        /// Adds a column; a format string also aligns the column's cells to the right.
+        /// </summary>
+        public static void AddCol(iGrid grid, string key, string text, int width, string format)
+        {
+            iGColPattern col = new iGColPattern();
+            col.Key = key;
+            col.Text = text;
+            col.Width = width;
+            if (format != null)
+            {
+                col.CellStyle.FormatString = format;
+                col.CellStyle.TextAlign = iGContentAlignment.MiddleRight;
+            }
+            grid.Cols.Add(col);
+        }
 
         /// <summary>
         /// Set cell value and flip background color by up/down change

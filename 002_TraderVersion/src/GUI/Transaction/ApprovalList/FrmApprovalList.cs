@@ -16,6 +16,7 @@ using TraderVersion.Code.Message.Trans.Response.Object;
 using TraderVersion.Code.Message.Trans.Wrapper;
 using TraderVersion.Code.Transaction.Connectivity;
 using TraderVersion.Code.Utililty;
+using TraderVersion.Code.Utililty.Controls;
 using TraderVersion.Code.Utility;
 using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;
@@ -147,20 +148,6 @@ namespace TraderVersion.GUI.Transaction.ApprovalList
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
-        private void AddCol(string key, string text, int width, string format)
-        {
-            iGColPattern col = new iGColPattern();
-            col.Key = key;
-            col.Text = text;
-            col.Width = width;
-            if (format != null)
-            {
-                col.CellStyle.FormatString = format;
-                col.CellStyle.TextAlign = iGContentAlignment.MiddleRight;
-            }
-            gridApprovalList.Cols.Add(col);
-        }
-
         private void InitializeComponent()
         {
             this.btnApprove = new Button();
@@ -183,16 +170,16 @@ namespace TraderVersion.GUI.Transaction.ApprovalList
             this.gridApprovalList.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.gridApprovalList.ReadOnly = true;
             this.gridApprovalList.RowMode = true;
-            AddCol("OrderID", "Order #", 70, null);
-            AddCol("Time", "Time", 60, null);
-            AddCol("Client", "Client", 80, null);
-            AddCol("BS", "B/S", 30, null);
-            AddCol("Stock", "Stock", 55, null);
-            AddCol("Board", "Board", 40, null);
-            AddCol("Price", "Price", 60, "{0:n0}");
-            AddCol("Volume", "Volume", 75, "{0:n0}");
-            AddCol("Amount", "Amount", 95, "{0:n0}");
-            AddCol("ExecUser", "Exec User", 70, null);
+            IGridHelper.AddCol(this.gridApprovalList, "OrderID", "Order #", 70, null);
+            IGridHelper.AddCol(this.gridApprovalList, "Time", "Time", 60, null);
+            IGridHelper.AddCol(this.gridApprovalList, "Client", "Client", 80, null);
+            IGridHelper.AddCol(this.gridApprovalList, "BS", "B/S", 30, null);
+            IGridHelper.AddCol(this.gridApprovalList, "Stock", "Stock", 55, null);
+            IGridHelper.AddCol(this.gridApprovalList, "Board", "Board", 40, null);
+            IGridHelper.AddCol(this.gridApprovalList, "Price", "Price", 60, "{0:n0}");
+            IGridHelper.AddCol(this.gridApprovalList, "Volume", "Volume", 75, "{0:n0}");
+            IGridHelper.AddCol(this.gridApprovalList, "Amount", "Amount", 95, "{0:n0}");
+            IGridHelper.AddCol(this.gridApprovalList, "ExecUser", "Exec User", 70, null);
             this.ClientSize = new Size(712, 280);
             this.Controls.Add(this.btnApprove);
             this.Controls.Add(this.btnReject);

@@ -14,6 +14,7 @@ using TraderVersion.Code.Message.Trans.Response.Object;
 using TraderVersion.Code.Message.Trans.Wrapper;
 using TraderVersion.Code.Transaction.Connectivity;
 using TraderVersion.Code.Utililty;
+using TraderVersion.Code.Utililty.Controls;
 using TraderVersion.Code.Utility;
 using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;
@@ -205,20 +206,6 @@ namespace TraderVersion.GUI.Transaction.Portfolio
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
-        private static void AddCol(iGrid grid, string key, string text, int width, string format)
-        {
-            iGColPattern col = new iGColPattern();
-            col.Key = key;
-            col.Text = text;
-            col.Width = width;
-            if (format != null)
-            {
-                col.CellStyle.FormatString = format;
-                col.CellStyle.TextAlign = iGContentAlignment.MiddleRight;
-            }
-            grid.Cols.Add(col);
-        }
-
         private void InitializeComponent()
         {
             this.lblClient = new Label();
@@ -253,21 +240,21 @@ namespace TraderVersion.GUI.Transaction.Portfolio
             this.gridCash.Size = new Size(230, 260);
             this.gridCash.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left;
             this.gridCash.ReadOnly = true;
-            AddCol(this.gridCash, "Item", "Cash", 110, null);
-            AddCol(this.gridCash, "Value", "Value", 110, "{0:n0}");
+            IGridHelper.AddCol(this.gridCash, "Item", "Cash", 110, null);
+            IGridHelper.AddCol(this.gridCash, "Value", "Value", 110, "{0:n0}");
             this.gridPortfolio.Name = "gridPortfolio";
             this.gridPortfolio.Location = new Point(242, 34);
             this.gridPortfolio.Size = new Size(560, 260);
             this.gridPortfolio.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.gridPortfolio.ReadOnly = true;
-            AddCol(this.gridPortfolio, "Stock", "Stock", 60, null);
-            AddCol(this.gridPortfolio, "Lot", "Lot", 60, "{0:n0}");
-            AddCol(this.gridPortfolio, "Shares", "Shares", 70, "{0:n0}");
-            AddCol(this.gridPortfolio, "AvgPrice", "Avg Price", 65, "{0:n2}");
-            AddCol(this.gridPortfolio, "Price", "Price", 55, "{0:n0}");
-            AddCol(this.gridPortfolio, "MarketValue", "Market Value", 90, "{0:n0}");
-            AddCol(this.gridPortfolio, "Unrealized", "Unrealized", 85, "{0:n0}");
-            AddCol(this.gridPortfolio, "UnrealizedPct", "%", 50, "{0:n2}");
+            IGridHelper.AddCol(this.gridPortfolio, "Stock", "Stock", 60, null);
+            IGridHelper.AddCol(this.gridPortfolio, "Lot", "Lot", 60, "{0:n0}");
+            IGridHelper.AddCol(this.gridPortfolio, "Shares", "Shares", 70, "{0:n0}");
+            IGridHelper.AddCol(this.gridPortfolio, "AvgPrice", "Avg Price", 65, "{0:n2}");
+            IGridHelper.AddCol(this.gridPortfolio, "Price", "Price", 55, "{0:n0}");
+            IGridHelper.AddCol(this.gridPortfolio, "MarketValue", "Market Value", 90, "{0:n0}");
+            IGridHelper.AddCol(this.gridPortfolio, "Unrealized", "Unrealized", 85, "{0:n0}");
+            IGridHelper.AddCol(this.gridPortfolio, "UnrealizedPct", "%", 50, "{0:n2}");
             this.ClientSize = new Size(808, 300);
             this.Controls.Add(this.lblClient);
             this.Controls.Add(this.cboClient);

@@ -13,6 +13,7 @@ using TraderVersion.Code.Message.Trans.Request.Object;
 using TraderVersion.Code.Message.Trans.Response.Object;
 using TraderVersion.Code.Transaction.Connectivity;
 using TraderVersion.Code.Utililty;
+using TraderVersion.Code.Utililty.Controls;
 using TraderVersion.Code.Utility;
 using TraderVersion.Connectivity.Socket.Management.Event;
 using TraderVersion.Connectivity.Socket.Management.Interface;
@@ -155,20 +156,6 @@ namespace TraderVersion.GUI.Transaction.CashManagement.CashWithdrawal
             return base.ProcessCmdKey(ref msg, keyData);
         }
 
-        private void AddCol(string key, string text, int width, string format)
-        {
-            iGColPattern col = new iGColPattern();
-            col.Key = key;
-            col.Text = text;
-            col.Width = width;
-            if (format != null)
-            {
-                col.CellStyle.FormatString = format;
-                col.CellStyle.TextAlign = iGContentAlignment.MiddleRight;
-            }
-            gridWithdrawList.Cols.Add(col);
-        }
-
         private void InitializeComponent()
         {
             this.btnRefresh = new Button();
@@ -191,14 +178,14 @@ namespace TraderVersion.GUI.Transaction.CashManagement.CashWithdrawal
             this.gridWithdrawList.Anchor = AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right;
             this.gridWithdrawList.ReadOnly = true;
             this.gridWithdrawList.RowMode = true;
-            AddCol("ID", "ID", 60, null);
-            AddCol("Date", "Date", 120, null);
-            AddCol("Account", "Account", 80, null);
-            AddCol("Amount", "Amount", 90, "{0:n0}");
-            AddCol("Bank", "Bank", 140, null);
-            AddCol("ExecuteDate", "Settlement", 70, null);
-            AddCol("Status", "Status", 70, null);
-            AddCol("Remark", "Remark", 70, null);
+            IGridHelper.AddCol(this.gridWithdrawList, "ID", "ID", 60, null);
+            IGridHelper.AddCol(this.gridWithdrawList, "Date", "Date", 120, null);
+            IGridHelper.AddCol(this.gridWithdrawList, "Account", "Account", 80, null);
+            IGridHelper.AddCol(this.gridWithdrawList, "Amount", "Amount", 90, "{0:n0}");
+            IGridHelper.AddCol(this.gridWithdrawList, "Bank", "Bank", 140, null);
+            IGridHelper.AddCol(this.gridWithdrawList, "ExecuteDate", "Settlement", 70, null);
+            IGridHelper.AddCol(this.gridWithdrawList, "Status", "Status", 70, null);
+            IGridHelper.AddCol(this.gridWithdrawList, "Remark", "Remark", 70, null);
             this.ClientSize = new Size(712, 280);
             this.Controls.Add(this.btnRefresh);
             this.Controls.Add(this.btnCancelRequest);
