@@ -57,6 +57,10 @@ using TraderVersion.GUI;
 using TraderVersion.GUI.Main;
 using Xunit;
 
+// Mono can crash when several test classes load their first assemblies at once on parallel
+// xunit workers (seen in CI: threads racing in mono_assembly_load_reference), so all run in turn.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Tests.Support
 {
     [CollectionDefinition("Client", DisableParallelization = true)]
