@@ -308,9 +308,9 @@ namespace TradingServer
             return Wire.Line(r, "1", "brnw", n.Type, n.Id, n.Date, n.Time, Wire.Clean(n.Headline), Wire.Clean(n.Content));
         }
 
-        public static string ListEnd(string r, string cmd, string filter)
+        public static string ListLine(string r, string cmd, string filter, string status)
         {
-            return Wire.Line(r, "1", "list", cmd, filter, "1");
+            return Wire.Line(r, "1", "list", cmd, filter, status);
         }
 
         public static string HistEnd(string r, string cmd, string user, string filter)

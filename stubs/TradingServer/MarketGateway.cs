@@ -1,8 +1,9 @@
 /*
  * Stand-in for the outside trading back end: the market gateway (live data, type 1, and
  * history, type 4). Requests are ref|type|cmd|user|s/u/l|params (the parameter order of the
- * client's MarketInfoRequest); "l" gets rows and the "list" end line, "s"/"u" add or drop a
- * subscription, and history requests get rows and the "hlst" end line.
+ * client's MarketInfoRequest); "l" gets the "list" start line (status 0), rows and the end
+ * line (status 1), "s"/"u" add or drop a subscription, and history requests get rows and the
+ * "hlst" end line.
  */
 using System;
 using System.Collections.Generic;
@@ -67,8 +68,9 @@ namespace TradingServer
             else if (act == "u") s.Unsubscribe(cmd, k[0], k[1]);
             else if (act == "l")
             {
+                s.Send(State.ListLine(r, cmd, string.Join(",", p), "0"));
                 foreach (string line in List(r, cmd, user, p)) s.Send(line);
-                s.Send(State.ListEnd(r, cmd, string.Join(",", p)));
+                s.Send(State.ListLine(r, cmd, string.Join(",", p), "1"));
             }
         }
 

@@ -234,15 +234,22 @@ namespace Tests.Market
             this.s = s;
         }
 
-        // Order > Bid Offer: the stock's book by price level, and Buy on an offer price opens the
-        // order ticket with that stock and price.
+        // Order > Bid Offer: the stock's book by price level, the same after the screen's periodic
+        // rebuild once another stock was shown before it, and Buy on an offer price opens the order
+        // ticket with that stock and price.
         [Fact]
         public void BidOfferShowsTheBookAndStartsAnOrderFromAPrice()
         {
             FrmBidOffer f = Screens.Open<FrmBidOffer>(s, "menuOrdBidOffer");
-            Screens.Subscribe(s, f, "Stock", "BBCA", "Board", "RG");
-
             iGrid grid = Screens.Find<iGrid>(s, f, "gridBidOffer");
+            foreach (string stock in new[] { "TLKM", "BBCA" })
+            {
+                Screens.Subscribe(s, f, "Stock", stock, "Board", "RG");
+                Screens.WaitRows(s, grid, () => Screens.Levels(s, stock, 2).Select(l => new[] { l[0], l[1], l[2] }), "OfferPrice", "OVol", "OFreq");
+            }
+            Timer rebuild = (Timer)typeof(FrmBidOffer).GetField("tmrRebuilBidOffer", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+            s.Ui(() => Screens.Raise(rebuild, "OnTick", EventArgs.Empty));
+            System.Threading.Thread.Sleep(1500);
             Screens.WaitRows(s, grid, () => Screens.Levels(s, "BBCA", 1).Select(l => new[] { l[2], l[1], l[0] }), "BFreq", "BVol", "BidPrice");
             Screens.WaitRows(s, grid, () => Screens.Levels(s, "BBCA", 2).Select(l => new[] { l[0], l[1], l[2] }), "OfferPrice", "OVol", "OFreq");
 
