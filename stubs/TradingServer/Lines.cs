@@ -401,7 +401,7 @@ namespace TradingServer
                 if (t.Sell.Account == a) sellTn += t.Shares;
             }
             return Wire.Line(r, "2", "prsi", u.Id, "i", Wire.Body("0", a.Owner.Id, "1", a.Id, "2", st != null ? st.Code : stock,
-                "3", p.Balance, "4", p.BuyShares - buyTn, "5", p.SellShares - sellTn, "6", bidToday, "7", offerToday,
+                "3", p.OpenShares, "4", p.BuyShares, "5", p.SellShares, "6", bidToday, "7", offerToday,
                 "8", st != null ? st.LastOrPrev : 0, "9", st != null ? st.Prev : 0, "10", Math.Round(p.AvgPrice, 2),
                 "11", st != null ? st.Liquidity : 0, "12", st != null ? st.Haircut : 0, "13", st != null ? st.Lot : 100, "14", p.Balance - OpenSellShares(a, stock),
                 "15", bidTn, "16", offerTn, "17", buyTn, "18", sellTn, "19", a.CommissionBuy, "20", a.CommissionSell));
@@ -464,7 +464,7 @@ namespace TradingServer
                     string text = (t == "fs" ? "Forced sell: " : "Margin call: ") + "account " + a.Id + " ratio " + Wire.Num(Math.Round(ratio * 100, 2)) + "% is past "
                         + Wire.Num((t == "fs" ? a.ForcedSellRatio : a.TopupRatio) * 100) + "%" + (t == "fs" ? ", stocks will be sold" : ", please top up");
                     lines.Add(Wire.Line(Push, "2", "clnf", u.Id, t == type ? "i" : "d", Wire.Body("0", a.Owner.Id, "1", a.Owner.FullName, "2", a.Id, "3", a.Name,
-                        "4", a.Type, "5", t, "6", t == "fs" ? 2 : 1, "7", text, "8", (long)a.Cash, "9", (long)sv, "10", lq, "11", lq > 0 ? Math.Round(debt / lq, 4) : 0, "12", ratio, "13", 1)));
+                        "4", a.Type, "5", t, "6", t == "fs" ? 2 : 1, "7", text, "8", (long)a.Cash, "9", (long)sv, "10", lq, "11", lq > 0 ? Math.Round(debt * 100 / lq, 2) : 0, "12", Math.Round(ratio * 100, 2), "13", 1)));
                 }
             }
             return lines;

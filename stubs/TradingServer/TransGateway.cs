@@ -133,9 +133,9 @@ namespace TradingServer
                     "11", a.Name, "12", a.Owner.Login, "13", a.Office, "14", "Head Office")));
             s.Send(Wire.Line("0", "2", "cupi", u.Id, "i", Wire.Body("0", u.Id, "1", u.AllowMock ? 1 : 0, "2", u.SessionMinutes, "3", 0, "4", 1, "5", 1,
                 "6", 10, "7", 1, "8", 50000000, "9", 5000000, "10", 1, "11", 1, "12", 1, "13", 5)));
-            Account first = u.Accounts.FirstOrDefault();
-            s.Send(Wire.Line("0", "2", "cudi", u.Id, "i", Wire.Body("0", u.Id, "1", first != null ? first.Id : "", "2", u.Email,
-                "3", first != null ? first.BankName : "", "4", first != null ? first.BankAccount : "", "5", first != null ? first.BankHolder : "", "6", "", "7", "", "8", "")));
+            foreach (Account a in u.Accounts)
+                s.Send(Wire.Line("0", "2", "cudi", u.Id, "i", Wire.Body("0", u.Id, "1", a.Id, "2", u.Email,
+                    "3", a.BankName, "4", a.BankAccount, "5", a.BankHolder, "6", "", "7", "", "8", "")));
             foreach (AccessRule r in st.Access)
                 s.Send(Wire.Line("0", "2", "uacl", u.Id, "i", Wire.Body("0", r.Id, "1", r.Level, "2", r.Form, "3", r.Control, "4", r.ControlType, "5", r.SubMember, "6", r.Allow, "7", r.App)));
             foreach (LinkItem l in st.Links)
@@ -387,9 +387,13 @@ namespace TradingServer
             s.Send(St.PortfolioDetailLine(q.Ref, s.User, a));
         }
 
+        /// <summary>Accounts of the type in key 0 whose LQ ratio (debt over liquid value, in percent, as the client reckons it) passes the rule in key 2 ("> 50").</summary>
         void ClientPosition(Session s, Req q)
         {
-            foreach (Account a in St.VisibleAccounts(s.User).Where(a => State.Any(q["0"]) || string.Equals(a.Type, q["0"], StringComparison.OrdinalIgnoreCase)))
+            string[] rule = q["2"].Split(' ');
+            double above = rule.Length == 2 && rule[0] == ">" ? Wire.ToDouble(rule[1]) : -1;
+            foreach (Account a in St.VisibleAccounts(s.User).Where(a => (State.Any(q["0"]) || string.Equals(a.Type, q["0"], StringComparison.OrdinalIgnoreCase))
+                && Math.Max(0, -a.Cash) * 100 / Math.Max(St.LiquidValue(a), 1) > above))
                 s.Send(St.ClientPositionLine(q.Ref, s.User, a));
             End(s, q, "clps");
         }

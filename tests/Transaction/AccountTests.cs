@@ -18,15 +18,20 @@ namespace Tests.Transaction
         {
         }
 
-        // The portfolio shows the account's stocks and its cash as the stand-in holds them.
+        // The portfolio shows the account's stocks, today's buys counted once, and its cash.
         [Fact]
         public void PortfolioShowsTheAccountsStocksAndCash()
         {
+            TradingServer.Order buy = Trans.Place(s, "BBCA", 1, 9100, 1);
             FrmPortfolio f = Trans.Open<FrmPortfolio>(s);
-            iGRow gotoRow = s.WaitFor(() => Trans.GridRow(s, f, "gridPortfolio", "Stock", "GOTO"));
+            iGRow row = s.WaitFor(() => Trans.GridRow(s, f, "gridPortfolio", "Stock", "BBCA"));
             long shares;
-            lock (s.Server.State.Sync) shares = s.Server.State.Accounts["10011"].Pos("GOTO").Balance;
-            Assert.Equal(shares, s.Ui(() => Convert.ToInt64(gotoRow.Cells["Shares"].Value)));
+            lock (s.Server.State.Sync)
+            {
+                Assert.Equal(100L, buy.Matched);
+                shares = s.Server.State.Accounts["10011"].Pos("BBCA").Balance;
+            }
+            Assert.Equal(shares, s.Ui(() => Convert.ToInt64(row.Cells["Shares"].Value)));
             s.WaitFor(() => Trans.GridRow(s, f, "gridCash", "Item", "Ending Balance") != null);
         }
 
@@ -43,25 +48,44 @@ namespace Tests.Transaction
             Trans.WithdrawAll(s, order);
         }
 
-        // The client position screen lists the margin account with its cash and values.
+        // The client position screen lists the margin account, with its cash, only while its LQ
+        // ratio passes the screen's rule.
         [Fact]
-        public void ClientPositionListsTheMarginAccount()
+        public void ClientPositionListsTheMarginAccountPastItsRatio()
         {
-            FrmClientPosition f = Trans.Open<FrmClientPosition>(s);
-            iGRow row = s.WaitFor(() => Trans.GridRow(s, f, "gridClientPosition", "AccountName", "Demo Client Margin"));
+            TradingServer.Account a;
             double cash;
-            lock (s.Server.State.Sync) cash = s.Server.State.Accounts["10012"].Cash;
-            Assert.Equal(cash, s.Ui(() => Convert.ToDouble(row.Cells["CashEndingBalance"].Value)));
+            lock (s.Server.State.Sync)
+            {
+                a = s.Server.State.Accounts["10012"];
+                cash = a.Cash;
+                a.Cash = -s.Server.State.LiquidValue(a) * 0.75;
+            }
+            try
+            {
+                FrmClientPosition f = Trans.Open<FrmClientPosition>(s);
+                s.Ui(() => { Trans.Get<NumericUpDown>(f, "numRatioLq").Value = 80; Trans.Get<Button>(f, "btnRefresh").PerformClick(); });
+                System.Threading.Thread.Sleep(1000);
+                Assert.Null(Trans.GridRow(s, f, "gridClientPosition", "AccountName", "Demo Client Margin"));
+                s.Ui(() => { Trans.Get<NumericUpDown>(f, "numRatioLq").Value = 70; Trans.Get<Button>(f, "btnRefresh").PerformClick(); });
+                iGRow row = s.WaitFor(() => Trans.GridRow(s, f, "gridClientPosition", "AccountName", "Demo Client Margin"));
+                Assert.Equal(a.Cash, s.Ui(() => Convert.ToDouble(row.Cells["CashEndingBalance"].Value)));
+            }
+            finally
+            {
+                lock (s.Server.State.Sync) a.Cash = cash;
+            }
         }
 
-        // A cash withdrawal asks for the trading password, reaches the stand-in, shows in the
-        // withdrawal list and can be cancelled there.
+        // A cash withdrawal from the margin account goes to its own bank: it asks for the trading
+        // password, reaches the stand-in, shows in the withdrawal list and can be cancelled there.
         [Fact]
         public void CashWithdrawalIsListedAndCancelled()
         {
             FrmCashWithdrawal f = Trans.Open<FrmCashWithdrawal>(s);
             int before;
             lock (s.Server.State.Sync) before = s.Server.State.CashWithdraws.Count;
+            Tests.Market.Screens.Pick(s, f, "cboClientAcc", "10012");
             s.Ui(() => Trans.Get<NumericUpDown>(f, "numDepositAmount").Value = 1000000);
             s.UiPost(() => Trans.Get<Button>(f, "btnSubmit").PerformClick());
             FrmCashWithdrawPass2 pass = (FrmCashWithdrawPass2)s.WaitFor(() => s.OpenForm(x => x is FrmCashWithdrawPass2 && x.Visible));
@@ -69,6 +93,8 @@ namespace Tests.Transaction
             Trans.Answer(s, "Confirmation", DialogResult.OK);
             TradingServer.CashWithdraw w = s.WaitFor(() => { lock (s.Server.State.Sync) return s.Server.State.CashWithdraws.Skip(before).FirstOrDefault(); });
             Assert.Equal(1000000, w.Amount);
+            Assert.Equal("10012", w.AccountId);
+            Assert.Contains("1234567891", w.BankInfo);
             Trans.CloseBox(s, "Cash Withdrawal");
 
             FrmCashWithdrawalList list = Trans.Open<FrmCashWithdrawalList>(s);

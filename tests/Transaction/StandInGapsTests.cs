@@ -50,7 +50,7 @@ namespace Tests.Transaction
         }
 
         // An account whose debt passes its forced-sell ratio is pushed as a forced-sell notice and
-        // listed; once the debt is back under it, the notice goes.
+        // listed with its LQ ratio in percent; once the debt is back under it, the notice goes.
         [Fact]
         public void ForcedSellListFollowsTheAccountsRatio()
         {
@@ -65,7 +65,8 @@ namespace Tests.Transaction
             try
             {
                 FrmForcedSellList f = Trans.Open<FrmForcedSellList>(s);
-                s.WaitFor(() => Trans.GridRow(s, f, "grid", "ClientAccID", "10012") != null, 20000);
+                iGRow row = s.WaitFor(() => Trans.GridRow(s, f, "grid", "ClientAccID", "10012"), 20000);
+                Assert.Equal(112.5, s.Ui(() => Convert.ToDouble(row.Cells["LqRatio"].Value)));
             }
             finally
             {
