@@ -69,6 +69,29 @@ namespace Tests.Main
             s.Ui(() => s.Menu("menuWinCloseAll").PerformClick());
         }
 
+        // At the main window's start size every toolbar button is in sight (the left ones wrap onto
+        // more rows), and the ones past the first row open their screens. (Amend acts on the order
+        // chosen in the order list.)
+        [Fact]
+        public void ToolbarButtonsAreInSightAndOpenTheirScreens()
+        {
+            Tests.Market.Screens.Pin2(s);
+            s.Ui(() => s.Menu("menuWinCloseAll").PerformClick());
+            Control bar = s.Control("tableLayoutPanelToolbar");
+            foreach (Button b in s.Ui(() => bar.Controls.Cast<Control>().SelectMany(p => p.Controls.OfType<Button>()).ToList()))
+                for (Control p = b.Parent; p != null; p = p.Parent)
+                    Assert.True(s.Ui(() => p.RectangleToScreen(p.ClientRectangle).Contains(b.RectangleToScreen(b.ClientRectangle))), b.Text + " hidden by " + p.Name);
+
+            foreach (string name in new[] { "btnOrderList", "btnBasketOrderList", "btnTradeList", "btnPortfolio", "btnRuleOrder", "btnApproval", "btnWithdraw" })
+            {
+                Button b = (Button)s.Control(name);
+                int open = s.Ui(() => s.Main.MdiChildren.Length);
+                s.Ui(() => b.PerformClick());
+                s.WaitFor(() => s.Ui(() => s.Main.MdiChildren.Length) > open);
+            }
+            s.Ui(() => s.Menu("menuWinCloseAll").PerformClick());
+        }
+
         // File > Change Password > Login changes the login password at the back end and says so;
         // a confirmation that differs sends nothing.
         [Fact]

@@ -1985,6 +1985,7 @@ namespace TraderVersion.GUI.Main
             // 
             // tableLayoutPanelToolbar
             // 
+            this.tableLayoutPanelToolbar.AutoSize = true;
             this.tableLayoutPanelToolbar.ColumnCount = 2;
             this.tableLayoutPanelToolbar.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelToolbar.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
@@ -1994,7 +1995,7 @@ namespace TraderVersion.GUI.Main
             this.tableLayoutPanelToolbar.Location = new System.Drawing.Point(0, 24);
             this.tableLayoutPanelToolbar.Name = "tableLayoutPanelToolbar";
             this.tableLayoutPanelToolbar.RowCount = 1;
-            this.tableLayoutPanelToolbar.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanelToolbar.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanelToolbar.Size = new System.Drawing.Size(1016, 30);
             this.tableLayoutPanelToolbar.TabIndex = 1;
             // 
@@ -2014,10 +2015,10 @@ namespace TraderVersion.GUI.Main
             this.flpLeft.Controls.Add(this.btnApproval);
             this.flpLeft.Controls.Add(this.btnAmend);
             this.flpLeft.Controls.Add(this.btnWithdraw);
+            this.flpLeft.AutoSize = true;
             this.flpLeft.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flpLeft.Margin = new System.Windows.Forms.Padding(0);
             this.flpLeft.Name = "flpLeft";
-            this.flpLeft.WrapContents = false;
             // 
             // btnROBuy
             // 
