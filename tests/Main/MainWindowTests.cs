@@ -92,6 +92,20 @@ namespace Tests.Main
             s.Ui(() => s.Menu("menuWinCloseAll").PerformClick());
         }
 
+        // Links, in sight on the menu bar at the start size, lists the links of relilink.xml, each
+        // item holding its address.
+        [Fact]
+        public void LinksMenuListsTheFilesLinks()
+        {
+            ToolStripMenuItem menu = s.Menu("renbevexLinkToolStripMenuItem");
+            Assert.True(s.Ui(() => menu.Available && menu.Placement == ToolStripItemPlacement.Main));
+            foreach (System.Xml.Linq.XElement link in System.Xml.Linq.XDocument.Load("relilink.xml").Descendants().Where(x => x.Attribute("Link") != null))
+            {
+                ToolStripMenuItem item = s.Menu((string)link.Attribute("ID"));
+                Assert.Equal((string)link.Attribute("Text") + " " + (string)link.Attribute("Link"), s.Ui(() => item.Text + " " + item.Tag));
+            }
+        }
+
         // File > Change Password > Login changes the login password at the back end and says so;
         // a confirmation that differs sends nothing.
         [Fact]

@@ -6,7 +6,7 @@
  *   - starts the trading back-end stand-in (stubs/TradingServer) in-process on free loopback ports,
  *     with tradingserver.xml from the test output folder (users: demo/demo123, PIN 123456, ...);
  *   - makes a scratch working folder (the client reads/writes config.xml, setting.xml, workspace
- *     files relative to it) and copies color.xml/config.xml into it;
+ *     files relative to it) and copies color.xml/config.xml/relilink.xml into it;
  *   - runs one STA UI thread with a WinForms message loop, prepares what Program.Main prepares
  *     (culture, colours, config.xml, setting.xml, app type), points AppConfig.DefaultLogin at the
  *     stand-in, creates FrmLogin and logs in through FrmLogin.DoLogin - the routine its Login button
@@ -89,7 +89,7 @@ namespace Tests.Support
             string baseDir = AppDomain.CurrentDomain.BaseDirectory;
             WorkDir = Path.Combine(Path.GetTempPath(), "client-session-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(WorkDir);
-            foreach (string file in new[] { "color.xml", "config.xml" })
+            foreach (string file in new[] { "color.xml", "config.xml", "relilink.xml" })
             {
                 if (File.Exists(Path.Combine(baseDir, file)))
                     File.Copy(Path.Combine(baseDir, file), Path.Combine(WorkDir, file));

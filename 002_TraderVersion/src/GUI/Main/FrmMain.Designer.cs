@@ -377,6 +377,7 @@ namespace TraderVersion.GUI.Main
             this.webToolStripMenuItem,
             this.menuHelp,
             this.renbevexLinkToolStripMenuItem});
+            this.mainMenuStrip.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.mainMenuStrip.Location = new System.Drawing.Point(0, 0);
             this.mainMenuStrip.MdiWindowListItem = this.menuWindows;
             this.mainMenuStrip.Name = "mainMenuStrip";
