@@ -34,13 +34,15 @@ namespace Tests.Market
             Screens.Close(s, f);
         }
 
-        // The broker's own news (the main window opens it through GetFormStart from its new-news
-        // indicator), listed from what the main window keeps of the broker news.
+        // The broker's own news, opened from the main window's new-news indicator (which then
+        // hides), listed from what the main window keeps of the broker news.
         [Fact]
         public void BrokerNewsListsTheBrokersNews()
         {
-            s.Ui(() => s.Main.GetFormStart(typeof(FrmMisaRia)));
+            Control indicator = s.Control("lblImageNewMisaRia");
+            s.Ui(() => Screens.Raise(indicator, "OnClick", EventArgs.Empty));
             FrmMisaRia f = s.WaitFor(() => s.Child<FrmMisaRia>());
+            Assert.False(s.Ui(() => indicator.Visible));
             Screens.WaitRowSet(s, Screens.Find<iGrid>(s, f, "gridMarketNews"),
                 () => s.Server.State.BrokerNews.Where(n => n.Type == "n").Select(n => new object[] { n.Date, n.Time, n.Headline }), "Date", "Time", "Headline");
             Screens.Close(s, f);

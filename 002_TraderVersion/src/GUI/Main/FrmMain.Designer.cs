@@ -266,6 +266,7 @@ namespace TraderVersion.GUI.Main
             this.loadWorkspace4ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.loadWorkspace5ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.lblImageNewAnnoun = new System.Windows.Forms.Label();
+            this.lblImageNewMisaRia = new System.Windows.Forms.Label();
             this.toolStripMenuItem41 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem42 = new System.Windows.Forms.ToolStripMenuItem();
             this.buyAddWhenBuyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -2452,7 +2453,7 @@ namespace TraderVersion.GUI.Main
             // 
             // tableLayoutPanel1
             // 
-            this.tableLayoutPanel1.ColumnCount = 10;
+            this.tableLayoutPanel1.ColumnCount = 11;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 70F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
@@ -2461,6 +2462,7 @@ namespace TraderVersion.GUI.Main
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 65F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 24F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 260F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.Controls.Add(this.lblTsTradingStatus, 0, 0);
@@ -2471,8 +2473,9 @@ namespace TraderVersion.GUI.Main
             this.tableLayoutPanel1.Controls.Add(this.signalBar, 5, 0);
             this.tableLayoutPanel1.Controls.Add(this.lblTime, 6, 0);
             this.tableLayoutPanel1.Controls.Add(this.lblImageNewAnnoun, 7, 0);
-            this.tableLayoutPanel1.Controls.Add(this.lblDailyAlert, 8, 0);
-            this.tableLayoutPanel1.Controls.Add(this.lblRunningText, 9, 0);
+            this.tableLayoutPanel1.Controls.Add(this.lblImageNewMisaRia, 8, 0);
+            this.tableLayoutPanel1.Controls.Add(this.lblDailyAlert, 9, 0);
+            this.tableLayoutPanel1.Controls.Add(this.lblRunningText, 10, 0);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
@@ -2544,6 +2547,16 @@ namespace TraderVersion.GUI.Main
             this.lblImageNewAnnoun.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblImageNewAnnoun.DoubleClick += new System.EventHandler(this.lblImageNewAnnoun_DoubleClick);
             this.lblImageNewAnnoun.Click += new System.EventHandler(this.lblImageNewAnnoun_Click);
+            // 
+            // lblImageNewMisaRia
+            // 
+            this.lblImageNewMisaRia.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblImageNewMisaRia.Margin = new System.Windows.Forms.Padding(1);
+            this.lblImageNewMisaRia.Name = "lblImageNewMisaRia";
+            this.lblImageNewMisaRia.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblImageNewMisaRia.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblImageNewMisaRia.Text = "News";
+            this.lblImageNewMisaRia.Click += new System.EventHandler(this.lblImageNewMisaRia_Click);
             // 
             // lblDailyAlert
             // 

@@ -1041,6 +1041,7 @@ namespace TraderVersion.GUI.Main
         private ToolStripMenuItem loadWorkspace4ToolStripMenuItem;
         private ToolStripMenuItem loadWorkspace5ToolStripMenuItem;
         private Label lblImageNewAnnoun;
+        private Label lblImageNewMisaRia;
         private ToolStripMenuItem toolStripMenuItem41;
         private ToolStripMenuItem toolStripMenuItem42;
         private ToolStripMenuItem buyAddWhenBuyToolStripMenuItem;
