@@ -28,7 +28,7 @@ namespace Tests.Market
         }
 
         // Chart > Intraday: a stock's price line through the trading hours (09:00 to 16:59), a
-        // point for each minute with trades.
+        // point for each minute with trades, from the previous close at 09:00.
         [Fact]
         public void IntradayChartDrawsTheStocksPrices()
         {
@@ -41,9 +41,28 @@ namespace Tests.Market
             string[] minutes = Screens.Stand(s, () => s.Server.State.Trades.Where(t => t.Stock == "TLKM" && string.CompareOrdinal(t.Time, "09:00") >= 0
                 && string.CompareOrdinal(t.Time, "17:00") < 0).Select(t => t.Time.Substring(0, 5)).Distinct().ToArray());
             s.WaitFor(() => s.Ui(() => chart.Series["TLKM"].Points.Count) >= minutes.Length);
-            double[] prices = s.Ui(() => ((IEnumerable)typeof(DataPointCollection).GetField("Items", BindingFlags.Instance | BindingFlags.NonPublic)
-                .GetValue(chart.Series["TLKM"].Points)).Cast<object>().Select(p => (double)p.GetType().GetField("Y", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(p)).ToArray());
-            Assert.All(prices, p => Assert.True(Screens.Stand(s, () => s.Server.State.Trades.Any(t => t.Stock == "TLKM" && t.Price == p))));
+            Assert.All(Prices(chart, "TLKM"), p => Assert.True(Screens.Stand(s, () => s.Server.State.Stocks["TLKM"].Prev == p || s.Server.State.Trades.Any(t => t.Stock == "TLKM" && t.Price == p))));
+            Screens.Close(s, f);
+        }
+
+        /// <summary>The prices of a chart's line, point by point.</summary>
+        private double[] Prices(Chart chart, string series)
+        {
+            return s.Ui(() => ((IEnumerable)typeof(DataPointCollection).GetField("Items", BindingFlags.Instance | BindingFlags.NonPublic)
+                .GetValue(chart.Series[series].Points)).Cast<object>().Select(p => (double)p.GetType().GetField("Y", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(p)).ToArray());
+        }
+
+        // Chart > Intraday of a stock with no trade today: its line is the previous close from 09:00.
+        [Fact]
+        public void IntradayChartOfAStockWithoutTradesShowsThePreviousClose()
+        {
+            s.Ui(() => s.Menu("intraDayToolStripMenuItem").PerformClick());
+            FrmChartStockIntraday f = s.WaitFor(() => s.Child<FrmChartStockIntraday>());
+            Search(f, "BIRD");
+
+            Chart chart = Screens.Find<Chart>(s, f, "chartStockIntraday");
+            s.WaitFor(() => s.Ui(() => f.Text.Contains("BIRD") && chart.Series["BIRD"].Points.Count > 0));
+            Assert.All(Prices(chart, "BIRD"), p => Assert.Equal(Screens.Stand(s, () => s.Server.State.Stocks["BIRD"].Prev), p));
             Screens.Close(s, f);
         }
 

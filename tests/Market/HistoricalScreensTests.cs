@@ -124,5 +124,34 @@ namespace Tests.Market
                 "Code", "BLot", "SLot");
             Screens.Close(s, f);
         }
+
+        // Stock Trans and Broker Trans from the last past day to today: the broker's history and
+        // today's trades add up, and the net average is the net value over the net lots of 100 shares
+        // (in whole numbers, as the screens divide).
+        [Fact]
+        public void TransScreensNetAverageIsNetValueOverNetLots()
+        {
+            long lots = st.HistBrokers.Single(d => d.Date == last && d.Broker == "AK" && d.Stock == "TLKM").BuyLot;
+            FrmHistoricalStockTrans f = Screens.Open<FrmHistoricalStockTrans>(s, "menuHisHistoricalStockTrans");
+            FrmHistoricalBrokerTrans g = Screens.Open<FrmHistoricalBrokerTrans>(s, "menuHisHistoricalBrokerTrans");
+            foreach (Form x in new Form[] { f, g })
+            {
+                s.Ui(() => Screens.Find<DateTimePicker>(s, x, "dateDateTo").Value = DateTime.Today);
+                Date(x, "dateDate", last);
+            }
+            Screens.Pick(s, f, "cboStock", "TLKM");
+            Screens.Pick(s, g, "cboBroker", "AK");
+            NetAverage(Screens.Find<iGrid>(s, f, "gridStockTransAna"), "AK", lots, "BVolume", "NVal");
+            NetAverage(Screens.Find<iGrid>(s, g, "gridBrokerTransAna"), "TLKM", lots, "BLot", "NBuySell");
+            Screens.Close(s, f, g);
+        }
+
+        /// <summary>Waits for the row of code to add today's bought lots to the past ones, with the net average that the net value and lots give.</summary>
+        private void NetAverage(iGrid grid, string code, long pastLots, string buyLots, string netValue)
+        {
+            Func<iGRow, string, double> v = (r, c) => Convert.ToDouble(r.Cells[c].Value);
+            s.WaitFor(() => s.Ui(() => grid.Rows.Cast<iGRow>().Any(r => (string)r.Cells["Code"].Value == code && v(r, buyLots) > pastLots
+                && v(r, "NAvg") == Math.Truncate(v(r, netValue) / (v(r, "NLot") * 100)))));
+        }
     }
 }

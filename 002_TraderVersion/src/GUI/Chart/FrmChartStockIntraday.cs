@@ -244,6 +244,7 @@ namespace TraderVersion.GUI.Chart
             if (stockSummaryData != null)
             {
                 var stockForChart = new TradeDoneByStockRespond();
+                stockForChart.SetStockCode(stock);
                 stockForChart.SetPrice(stockSummaryData.GetPrevPrice());
                 ListMemChart[timeKeyOpen.ToString()] = stockForChart;
             }

@@ -410,7 +410,7 @@ namespace TraderVersion.GUI.Historical.HistoricalBrokerTrans
 
                         output.SetnLot(hist.GetnLot() + input.GetnLot());
                         output.SetnValue(hist.GetnValue() + input.GetnValue());
-                        output.SetnAveragePrice(output.GetnValue() / (output.GetnLot() * 1000));
+                        output.SetnAveragePrice(output.GetnValue() / (output.GetnLot() * 100));
                     }
                     else
                     {

@@ -293,9 +293,9 @@ namespace TraderVersion.GUI.Historical.HistoricalStockTrans
                         // recomputed from buy minus sell.
                         stta.SetnLot(hsta.GetnLot() + input.GetnLot());
                         stta.SetnValue(hsta.GetnValue() + input.GetnValue());
-                        // Example: nValue 3,000,000 over nLot 3 gives 3,000,000 / (3 * 1000) =
-                        // 1,000. A zero lot is replaced by 1.
-                        stta.SetnAveragePrice((stta.GetnValue() / ((stta.GetnLot() == 0 ? 1 : stta.GetnLot()) * 1000)));
+                        // Example: nValue 3,000,000 over nLot 3 gives 3,000,000 / (3 * 100) =
+                        // 10,000. A zero lot is replaced by 1.
+                        stta.SetnAveragePrice((stta.GetnValue() / ((stta.GetnLot() == 0 ? 1 : stta.GetnLot()) * 100)));
                     }
                     else
                     {
