@@ -266,6 +266,7 @@ namespace TraderVersion.GUI.Main
             this.loadWorkspace4ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.loadWorkspace5ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.lblImageNewAnnoun = new System.Windows.Forms.Label();
+            this.lblImageNewMisaRia = new System.Windows.Forms.Label();
             this.toolStripMenuItem41 = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem42 = new System.Windows.Forms.ToolStripMenuItem();
             this.buyAddWhenBuyToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -377,6 +378,7 @@ namespace TraderVersion.GUI.Main
             this.webToolStripMenuItem,
             this.menuHelp,
             this.renbevexLinkToolStripMenuItem});
+            this.mainMenuStrip.LayoutStyle = System.Windows.Forms.ToolStripLayoutStyle.Flow;
             this.mainMenuStrip.Location = new System.Drawing.Point(0, 0);
             this.mainMenuStrip.MdiWindowListItem = this.menuWindows;
             this.mainMenuStrip.Name = "mainMenuStrip";
@@ -1985,6 +1987,7 @@ namespace TraderVersion.GUI.Main
             // 
             // tableLayoutPanelToolbar
             // 
+            this.tableLayoutPanelToolbar.AutoSize = true;
             this.tableLayoutPanelToolbar.ColumnCount = 2;
             this.tableLayoutPanelToolbar.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanelToolbar.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
@@ -1994,7 +1997,7 @@ namespace TraderVersion.GUI.Main
             this.tableLayoutPanelToolbar.Location = new System.Drawing.Point(0, 24);
             this.tableLayoutPanelToolbar.Name = "tableLayoutPanelToolbar";
             this.tableLayoutPanelToolbar.RowCount = 1;
-            this.tableLayoutPanelToolbar.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+            this.tableLayoutPanelToolbar.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.AutoSize));
             this.tableLayoutPanelToolbar.Size = new System.Drawing.Size(1016, 30);
             this.tableLayoutPanelToolbar.TabIndex = 1;
             // 
@@ -2014,10 +2017,10 @@ namespace TraderVersion.GUI.Main
             this.flpLeft.Controls.Add(this.btnApproval);
             this.flpLeft.Controls.Add(this.btnAmend);
             this.flpLeft.Controls.Add(this.btnWithdraw);
+            this.flpLeft.AutoSize = true;
             this.flpLeft.Dock = System.Windows.Forms.DockStyle.Fill;
             this.flpLeft.Margin = new System.Windows.Forms.Padding(0);
             this.flpLeft.Name = "flpLeft";
-            this.flpLeft.WrapContents = false;
             // 
             // btnROBuy
             // 
@@ -2450,7 +2453,7 @@ namespace TraderVersion.GUI.Main
             // 
             // tableLayoutPanel1
             // 
-            this.tableLayoutPanel1.ColumnCount = 10;
+            this.tableLayoutPanel1.ColumnCount = 11;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 70F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 30F));
@@ -2459,6 +2462,7 @@ namespace TraderVersion.GUI.Main
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 65F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 24F));
+            this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 40F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 260F));
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.Controls.Add(this.lblTsTradingStatus, 0, 0);
@@ -2469,8 +2473,9 @@ namespace TraderVersion.GUI.Main
             this.tableLayoutPanel1.Controls.Add(this.signalBar, 5, 0);
             this.tableLayoutPanel1.Controls.Add(this.lblTime, 6, 0);
             this.tableLayoutPanel1.Controls.Add(this.lblImageNewAnnoun, 7, 0);
-            this.tableLayoutPanel1.Controls.Add(this.lblDailyAlert, 8, 0);
-            this.tableLayoutPanel1.Controls.Add(this.lblRunningText, 9, 0);
+            this.tableLayoutPanel1.Controls.Add(this.lblImageNewMisaRia, 8, 0);
+            this.tableLayoutPanel1.Controls.Add(this.lblDailyAlert, 9, 0);
+            this.tableLayoutPanel1.Controls.Add(this.lblRunningText, 10, 0);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel1.Location = new System.Drawing.Point(0, 0);
             this.tableLayoutPanel1.Name = "tableLayoutPanel1";
@@ -2542,6 +2547,16 @@ namespace TraderVersion.GUI.Main
             this.lblImageNewAnnoun.Cursor = System.Windows.Forms.Cursors.Hand;
             this.lblImageNewAnnoun.DoubleClick += new System.EventHandler(this.lblImageNewAnnoun_DoubleClick);
             this.lblImageNewAnnoun.Click += new System.EventHandler(this.lblImageNewAnnoun_Click);
+            // 
+            // lblImageNewMisaRia
+            // 
+            this.lblImageNewMisaRia.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.lblImageNewMisaRia.Margin = new System.Windows.Forms.Padding(1);
+            this.lblImageNewMisaRia.Name = "lblImageNewMisaRia";
+            this.lblImageNewMisaRia.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblImageNewMisaRia.Cursor = System.Windows.Forms.Cursors.Hand;
+            this.lblImageNewMisaRia.Text = "News";
+            this.lblImageNewMisaRia.Click += new System.EventHandler(this.lblImageNewMisaRia_Click);
             // 
             // lblDailyAlert
             // 
