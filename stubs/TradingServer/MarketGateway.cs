@@ -336,6 +336,8 @@ namespace TradingServer
             return yyyyMMdd.Substring(0, 4) + "-" + yyyyMMdd.Substring(4, 2) + "-" + yyyyMMdd.Substring(6, 2);
         }
 
+        /// <summary>hsfc, hsta and hbta hold the past days only: their screens add today's part themselves
+        /// (the stock summary's bar, the live stta/brta rows).</summary>
         IEnumerable<string> HistRows(string r, string cmd, string user, string[] p)
         {
             string a = P(p, 0), b = P(p, 1), c = P(p, 2), d = P(p, 3);
@@ -346,7 +348,7 @@ namespace TradingServer
                         yield return Wire.Line(r, "4", cmd, x.Date, user, x.Code, x.Board, x.Prev, x.Open, x.High, x.Low, x.Close, x.Close - x.Prev, Pct(x.Close - x.Prev, x.Prev), x.Freq, x.Volume, x.Value);
                     break;
                 case "hsfc":
-                    foreach (DayStock x in StockDays(a, b).Where(x => InRange(x.Date, c, null)).OrderBy(x => x.Date))
+                    foreach (DayStock x in StockDays(a, b).Where(x => x.Date != St.Today && InRange(x.Date, c, null)).OrderBy(x => x.Date))
                         yield return Wire.Line(r, "4", cmd, ChartDate(x.Date), user, x.Code, x.Board, x.Prev, x.Open, x.High, x.Low, x.Close, x.Close - x.Prev, Pct(x.Close - x.Prev, x.Prev), x.Freq, x.Volume, x.Value);
                     break;
                 case "hsrk":
@@ -366,7 +368,7 @@ namespace TradingServer
                         yield return Wire.Line(r, "4", cmd, ChartDate(x.Date), user, x.Code, x.Prev, x.Open, x.High, x.Low, x.Close, Math.Round(x.Close - x.Prev, 3), x.Freq, x.Volume, x.Value);
                     break;
                 case "hsta":
-                    foreach (IGrouping<string, DayBroker> g in BrokerDays("*", a, b).Where(x => InRange(x.Date, c, d)).GroupBy(x => x.Broker).OrderBy(x => x.Key))
+                    foreach (IGrouping<string, DayBroker> g in BrokerDays("*", a, b).Where(x => x.Date != St.Today && InRange(x.Date, c, d)).GroupBy(x => x.Broker).OrderBy(x => x.Key))
                     {
                         Agg sum = new Agg();
                         foreach (DayBroker x in g) sum.Add(ToAgg(x));
@@ -374,7 +376,7 @@ namespace TradingServer
                     }
                     break;
                 case "hbta":
-                    foreach (IGrouping<string, DayBroker> g in BrokerDays(a, "*", b).Where(x => InRange(x.Date, c, d)).GroupBy(x => x.Stock).OrderBy(x => x.Key))
+                    foreach (IGrouping<string, DayBroker> g in BrokerDays(a, "*", b).Where(x => x.Date != St.Today && InRange(x.Date, c, d)).GroupBy(x => x.Stock).OrderBy(x => x.Key))
                     {
                         Agg sum = new Agg();
                         foreach (DayBroker x in g) sum.Add(ToAgg(x));

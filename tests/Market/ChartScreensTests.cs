@@ -1,3 +1,4 @@
+using System;
 using System.Collections;
 using System.Linq;
 using System.Reflection;
@@ -47,18 +48,21 @@ namespace Tests.Market
             Screens.Close(s, f);
         }
 
-        // Chart > Chart: a stock's daily bars from its history.
+        // Chart > Chart: a stock's daily bars from its history, and today's from its summary: one
+        // bar a day.
         [Fact]
         public void HistoricalChartDrawsTheDailyBars()
         {
             s.Ui(() => s.Menu("chartToolStripMenuItem1").PerformClick());
             FrmChartHistoricalStock f = (FrmChartHistoricalStock)s.WaitFor(() => s.OpenForm(x => x is FrmChartHistoricalStock && x.Visible));
-            Search(f, "BBCA");
+            Search(f, "TLKM");
 
             AxSTOCKCHARTXLib.AxStockChartX chart = Screens.Find<AxSTOCKCHARTXLib.AxStockChartX>(s, f, "histStockChart");
-            double[] closes = s.Server.State.HistStocks.Where(d => d.Code == "BBCA").OrderBy(d => d.Date).Select(d => d.Close).ToArray();
-            s.WaitFor(() => s.Ui(() => chart.RecordCount >= closes.Length));
-            Assert.Equal(closes, s.Ui(() => Enumerable.Range(1, closes.Length).Select(r => chart.GetValue("BBCA.close", r)).ToArray()));
+            double[] closes = s.Server.State.HistStocks.Where(d => d.Code == "TLKM").OrderBy(d => d.Date).Select(d => d.Close)
+                .Concat(new[] { Screens.Stand(s, () => s.Server.State.Stocks["TLKM"].LastOrPrev) }).ToArray();
+            double today = s.Ui(() => chart.ToJulianDate(DateTime.Today.Year, DateTime.Today.Month, DateTime.Today.Day, 0, 0, 0));
+            s.WaitFor(() => s.Ui(() => chart.GetJDate("TLKM.close", chart.RecordCount) == today));
+            Assert.Equal(closes, s.Ui(() => Enumerable.Range(1, chart.RecordCount).Select(r => chart.GetValue("TLKM.close", r)).ToArray()));
             Screens.Close(s, f);
         }
     }

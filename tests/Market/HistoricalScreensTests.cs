@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
@@ -123,6 +124,31 @@ namespace Tests.Market
                     .Select(g => new object[] { g.Key, g.Sum(d => d.BuyLot), g.Sum(d => d.SellLot) }),
                 "Code", "BLot", "SLot");
             Screens.Close(s, f);
+        }
+
+        // Historical > Broker Trans and Stock Trans over days that end today: the past days' history,
+        // and today's trades (which the screens ask for live) counted once.
+        [Fact]
+        public void BrokerAndStockTransToTodayCountTodaysTradesOnce()
+        {
+            Func<IEnumerable<Tuple<string, string, long, long>>> lots = () => st.HistBrokers.Select(d => Tuple.Create(d.Broker, d.Stock, d.BuyLot, d.SellLot))
+                .Concat(st.Trades.Where(t => t.Board == "RG").SelectMany(t => new[] { Tuple.Create(t.BuyBroker, t.Stock, t.Lots, 0L), Tuple.Create(t.SellBroker, t.Stock, 0L, t.Lots) }));
+            FrmHistoricalBrokerTrans b = Screens.Open<FrmHistoricalBrokerTrans>(s, "menuHisHistoricalBrokerTrans");
+            FrmHistoricalStockTrans k = Screens.Open<FrmHistoricalStockTrans>(s, "menuHisHistoricalStockTrans");
+            foreach (Form f in new Form[] { b, k })
+            {
+                s.Ui(() => Screens.Find<DateTimePicker>(s, f, "dateDateTo").Value = DateTime.Today);
+                Date(f, "dateDate", first);
+            }
+            Screens.Pick(s, b, "cboBroker", "AK");
+            Screens.Pick(s, k, "cboStock", "TLKM");
+            Screens.WaitRowSet(s, Screens.Find<iGrid>(s, b, "gridBrokerTransAna"),
+                () => lots().Where(x => x.Item1 == "AK").GroupBy(x => x.Item2).Select(g => new object[] { g.Key, g.Sum(x => x.Item3), g.Sum(x => x.Item4) }),
+                "Code", "BLot", "SLot");
+            Screens.WaitRowSet(s, Screens.Find<iGrid>(s, k, "gridStockTransAna"),
+                () => lots().Where(x => x.Item2 == "TLKM").GroupBy(x => x.Item1).Select(g => new object[] { g.Key, g.Sum(x => x.Item3), g.Sum(x => x.Item4) }),
+                "Code", "BVolume", "SVolume");
+            Screens.Close(s, b, k);
         }
     }
 }

@@ -234,15 +234,14 @@ namespace TraderVersion.GUI.Historical.HistoricalBrokerTrans
 
                 HistListIdentityRespond hlir = (HistListIdentityRespond)data;
 
-                // A status of "1" for the current reference starts building the grid and, if the
-                // range ends today, requests today's data.
+                // A status of "1" for the current reference starts building the grid; UpdateList
+                // then requests today's data if the range ends today, once the sums it merges
+                // into are made.
                 if (hlir.GetMsgRef().Equals(lstmsgRef) && hlir.GetStatus_list().Equals("1"))
                 {
                     // BackgroundWorker rejects a second RunWorkerAsync while it is still busy.
                     // DoWork only posts UpdateList and returns, so it finishes quickly.
                     helperBGWorker.RunWorkerAsync();
-
-                    ProcessRequestIfAnyTodayDate();
                 }
             }
             else if (data.GetType() == typeof(BrokerTransactionAnalysisRespond))
@@ -487,6 +486,7 @@ namespace TraderVersion.GUI.Historical.HistoricalBrokerTrans
                 UpdateData(htra);
 
             }
+            ProcessRequestIfAnyTodayDate();
         }
 
         /// <summary>

@@ -203,14 +203,13 @@ namespace TraderVersion.GUI.Historical.HistoricalStockTrans
                 TraderVersion.Code.Message.History.Response.HistListIdentityRespond hl = (TraderVersion.Code.Message.History.Response.HistListIdentityRespond)data;
 
                 // Status "1" marks the end of the history list. Only then are the collected rows
-                // summed and drawn, and only then is today's live data requested, so the
+                // summed and drawn, and UpdateList then requests today's live data, once the
                 // per-broker map is ready to merge into.
                 if (hl.GetMsgRef().Equals(lstmsgRef) && hl.GetStatus_list().Equals("1"))
                 {
                     // RunWorkerAsync throws InvalidOperationException if the worker is still busy
                     // from an earlier run.
                     helperBGWorker.RunWorkerAsync();
-                    ProcessRequestIfAnyTodayDate();
                 }
             }
             else if (data.GetType() == typeof(StockTransactionAnalysisRespond))
@@ -362,6 +361,7 @@ namespace TraderVersion.GUI.Historical.HistoricalStockTrans
                 HistStockTransRespond hsta = (HistStockTransRespond)lstSumHistStockTrans[i];
                 UpdateData(hsta);
             }
+            ProcessRequestIfAnyTodayDate();
         }
 
         private ArrayList SumHistoricalTransResponseListByDate(ArrayList lstHistStockTrans)
