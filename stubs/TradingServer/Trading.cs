@@ -31,11 +31,12 @@ namespace TradingServer
             Orders[o.Id] = o;
         }
 
-        /// <summary>A resting order of another broker from the data file; seeds that cross trade at once.</summary>
+        /// <summary>A resting order of another broker from the data file; seeds that cross trade at once,
+        /// at the order's time of the data file (inside the day's session, whatever the hour the stand-in starts).</summary>
         public void EnterSeed(Order o)
         {
             SeedOrder(o);
-            Match(o);
+            Match(o, o.Time);
         }
 
         static string BoardOf(int code)
@@ -198,7 +199,7 @@ namespace TradingServer
             PublishQuote(o.Stock, o.Board);
         }
 
-        void Match(Order o)
+        void Match(Order o, string time = null)
         {
             while (o.Remaining > 0 && o.Open)
             {
@@ -210,15 +211,15 @@ namespace TradingServer
                     .FirstOrDefault();
                 if (best == null) break;
                 long qty = Math.Min(o.Remaining, best.Remaining);
-                if (o.Side == 1) Execute(o, best, qty, best.Price, "B");
-                else Execute(best, o, qty, best.Price, "S");
+                if (o.Side == 1) Execute(o, best, qty, best.Price, "B", time);
+                else Execute(best, o, qty, best.Price, "S", time);
             }
         }
 
-        void Execute(Order buy, Order sell, long shares, double price, string aggressor)
+        void Execute(Order buy, Order sell, long shares, double price, string aggressor, string time = null)
         {
             Stock st = Stocks[buy.Stock];
-            string time = Now;
+            time = time ?? Now;
             Trade t = new Trade
             {
                 No = nextTrade++, Time = time, Stock = st.Code, Board = buy.Board, Price = price, Shares = shares, Lots = shares / st.Lot,

@@ -29,7 +29,8 @@ namespace Tests.Market
         }
 
         // Chart > Intraday: a stock's price line through the trading hours (09:00 to 16:59), a
-        // point for each minute with trades.
+        // point for each minute with trades; the stand-in's seeded trades lie in those hours, so
+        // the line has points at any hour of the day.
         [Fact]
         public void IntradayChartDrawsTheStocksPrices()
         {
@@ -41,6 +42,7 @@ namespace Tests.Market
             s.WaitFor(() => s.Ui(() => f.Text.Contains("TLKM")));
             string[] minutes = Screens.Stand(s, () => s.Server.State.Trades.Where(t => t.Stock == "TLKM" && string.CompareOrdinal(t.Time, "09:00") >= 0
                 && string.CompareOrdinal(t.Time, "17:00") < 0).Select(t => t.Time.Substring(0, 5)).Distinct().ToArray());
+            Assert.NotEmpty(minutes);
             s.WaitFor(() => s.Ui(() => chart.Series["TLKM"].Points.Count) >= minutes.Length);
             double[] prices = s.Ui(() => ((IEnumerable)typeof(DataPointCollection).GetField("Items", BindingFlags.Instance | BindingFlags.NonPublic)
                 .GetValue(chart.Series["TLKM"].Points)).Cast<object>().Select(p => (double)p.GetType().GetField("Y", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(p)).ToArray());
