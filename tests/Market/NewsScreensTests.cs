@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
 using Tests.Support;
+using TraderVersion.GUI.News.GeneralInfo;
 using TraderVersion.GUI.News.MarketNews;
 using TraderVersion.GUI.News.MisaRia;
 using TraderVersion.GUI.News.Notification;
@@ -43,6 +44,16 @@ namespace Tests.Market
             FrmMisaRia f = s.WaitFor(() => s.Child<FrmMisaRia>());
             Screens.WaitRowSet(s, Screens.Find<iGrid>(s, f, "gridMarketNews"),
                 () => s.Server.State.BrokerNews.Where(n => n.Type == "n").Select(n => new object[] { n.Date, n.Time, n.Headline }), "Date", "Time", "Headline");
+            Screens.Close(s, f);
+        }
+
+        // News > MisaRia News: the page of the stand-in's link of that type (13).
+        [Fact]
+        public void MisaRiaNewsShowsItsPage()
+        {
+            FrmGeneralInfo f = Screens.Open<FrmGeneralInfo>(s, "menuNewMisaRia");
+            TradingServer.LinkItem link = s.Server.State.Links.Single(l => l.Type == "13");
+            s.WaitFor(() => s.Ui(() => Screens.Find<Label>(s, f, "lblLink").Text == link.Url && f.Text == link.Name));
             Screens.Close(s, f);
         }
 
