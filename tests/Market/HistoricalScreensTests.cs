@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
@@ -125,33 +126,39 @@ namespace Tests.Market
             Screens.Close(s, f);
         }
 
-        // Stock Trans and Broker Trans from the last past day to today: the broker's history and
-        // today's trades add up, and the net average is the net value over the net lots of 100 shares
-        // (in whole numbers, as the screens divide).
+        // Historical > Broker Trans and Stock Trans over days that end today: the past days' history,
+        // and today's trades (which the screens ask for live) counted once, and the net average is
+        // the net value over the net lots of 100 shares (in whole numbers, as the screens divide).
         [Fact]
-        public void TransScreensNetAverageIsNetValueOverNetLots()
+        public void BrokerAndStockTransToTodayCountTodaysTradesOnce()
         {
-            long lots = st.HistBrokers.Single(d => d.Date == last && d.Broker == "AK" && d.Stock == "TLKM").BuyLot;
-            FrmHistoricalStockTrans f = Screens.Open<FrmHistoricalStockTrans>(s, "menuHisHistoricalStockTrans");
-            FrmHistoricalBrokerTrans g = Screens.Open<FrmHistoricalBrokerTrans>(s, "menuHisHistoricalBrokerTrans");
-            foreach (Form x in new Form[] { f, g })
+            Func<IEnumerable<Tuple<string, string, long, long>>> lots = () => st.HistBrokers.Select(d => Tuple.Create(d.Broker, d.Stock, d.BuyLot, d.SellLot))
+                .Concat(st.Trades.Where(t => t.Board == "RG").SelectMany(t => new[] { Tuple.Create(t.BuyBroker, t.Stock, t.Lots, 0L), Tuple.Create(t.SellBroker, t.Stock, 0L, t.Lots) }));
+            FrmHistoricalBrokerTrans b = Screens.Open<FrmHistoricalBrokerTrans>(s, "menuHisHistoricalBrokerTrans");
+            FrmHistoricalStockTrans k = Screens.Open<FrmHistoricalStockTrans>(s, "menuHisHistoricalStockTrans");
+            foreach (Form f in new Form[] { b, k })
             {
-                s.Ui(() => Screens.Find<DateTimePicker>(s, x, "dateDateTo").Value = DateTime.Today);
-                Date(x, "dateDate", last);
+                s.Ui(() => Screens.Find<DateTimePicker>(s, f, "dateDateTo").Value = DateTime.Today);
+                Date(f, "dateDate", first);
             }
-            Screens.Pick(s, f, "cboStock", "TLKM");
-            Screens.Pick(s, g, "cboBroker", "AK");
-            NetAverage(Screens.Find<iGrid>(s, f, "gridStockTransAna"), "AK", lots, "BVolume", "NVal");
-            NetAverage(Screens.Find<iGrid>(s, g, "gridBrokerTransAna"), "TLKM", lots, "BLot", "NBuySell");
-            Screens.Close(s, f, g);
+            Screens.Pick(s, b, "cboBroker", "AK");
+            Screens.Pick(s, k, "cboStock", "TLKM");
+            Screens.WaitRowSet(s, Screens.Find<iGrid>(s, b, "gridBrokerTransAna"),
+                () => lots().Where(x => x.Item1 == "AK").GroupBy(x => x.Item2).Select(g => new object[] { g.Key, g.Sum(x => x.Item3), g.Sum(x => x.Item4) }),
+                "Code", "BLot", "SLot");
+            Screens.WaitRowSet(s, Screens.Find<iGrid>(s, k, "gridStockTransAna"),
+                () => lots().Where(x => x.Item2 == "TLKM").GroupBy(x => x.Item1).Select(g => new object[] { g.Key, g.Sum(x => x.Item3), g.Sum(x => x.Item4) }),
+                "Code", "BVolume", "SVolume");
+            NetAverage(Screens.Find<iGrid>(s, b, "gridBrokerTransAna"), "NBuySell");
+            NetAverage(Screens.Find<iGrid>(s, k, "gridStockTransAna"), "NVal");
+            Screens.Close(s, b, k);
         }
 
-        /// <summary>Waits for the row of code to add today's bought lots to the past ones, with the net average that the net value and lots give.</summary>
-        private void NetAverage(iGrid grid, string code, long pastLots, string buyLots, string netValue)
+        private void NetAverage(iGrid grid, string netValue)
         {
             Func<iGRow, string, double> v = (r, c) => Convert.ToDouble(r.Cells[c].Value);
-            s.WaitFor(() => s.Ui(() => grid.Rows.Cast<iGRow>().Any(r => (string)r.Cells["Code"].Value == code && v(r, buyLots) > pastLots
-                && v(r, "NAvg") == Math.Truncate(v(r, netValue) / (v(r, "NLot") * 100)))));
+            s.Ui(() => Assert.All(grid.Rows.Cast<iGRow>().Where(r => v(r, "NLot") != 0),
+                r => Assert.Equal(Math.Truncate(v(r, netValue) / (v(r, "NLot") * 100)), v(r, "NAvg"))));
         }
     }
 }
