@@ -76,8 +76,10 @@ namespace Tests.Market
         public void HistoricalStockRankShowsOneDaysStocks()
         {
             FrmHistoricalStockRank f = Screens.Open<FrmHistoricalStockRank>(s, "menuHisHistoricalStockRank");
+            iGrid grid = Screens.Find<iGrid>(s, f, "gridStockRank");
+            s.WaitFor(() => s.Ui(() => grid.Rows.Count > 0)); // today's, which the screen asks for when it opens
             Date(f, "dateSelectDate", last);
-            Screens.WaitRowSet(s, Screens.Find<iGrid>(s, f, "gridStockRank"),
+            Screens.WaitRowSet(s, grid,
                 () => st.HistStocks.Where(d => d.Date == last).Select(d => new object[] { d.Code, d.Close, d.Freq }),
                 "Code", "Last", "Freq");
             Screens.Close(s, f);
@@ -88,8 +90,10 @@ namespace Tests.Market
         public void HistoricalBrokerRankShowsOneDaysBrokers()
         {
             FrmHistoricalBrokerRank f = Screens.Open<FrmHistoricalBrokerRank>(s, "menuHisHistoricalBrokerRank");
+            iGrid grid = Screens.Find<iGrid>(s, f, "gridBrokerRank");
+            s.WaitFor(() => s.Ui(() => grid.Rows.Count > 0)); // today's, which the screen asks for when it opens
             Date(f, "dateDate", last);
-            Screens.WaitRowSet(s, Screens.Find<iGrid>(s, f, "gridBrokerRank"),
+            Screens.WaitRowSet(s, grid,
                 () => st.HistBrokers.Where(d => d.Date == last).GroupBy(d => d.Broker)
                     .Select(g => new object[] { g.Key, g.Sum(d => d.BuyFreq + d.SellFreq), g.Sum(d => d.BuyLot), g.Sum(d => d.SellLot) }),
                 "Code", "TFreq", "BuyVol", "SellVol");
