@@ -26,7 +26,9 @@ namespace TraderVersion.Connectivity.Socket.Client
         private bool stopWriter = false;
         private bool stopReader = false;
 
-        private ArrayList listQueueWriter = new ArrayList();
+        // WriteData adds from the UI and socket threads while StartWriter removes on its own
+        // thread; a plain ArrayList could then drop one request and send another twice.
+        private ArrayList listQueueWriter = ArrayList.Synchronized(new ArrayList());
 
         private ServerInformation clientInfo = new ServerInformation();
 
