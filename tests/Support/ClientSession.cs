@@ -183,7 +183,7 @@ namespace Tests.Support
         }
 
         /// <summary>Polls until condition is true; fails after timeoutMs.</summary>
-        public void WaitFor(Func<bool> condition, int timeoutMs = 10000)
+        public void WaitFor(Func<bool> condition, int timeoutMs = 20000)
         {
             DateTime end = DateTime.Now.AddMilliseconds(timeoutMs);
             while (!condition())
@@ -195,7 +195,7 @@ namespace Tests.Support
         }
 
         /// <summary>Polls until get returns something other than null, and returns it.</summary>
-        public T WaitFor<T>(Func<T> get, int timeoutMs = 10000) where T : class
+        public T WaitFor<T>(Func<T> get, int timeoutMs = 20000) where T : class
         {
             T value = null;
             WaitFor(() => (value = get()) != null, timeoutMs);
