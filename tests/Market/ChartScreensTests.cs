@@ -28,18 +28,24 @@ namespace Tests.Market
             Screens.Key(s, search, Keys.Return);
         }
 
+        /// <summary>Opens Chart > Intraday on a stock, once its title names the stock.</summary>
+        private FrmChartStockIntraday Intraday(string stock)
+        {
+            s.Ui(() => s.Menu("intraDayToolStripMenuItem").PerformClick());
+            FrmChartStockIntraday f = s.WaitFor(() => s.Child<FrmChartStockIntraday>());
+            Search(f, stock);
+            s.WaitFor(() => s.Ui(() => f.Text.Contains(stock)));
+            return f;
+        }
+
         // Chart > Intraday: a stock's price line through the trading hours (09:00 to 16:59), a
         // point for each minute with trades, from the previous close at 09:00; the stand-in's seeded
         // trades lie in those hours, so the line has points at any hour of the day.
         [Fact]
         public void IntradayChartDrawsTheStocksPrices()
         {
-            s.Ui(() => s.Menu("intraDayToolStripMenuItem").PerformClick());
-            FrmChartStockIntraday f = s.WaitFor(() => s.Child<FrmChartStockIntraday>());
-            Search(f, "TLKM");
-
+            FrmChartStockIntraday f = Intraday("TLKM");
             Chart chart = Screens.Find<Chart>(s, f, "chartStockIntraday");
-            s.WaitFor(() => s.Ui(() => f.Text.Contains("TLKM")));
             string[] minutes = Screens.Stand(s, () => s.Server.State.Trades.Where(t => t.Stock == "TLKM" && string.CompareOrdinal(t.Time, "09:00") >= 0
                 && string.CompareOrdinal(t.Time, "17:00") < 0).Select(t => t.Time.Substring(0, 5)).Distinct().ToArray());
             Assert.NotEmpty(minutes);
@@ -59,12 +65,9 @@ namespace Tests.Market
         [Fact]
         public void IntradayChartOfAStockWithoutTradesShowsThePreviousClose()
         {
-            s.Ui(() => s.Menu("intraDayToolStripMenuItem").PerformClick());
-            FrmChartStockIntraday f = s.WaitFor(() => s.Child<FrmChartStockIntraday>());
-            Search(f, "BIRD");
-
+            FrmChartStockIntraday f = Intraday("BIRD");
             Chart chart = Screens.Find<Chart>(s, f, "chartStockIntraday");
-            s.WaitFor(() => s.Ui(() => f.Text.Contains("BIRD") && chart.Series["BIRD"].Points.Count > 0));
+            s.WaitFor(() => s.Ui(() => chart.Series["BIRD"].Points.Count > 0));
             Assert.All(Prices(chart, "BIRD"), p => Assert.Equal(Screens.Stand(s, () => s.Server.State.Stocks["BIRD"].Prev), p));
             Screens.Close(s, f);
         }

@@ -53,15 +53,7 @@ namespace Tests.Transaction
         [Fact]
         public void ClientPositionListsTheMarginAccountPastItsRatio()
         {
-            TradingServer.Account a;
-            double cash;
-            lock (s.Server.State.Sync)
-            {
-                a = s.Server.State.Accounts["10012"];
-                cash = a.Cash;
-                a.Cash = -s.Server.State.LiquidValue(a) * 0.75;
-            }
-            try
+            Trans.WithCash(s, "10012", a => -s.Server.State.LiquidValue(a) * 0.75, a =>
             {
                 FrmClientPosition f = Trans.Open<FrmClientPosition>(s);
                 s.Ui(() => { Trans.Get<NumericUpDown>(f, "numRatioLq").Value = 80; Trans.Get<Button>(f, "btnRefresh").PerformClick(); });
@@ -70,11 +62,7 @@ namespace Tests.Transaction
                 s.Ui(() => { Trans.Get<NumericUpDown>(f, "numRatioLq").Value = 70; Trans.Get<Button>(f, "btnRefresh").PerformClick(); });
                 iGRow row = s.WaitFor(() => Trans.GridRow(s, f, "gridClientPosition", "AccountName", "Demo Client Margin"));
                 Assert.Equal(a.Cash, s.Ui(() => Convert.ToDouble(row.Cells["CashEndingBalance"].Value)));
-            }
-            finally
-            {
-                lock (s.Server.State.Sync) a.Cash = cash;
-            }
+            });
         }
 
         // A cash withdrawal from the margin account goes to its own bank: it asks for the trading

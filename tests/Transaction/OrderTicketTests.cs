@@ -36,6 +36,27 @@ namespace Tests.Transaction
             CloseBox(s, "Pin2");
         }
 
+        /// <summary>Runs check with the stand-in account's cash set to cash(account), then puts the cash back.</summary>
+        public static void WithCash(ClientSession s, string account, Func<TradingServer.Account, double> cash, Action<TradingServer.Account> check)
+        {
+            TradingServer.Account a;
+            double before;
+            lock (s.Server.State.Sync)
+            {
+                a = s.Server.State.Accounts[account];
+                before = a.Cash;
+                a.Cash = cash(a);
+            }
+            try
+            {
+                check(a);
+            }
+            finally
+            {
+                lock (s.Server.State.Sync) a.Cash = before;
+            }
+        }
+
         /// <summary>A main-window menu item at any depth (ToolStripItemCollection.Find under Mono looks one level down only).</summary>
         public static ToolStripMenuItem Menu(ClientSession s, string name)
         {

@@ -54,24 +54,12 @@ namespace Tests.Transaction
         [Fact]
         public void ForcedSellListFollowsTheAccountsRatio()
         {
-            TradingServer.Account a;
-            double cash;
-            lock (s.Server.State.Sync)
-            {
-                a = s.Server.State.Accounts["10012"];
-                cash = a.Cash;
-                a.Cash = -s.Server.State.StockValue(a) * 0.9;
-            }
-            try
+            Trans.WithCash(s, "10012", a => -s.Server.State.StockValue(a) * 0.9, a =>
             {
                 FrmForcedSellList f = Trans.Open<FrmForcedSellList>(s);
                 iGRow row = s.WaitFor(() => Trans.GridRow(s, f, "grid", "ClientAccID", "10012"), 20000);
                 Assert.Equal(112.5, s.Ui(() => Convert.ToDouble(row.Cells["LqRatio"].Value)));
-            }
-            finally
-            {
-                lock (s.Server.State.Sync) a.Cash = cash;
-            }
+            });
             FrmForcedSellList list = s.Child<FrmForcedSellList>();
             s.WaitFor(() => Trans.GridRow(s, list, "grid", "ClientAccID", "10012") == null, 20000);
             Form box = s.OpenForm(x => x.Text.StartsWith("[Notification]"));
