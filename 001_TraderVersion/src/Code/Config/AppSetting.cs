@@ -234,7 +234,7 @@ namespace TraderVersion.Code.Config
             catch (FileNotFoundException)
             {
                 SaveConfig(configfile);
-                ReloadConfig(configfile);
+                if (File.Exists(configfile)) ReloadConfig(configfile);
             }
             catch (Exception ex)
             {
