@@ -88,7 +88,10 @@ namespace TraderVersion.Code.Connectivity.LoginCenter
 
                 tcpClient = new TcpClient(ServerIP, ServerPort);
 
-                OpenStream();
+                if (!OpenStream())
+                {
+                    return false;
+                }
             }
             catch (Exception ex)
             {
@@ -110,7 +113,10 @@ namespace TraderVersion.Code.Connectivity.LoginCenter
 
                 tcpClient = new TcpClient(ServerIP, ServerPort);
 
-                OpenStream();
+                if (!OpenStream())
+                {
+                    return false;
+                }
             }
             catch (Exception ex)
             {
@@ -282,10 +288,10 @@ namespace TraderVersion.Code.Connectivity.LoginCenter
             // Read login response
             string loginResMsg = reader.ReadLine();
 
-            string[] loginAnswer = loginResMsg.Split(new char[] { '|' });
+            string[] loginAnswer = (loginResMsg ?? "").Split(new char[] { '|' });
 
             // The third field names the reply type; anything but "lgin" is reported as UNKNOWN.
-            if (loginAnswer[2] != "lgin")
+            if (loginAnswer.Length < 3 || loginAnswer[2] != "lgin")
             {
                 return LoginStatus.UNKNOWN;
             }
@@ -618,9 +624,9 @@ namespace TraderVersion.Code.Connectivity.LoginCenter
             // Read change password response
             string loginResMsg = reader.ReadLine();
 
-            string[] loginAnswer = loginResMsg.Split(new char[] { '|' });
+            string[] loginAnswer = (loginResMsg ?? "").Split(new char[] { '|' });
 
-            if (loginAnswer[2] != "chpw")
+            if (loginAnswer.Length < 3 || loginAnswer[2] != "chpw")
             {
                 return ChangePasswordStatus.UNKNOWN;
             }
