@@ -315,8 +315,8 @@ namespace TraderVersion.Code.Connectivity.MarketInfo
         }
 
         /// <summary>
-        /// A failed write shows a message box and is otherwise swallowed, so the caller's following
-        /// read still runs.
+        /// A failed write shows a message box and closes the connection, so the caller's following
+        /// read fails instead of waiting.
         /// </summary>
         private void WriteData(string data)
         {
@@ -326,6 +326,7 @@ namespace TraderVersion.Code.Connectivity.MarketInfo
             }
             catch (Exception ex)
             {
+                Close();
                 MessageBox.Show("Error WriteData to server (market) : " + ex.Message, "Sock-Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
