@@ -119,8 +119,14 @@ namespace TraderVersion.Code.Data.BidOffer
             {
                 if (bClearExisting)
                 {
-                    bidRespond.Clear();
-                    offerRespond.Clear();
+                    lock (bidRespond)
+                    {
+                        bidRespond.Clear();
+                    }
+                    lock (offerRespond)
+                    {
+                        offerRespond.Clear();
+                    }
                 }
             }
 
