@@ -13,15 +13,19 @@ namespace TraderVersion.Code.Data.ClientNotification
     public class ClientNotificationTable
     {
         private static ClientNotificationTable cls;
+        private static readonly object instanceLock = new object();
         private Dictionary<string, ClientNotificationRespond> marginCallTable = new Dictionary<string, ClientNotificationRespond>();
         private Dictionary<string, ClientNotificationRespond> forcedSellTable = new Dictionary<string, ClientNotificationRespond>();
         public static ClientNotificationTable Instance
         {
             get
             {
-                if (cls == null)
+                lock (instanceLock)
                 {
-                    cls = new ClientNotificationTable();
+                    if (cls == null)
+                    {
+                        cls = new ClientNotificationTable();
+                    }
                 }
 
                 return cls;
