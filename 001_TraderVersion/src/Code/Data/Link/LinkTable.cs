@@ -50,7 +50,9 @@ namespace TraderVersion.Code.Data.Link {
 			LinkData data = new LinkData();
             // TryGetValue sets the out value to null when the type is not stored, so callers get
             // null rather than an empty link.
-            this.dictLinkData.TryGetValue(linktypeurl, out data);
+            lock (dictLinkData) {
+                this.dictLinkData.TryGetValue(linktypeurl, out data);
+            }
 			return data;
 		}
         public List<LinkData> ToList() {
