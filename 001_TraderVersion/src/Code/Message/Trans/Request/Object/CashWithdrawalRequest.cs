@@ -115,6 +115,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
                             case "5": this.field.SetRefNo(keyValues[1]); break;
                             case "6": this.field.SetExecuteDate(keyValues[1]); break;
                             case "7": this.field.SetRemark(keyValues[1]); break;
+                            case "8": this.field.Password2 = keyValues[1]; break;
                         }
                     }
                 }
