@@ -185,6 +185,8 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
                             case "8": field.SetCounterPartyUserID(arrRaw[1]); break;
                             case "9": field.SetJATSCounterPart(arrRaw[1]); break;
                             case "10": field.SetCounterPartAcc(arrRaw[1]); break;
+                            case "11": field.SetSettleDate(arrRaw[1]); break;
+                            case "12": field.SetInstruction(arrRaw[1]); break;
                         }
                     }
                 }
