@@ -81,7 +81,14 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
 
             SetRequestType(arrData[4]);
             SetMsgFieldRaw(arrData[5]);
-            ParseField(GetMsgFieldRaw());
+            try
+            {
+                ParseField(GetMsgFieldRaw());
+            }
+            catch (Exception)
+            {
+                return false;
+            }
 
             return true;
         }
@@ -124,6 +131,7 @@ namespace TraderVersion.Code.Message.Trans.Request.Object
             }
             catch (Exception)
             {
+                throw;
             }
         }
     }
