@@ -170,7 +170,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
                                     field.CashEndingBalance = StringUtil.ToLong(arrCol[1]);
                                     break;
                                 case "9":
-                                    field.MarketValue = StringUtil.ToLong(arrCol[1]);
+                                    field.MarketValue = StringUtil.ToDouble(arrCol[1]);
                                     break;
                                 case "10":
                                     field.LqValue = StringUtil.ToDouble(arrCol[1]);
