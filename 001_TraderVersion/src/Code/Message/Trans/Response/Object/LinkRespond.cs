@@ -159,7 +159,14 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
                     break;
             }
             SetMsgFieldRaw(arrData[MessageConst.MESSAGE_INDEX_DATA_DETAIL]);
-            ParseField(GetMsgFieldRaw());
+            try
+            {
+                ParseField(GetMsgFieldRaw());
+            }
+            catch (Exception)
+            {
+                return false;
+            }
             return true;
         }
 
@@ -222,7 +229,11 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
                     }
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception)
+            {
+                field = new LinkRespondField();
+                throw;
+            }
 
         }
     }
