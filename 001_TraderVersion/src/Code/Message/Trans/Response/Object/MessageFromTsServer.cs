@@ -169,9 +169,9 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
             // three values goes out as a code, the item delimiter and the value.
             MsgFieldBuilder otherMessageBuilder = new MsgFieldBuilder(MessageConst.CharMsgElementsDelimiter.ToString(), MessageConst.CharDataItemDelimiter.ToString());
             otherMessageBuilder.AddData(ValueUtil.MESSAGE_LEVEL,    GetFieldData().GetMessageLevel());
-            // Reads through GetMessage, so the outgoing text carries line breaks wherever the
-            // stored text had backslash pairs.
-            otherMessageBuilder.AddData(ValueUtil.MESSAGE,          GetFieldData().GetMessage());
+            // Reads through GetMessage and turns each line break back into a backslash pair, so the
+            // outgoing text keeps the escaped form that AssignValue receives.
+            otherMessageBuilder.AddData(ValueUtil.MESSAGE,          StringUtil.CastToString(GetFieldData().GetMessage()).Replace(Environment.NewLine, "\\\\"));
             otherMessageBuilder.AddData(ValueUtil.MESSAGE_TITLE,    GetFieldData().GetTitle());
             strField = otherMessageBuilder.ToString();
 
