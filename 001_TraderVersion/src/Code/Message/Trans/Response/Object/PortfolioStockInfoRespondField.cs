@@ -369,7 +369,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         {
             get
             {
-                return EndingBalanceShares * MarketPrice;
+                return ShortSell * MarketPrice;
             }
         }
 
