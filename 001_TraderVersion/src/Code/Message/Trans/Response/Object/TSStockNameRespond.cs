@@ -155,6 +155,8 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// </summary>
         private TSStockNameRespondField field;
 
+        private bool parseFailed;
+
         //===================================
         // constructor
         //===================================
@@ -207,8 +209,8 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         }
 
         /// <summary>
-        /// Needs at least six elements or it throws before parsing; otherwise it returns true
-        /// whatever the payload held.
+        /// Needs at least six elements or it throws before parsing; otherwise it returns false
+        /// when parsing the payload fails and true when it succeeds.
         /// </summary>
         public bool AssignValue(String[] arrData)
         {
@@ -235,7 +237,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
             this.SetMsgFieldRaw(arrData[5]);
             ParseField(this.GetMsgFieldRaw());
 
-            return true;
+            return !parseFailed;
         }
 
         public String MsgToString()
@@ -245,11 +247,12 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
 
         /// <summary>
         /// Each call discards earlier values. If a step throws, for example on a null payload or a
-        /// failing conversion of key "5", "9" or "10", the exception is caught and dropped, and
-        /// parsing stops with only the earlier items set.
+        /// failing conversion of key "5", "9" or "10", the exception is caught, parsing stops with
+        /// only the earlier items set, and the failure is recorded so AssignValue returns false.
         /// </summary>
         private void ParseField(String raw)
         {
+            parseFailed = false;
             try
             {
                 field = new TSStockNameRespondField();
@@ -317,7 +320,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
                     }
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception ex) { parseFailed = true; }
         }
     }
 }
