@@ -152,6 +152,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
     {
         private ResponseFlagType responseType;
         private String msgFieldRaw;
+        private bool parseFailed;
 
         /// <summary>
         /// Replaced on each parse, so a caller holding the object returned by GetFieldData keeps
@@ -212,7 +213,8 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
 
         /// <summary>
         /// Needs at least six elements; indices 4 and 5 are read outside the try block, so a
-        /// shorter array throws to the caller. Otherwise it always returns true.
+        /// shorter array throws to the caller. Otherwise it returns false when the payload fails to
+        /// parse, and true when it parses.
         /// </summary>
         public bool AssignValue(String[] arrData)
         {
@@ -239,7 +241,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
             this.SetMsgFieldRaw(arrData[5]);
             ParseField(this.GetMsgFieldRaw());
 
-            return true;
+            return !parseFailed;
         }
 
         public String MsgToString()
@@ -249,11 +251,12 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
 
         /// <summary>
         /// Starts from a fresh field, so absent keys reset to defaults. Any failure, such as a null
-        /// payload or a conversion that throws, is caught and discarded, and field keeps only the
-        /// items set before that point.
+        /// payload or a conversion that throws, is caught and makes AssignValue return false, and
+        /// field keeps only the items set before that point.
         /// </summary>
         private void ParseField(String raw)
         {
+            parseFailed = false;
             try
             {
                 field = new TradingLimitRespondField();
@@ -321,7 +324,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
                     }
                 }
             }
-            catch (Exception ex) { }
+            catch (Exception) { parseFailed = true; }
         }
     }
 }
