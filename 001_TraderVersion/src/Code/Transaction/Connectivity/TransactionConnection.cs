@@ -71,7 +71,7 @@ namespace TraderVersion.Code.Transaction.Connectivity
             }
             catch (Exception ex)
             {
-                System.Console.WriteLine("ERROR-CONNECTION", "Transaction Gateway IsStillConnected Exception  = " + ex.Message);
+                System.Console.WriteLine("ERROR-CONNECTION : Transaction Gateway IsStillConnected Exception  = " + ex.Message);
             }
             return false;
         }
@@ -122,7 +122,12 @@ namespace TraderVersion.Code.Transaction.Connectivity
                 Close();
 
                 tcpClient = new TcpClient(ServerIP, ServerPort);
-                OpenStream();
+                if (!OpenStream())
+                {
+                    err = "Unable to open stream to server";
+                    Close();
+                    return false;
+                }
             }
             catch (Exception ex)
             {
@@ -288,7 +293,7 @@ namespace TraderVersion.Code.Transaction.Connectivity
             catch (Exception ex)
             {
                 System.Windows.Forms.MessageBox.Show("Error WriteData to server (transaction) : " + ex.Message, "Sock-Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
-
+                throw;
             }
         }
 
