@@ -133,7 +133,7 @@ namespace TraderVersion.Code.Utililty
                     result = strLength.Substring(j - 1, 1) + result;
                     i++;
 
-                    if (i == 3 && j > 1)
+                    if (i == 3 && j > 1 && strLength[j - 2] != '-')
                     {
                         result = "," + result;
                         i = 0;
@@ -213,8 +213,8 @@ namespace TraderVersion.Code.Utililty
             {
                 if (ip.AddressFamily == AddressFamily.InterNetwork)
                 {
-                    if (!string.IsNullOrEmpty(localIP)) { localIP += ip.ToString(); }
-                    else { localIP = ip.ToString() + ","; }
+                    if (!string.IsNullOrEmpty(localIP)) { localIP += "," + ip.ToString(); }
+                    else { localIP = ip.ToString(); }
                 }
             }
             return localIP;
@@ -235,10 +235,12 @@ namespace TraderVersion.Code.Utililty
                 WebRequest request = WebRequest.Create(url);
                 // Timeout is in milliseconds, so the lookup gives up after 5 seconds.
                 request.Timeout = 5000; //default if set 100000
-                WebResponse response = request.GetResponse();
-                StreamReader reader = new StreamReader(response.GetResponseStream());
-                string ipAddress = reader.ReadToEnd().Trim();
-                return ipAddress;
+                using (WebResponse response = request.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                {
+                    string ipAddress = reader.ReadToEnd().Trim();
+                    return ipAddress;
+                }
             }
             catch (Exception)
             {
