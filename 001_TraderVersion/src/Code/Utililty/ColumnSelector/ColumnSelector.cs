@@ -32,6 +32,8 @@ namespace TraderVersion.Code.Utililty.ColumnSelector
                 }
 
                 mDataGridView = value;
+                if (mDataGridView == null)
+                    return;
                 // All custom buttons are cleared first, so the selector is always button 0. The
                 // click handler relies on that index.
                 mDataGridView.VScrollBar.CustomButtons.Clear();
@@ -119,7 +121,7 @@ namespace TraderVersion.Code.Utililty.ColumnSelector
                 mCheckedListBox.Width = Width;
 
                 var dataGrid = sender as iGrid;
-                mPopup.Show(mDataGridView.PointToScreen(new System.Drawing.Point(dataGrid.Location.X + dataGrid.Width - mCheckedListBox.Width, dataGrid.Location.Y)));
+                mPopup.Show(mDataGridView.PointToScreen(new System.Drawing.Point(dataGrid.Width - mCheckedListBox.Width, 0)));
             }
         }
 
@@ -158,10 +160,12 @@ namespace TraderVersion.Code.Utililty.ColumnSelector
             if (cs.Items[e.Index].ToString() == "Font")
             {
                 Font font = mDataGridView.Font;
-                FontDialog fd = new FontDialog();
-                fd.Font = font;
-                if (fd.ShowDialog() != DialogResult.Cancel)
-                    mDataGridView.Font = fd.Font;
+                using (FontDialog fd = new FontDialog())
+                {
+                    fd.Font = font;
+                    if (fd.ShowDialog() != DialogResult.Cancel)
+                        mDataGridView.Font = fd.Font;
+                }
                 // Command items are reset to unchecked so they act as buttons.
                 e.NewValue = CheckState.Unchecked;
             }
