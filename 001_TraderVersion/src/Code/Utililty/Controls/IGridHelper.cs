@@ -385,6 +385,7 @@ namespace TraderVersion.Code.Utililty.Controls
             try
             {
                 columnStyle.CellStyle.ForeColor = color;
+                success = true;
             }
             catch (Exception)
             {
@@ -403,6 +404,7 @@ namespace TraderVersion.Code.Utililty.Controls
             try
             {
                 cellStyle.ForeColor = ControlsColor.GetColorByStock(stockCode, theme); 
+                success = true;
             }
             catch (Exception)
             {
@@ -421,6 +423,7 @@ namespace TraderVersion.Code.Utililty.Controls
             try
             {
                 cellStyle.ForeColor = ControlsColor.GetColorByBroker(brokerCode, theme); 
+                success = true;
             }
             catch (Exception)
             {
@@ -439,6 +442,7 @@ namespace TraderVersion.Code.Utililty.Controls
             try
             {
                 cellStyle.ForeColor = ControlsColor.GetColorByInvestor(investor, theme);
+                success = true;
             }
             catch (Exception)
             {
@@ -449,8 +453,8 @@ namespace TraderVersion.Code.Utililty.Controls
         #endregion
 
         /// <summary>
-        /// When flipBG is set, the cell flashes CellFlip only if its current value equals bstype as
-        /// given. The value is then replaced by ConverterHelper.ConvertToBSType(bstype) and the
+        /// When flipBG is set, the cell flashes CellFlip only if its current value differs from
+        /// ConverterHelper.ConvertToBSType(bstype). The value is then replaced by that text and the
         /// foreground by ControlsColor.GetColorBSType(bstype). Exceptions from any step are
         /// swallowed.
         /// </summary>
@@ -463,7 +467,7 @@ namespace TraderVersion.Code.Utililty.Controls
                 {
                     if (flipBG)
                     {
-                        if (cell.Value.Equals(bstype))
+                        if (!cell.Value.Equals(ConverterHelper.ConvertToBSType(bstype)))
                         {
                             cell.BackColor = System.Drawing.ColorTranslator.FromHtml(AppConfig.ConfigColor.CellFlip);
                             success = true;
