@@ -141,7 +141,7 @@ namespace TraderVersion.Code.Utililty.Controls
             }
             else if (fmt.Trim().Equals("sv"))// short value
             {
-                long value = StringUtil.ToLong(arg.ToString());
+                long value = arg != null ? StringUtil.ToLong(arg.ToString()) : 0;
 
                 return RoundLong(value);
             }
