@@ -267,9 +267,8 @@ namespace TraderVersion.Code.Utility.Access
             ToolStripMenuItem respond = null;
             foreach (var item in menu.Items)
             {
-                // Every top-level item must be a ToolStripMenuItem. Any other type throws here,
-                // and the caller's catch ends the pass.
-                ToolStripMenuItem menuItem = (ToolStripMenuItem)item;
+                // Top-level items that are not a ToolStripMenuItem are skipped.
+                ToolStripMenuItem menuItem = item as ToolStripMenuItem;
                 if (menuItem != null && menuItem.Text.ToUpper().Replace("&", "") == menuText.ToUpper())
                 {
                     respond = menuItem;
