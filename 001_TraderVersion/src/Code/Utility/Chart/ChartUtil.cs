@@ -59,13 +59,14 @@ namespace TraderVersion.Code.Utility.Chart
         private void ProcessSampleOnMessage(TraderVersion.Message.Market.Response.Object.TradeDoneByStockRespond data)
         {
             TraderVersion.Message.Market.Response.Object.TradeDoneByStockRespond respond = null;
-            if (ListMemChart.TryGetValue(data.GetTradeTime(), out respond))
+            string key = ConvertTimeKey(data.GetTradeTime()) ?? data.GetTradeTime();
+            if (ListMemChart.TryGetValue(key, out respond))
             {
-                ListMemChart[data.GetTradeTime()] = data;
+                ListMemChart[key] = data;
             }
             // The indexer adds the key when it is absent, so a trade time that is not in the
             // minute list becomes an extra entry.
-            ListMemChart[data.GetTradeTime()] = data;
+            ListMemChart[key] = data;
         }
 
         /// <summary>
