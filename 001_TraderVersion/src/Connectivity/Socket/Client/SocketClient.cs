@@ -153,7 +153,6 @@ namespace TraderVersion.Connectivity.Socket.Client
                         catch (Exception ex)
                         {
                             SocketEvent.Instance.FireEventOnError(this.GetSocketType(), ex.Message.ToString());
-                            SocketEvent.Instance.FireEventOnDisconnected(this.GetSocketType(), ex.Message.ToString());
                         }
                     }
 
@@ -244,7 +243,8 @@ namespace TraderVersion.Connectivity.Socket.Client
             {                
                 this.stopReader = true;
                 this.stopWriter = true;
-                clientSocket.Close();
+                if (clientSocket != null) clientSocket.Close();
+                else if (networkStream != null) networkStream.Close();
             }
             catch (Exception)
             {
