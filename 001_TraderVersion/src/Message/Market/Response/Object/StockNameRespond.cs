@@ -117,7 +117,10 @@ namespace TraderVersion.Message.Market.Response.Object
             if ((arrData.Length) > (3 + 6))
             {
                 SetNotation(arrData[3 + 6]);
-                SetNotationDesc(arrData[3 + 7]);
+                if ((arrData.Length) > (3 + 7))
+                {
+                    SetNotationDesc(arrData[3 + 7]);
+                }
             }
             return true;
         }
