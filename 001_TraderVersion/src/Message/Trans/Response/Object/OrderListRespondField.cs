@@ -2,8 +2,8 @@
  * Holds one order from the server's order list as a flat record of identifiers, quantities,
  * prices, user and approval data, timestamps and settlement details. Nearly every member has a
  * plain getter and setter, and no parsing happens here, so callers fill the record field by field.
- * Three getters do more than return a value: GetJatsOrderNo shortens a long order number and
- * writes the short form back, GetSharePerLot reports an unset 0 as 1, and GetInstruction maps the
+ * Three getters do more than return a value: GetJatsOrderNo returns a short form of a long order
+ * number without storing it, GetSharePerLot reports an unset 0 as 1, and GetInstruction maps the
  * stored code to a label or an empty string. Times and dates stay as text exactly as set, without
  * parsing or validation.
  */
@@ -33,8 +33,8 @@ namespace TraderVersion.Message.Trans.Response.Object
         private string fOrderTime;
         private string fJatsOrderTime;
         /// <summary>
-        /// The full order number as set; GetJatsOrderNo may replace it with a shortened form when
-        /// read.
+        /// The full order number as set; GetJatsOrderNo returns a shortened form without replacing
+        /// it.
         /// </summary>
         private string fJatsOrderNo;
         /// <summary>
@@ -163,8 +163,8 @@ namespace TraderVersion.Message.Trans.Response.Object
 
         /// <summary>
         /// Treats a value of 18 characters or more as a prefix plus a number and keeps only the
-        /// short number. It stores that number back into fJatsOrderNo, so GetJatsOrderNoOri and
-        /// later calls see the short form. A value that is null, empty or shorter than 18
+        /// short number. It leaves fJatsOrderNo as set, so GetJatsOrderNoOri still returns the
+        /// full value. A value that is null, empty or shorter than 18
         /// characters is returned untouched.
         /// </summary>
         public string GetJatsOrderNo()
@@ -178,18 +178,17 @@ namespace TraderVersion.Message.Trans.Response.Object
                 // not a number fitting in a long makes Convert.ToInt64 throw to the caller,
                 // leaving the field unchanged.
                 if (Convert.ToInt64(fJatsOrderNo.Substring(8)) > 999999)
-                    fJatsOrderNo = Convert.ToInt64(fJatsOrderNo.Substring(8)).ToString();
+                    return Convert.ToInt64(fJatsOrderNo.Substring(8)).ToString();
                 else
-                    fJatsOrderNo = fJatsOrderNo.Substring(12).ToString();
+                    return fJatsOrderNo.Substring(12).ToString();
             }
-            // When the result has fewer than 18 characters, as in both examples, the next call
-            // returns it unchanged.
+            // A value shorter than 18 characters, null or empty is returned as stored.
             return fJatsOrderNo;
         }
 
         /// <summary>
-        /// Returns whatever fJatsOrderNo holds now: the value as set until GetJatsOrderNo shortens
-        /// it, and the shortened value afterwards.
+        /// Returns whatever fJatsOrderNo holds now: the value as set, which GetJatsOrderNo does not
+        /// change.
         /// </summary>
         public string GetJatsOrderNoOri()
         {
@@ -197,8 +196,8 @@ namespace TraderVersion.Message.Trans.Response.Object
         }
 
         /// <summary>
-        /// Setting a new value replaces any shortened form, and the next GetJatsOrderNo call
-        /// shortens the new value again.
+        /// Setting a new value replaces the stored one, and the next GetJatsOrderNo call
+        /// shortens the new value.
         /// </summary>
         public void SetJatsOrderNo(string fJatsOrderNo) { this.fJatsOrderNo = fJatsOrderNo; }
 
