@@ -42,8 +42,8 @@ namespace TraderVersion.Message.Util
                 ((PingTransGetawayRespond)message).AssignValue(data);
                 return message;
             }
-            // Any exception inside this block is swallowed without logging, so a malformed message
-            // and an unknown code look the same to the caller. Each case assigns message before
+            // Any exception inside this block is caught and its message printed, so a malformed
+            // message shows in the output, unlike an unknown code. Each case assigns message before
             // calling AssignValue. If AssignValue throws, that partly filled object stays in
             // message and is returned, not null.
             try
@@ -350,8 +350,9 @@ namespace TraderVersion.Message.Util
                         break;
                 }
             }
-            catch (Exception)
+            catch (Exception er)
             {
+                Console.WriteLine(er.Message);
             }
 
             // Null here means no handler was created. Either no case matched, or the text failed
