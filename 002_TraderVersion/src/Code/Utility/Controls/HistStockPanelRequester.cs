@@ -53,8 +53,9 @@ namespace TraderVersion.Code.Utility.Controls
                 // committed.
                 cboStock.SelectedIndex = -1;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, "Stock list", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
