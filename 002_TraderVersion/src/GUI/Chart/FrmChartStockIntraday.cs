@@ -37,6 +37,7 @@ namespace TraderVersion.GUI.Chart
         private double maxPrice;
         private double minPrice;
         private bool bStartData = true;
+        private readonly object memChartLock = new object();
 
         public FrmChartStockIntraday(Form mdiParent)
         {
@@ -54,6 +55,7 @@ namespace TraderVersion.GUI.Chart
             requester = new TradeDoneByStockForChartRequester();
 
             SocketEvent.Instance.AddEventListener(SocketConnType.MarketInfo, this);
+            lock (memChartLock)
             GenerateList(9, 16);
 
             AddStockToGridByFilter("");
@@ -260,6 +262,7 @@ namespace TraderVersion.GUI.Chart
             // The trade is stored in its minute. Every earlier empty minute then takes the value
             // of the minute before it, so the line holds flat across gaps. The walk stops at the
             // trade's minute.
+            lock (memChartLock)
             if (ListMemChart.ContainsKey(key))
             {
                 ListMemChart[key] = data;
@@ -711,8 +714,11 @@ namespace TraderVersion.GUI.Chart
             {
                 ClearChart();
                 LoadChart(requester.Stock);
-                ListMemChart.Clear();
-                GenerateList(9, 16);
+                lock (memChartLock)
+                {
+                    ListMemChart.Clear();
+                    GenerateList(9, 16);
+                }
                 lastKey = "";
                 timerEnable = false;
                 Text = "Chart IntraDay Stock - [ " + requester.Stock + " ]";
@@ -738,13 +744,14 @@ namespace TraderVersion.GUI.Chart
         {
             if (timerEnable)
             {
+                lock (memChartLock)
                 ProcessSampleTimerTick();
             }
         }
 
         private void DelUpdateList()
         {
-            Invoke(new Action(UpdateList));
+            Invoke(new Action(() => { lock (memChartLock) UpdateList(); }));
         }
 
         private void UpdateList()
