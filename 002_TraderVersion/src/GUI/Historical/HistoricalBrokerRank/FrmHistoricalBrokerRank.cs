@@ -103,7 +103,9 @@ namespace TraderVersion.GUI.Historical.HistoricalBrokerRank {
                 // lstmsgRef is replaced on each new request, so rows still arriving for a
                 // previously chosen date are dropped here.
                 if (resp.GetMsgRef().Equals(this.lstmsgRef)) {
-                    this.lstHistBrokerRank.Add(resp);
+                    lock (this.lstHistBrokerRank.SyncRoot) {
+                        this.lstHistBrokerRank.Add(resp);
+                    }
                 }
             }
             else if (data.GetType() == typeof(Code.Message.History.Response.HistListIdentityRespond)) {
@@ -218,7 +220,9 @@ namespace TraderVersion.GUI.Historical.HistoricalBrokerRank {
             // CloseUp and Leave both call this. Comparing the yyyyMMdd strings keeps a date from
             // being requested twice.
             if (!this.oldDate.Equals(this.newDate)) {
-                this.lstHistBrokerRank.Clear();
+                lock (this.lstHistBrokerRank.SyncRoot) {
+                    this.lstHistBrokerRank.Clear();
+                }
                 this.gridBrokerRank.Rows.Clear();
 
                 // lstmsgRef is passed by ref and set by the request builder. It is the key
