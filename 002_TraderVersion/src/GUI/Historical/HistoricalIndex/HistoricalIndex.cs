@@ -156,9 +156,12 @@ namespace TraderVersion.GUI.Historical.HistoricalIndex
             if (data.GetType() == typeof(HistIndexRespond))
             {
                 HistIndexRespond hidxmsg = (HistIndexRespond)data;
-                if (hidxmsg.GetMsgRef().Equals(lstmsgRef))
+                lock (lstHistIndex)
                 {
-                    lstHistIndex.Add(hidxmsg);
+                    if (hidxmsg.GetMsgRef().Equals(lstmsgRef))
+                    {
+                        lstHistIndex.Add(hidxmsg);
+                    }
                 }
             }
             else if (data.GetType() == typeof(TraderVersion.Code.Message.History.Response.HistListIdentityRespond))
@@ -201,10 +204,13 @@ namespace TraderVersion.GUI.Historical.HistoricalIndex
         /// </summary>
         private void UpdateList()
         {
-            for (int i = 0; i < lstHistIndex.Count; i++)
+            lock (lstHistIndex)
             {
-                HistIndexRespond hidx = (HistIndexRespond)(lstHistIndex[i]);
-                UpdateData(hidx);
+                for (int i = 0; i < lstHistIndex.Count; i++)
+                {
+                    HistIndexRespond hidx = (HistIndexRespond)(lstHistIndex[i]);
+                    UpdateData(hidx);
+                }
             }
         }
 
@@ -245,11 +251,14 @@ namespace TraderVersion.GUI.Historical.HistoricalIndex
                 {
                     // The buffer and grid are cleared before sending, so rows from the previous
                     // range never mix with the new one.
-                    lstHistIndex.Clear();
-                    gridHistoricalIndex.Rows.Clear();
-                    // lstmsgRef is replaced through the ref argument before the request goes out,
-                    // so only replies to this request pass the reference check in OnMessage.
-                    msg = MarketMessageWrapper.GetRequestMsgHistIndex(indexCodeNew, fromDateNew, toDateNew, ref lstmsgRef);
+                    lock (lstHistIndex)
+                    {
+                        lstHistIndex.Clear();
+                        gridHistoricalIndex.Rows.Clear();
+                        // lstmsgRef is replaced through the ref argument before the request goes out,
+                        // so only replies to this request pass the reference check in OnMessage.
+                        msg = MarketMessageWrapper.GetRequestMsgHistIndex(indexCodeNew, fromDateNew, toDateNew, ref lstmsgRef);
+                    }
                     MarketInfoConnection.Instance.WriteSocketData(msg);
                     indexCodeOld = indexCodeNew;
                     fromDateOld = fromDateNew;
