@@ -94,6 +94,10 @@ namespace TraderVersion.GUI.Historical.HistoricalStock
 				gridHistoricalStock.Cols["Date"].CellStyle.ForeColor =System.Drawing.Color.Gray;
 				gridHistoricalStock.Cols["Volume"].CellStyle.ForeColor = System.Drawing.ColorTranslator.FromHtml( TraderVersion.Code.Config.AppConfig.ConfigColor.GeneralVolume );
 				gridHistoricalStock.Cols["Value"].CellStyle.ForeColor  = System.Drawing.ColorTranslator.FromHtml( TraderVersion.Code.Config.AppConfig.ConfigColor.GeneralValue );
+			}
+			catch(Exception)
+			{
+			}
             
 				// The default range runs from seven days back to yesterday. Nothing is requested
 				// until a stock is chosen.
@@ -108,10 +112,6 @@ namespace TraderVersion.GUI.Historical.HistoricalStock
 				cboStock.Focus();
 
 				SocketEvent.Instance.AddEventListener(SocketConnType.MarketInfo, this);
-			}
-			catch(Exception)
-			{
-			}
 		}
 
 		private void RefreshComboStockList()
@@ -155,7 +155,8 @@ namespace TraderVersion.GUI.Historical.HistoricalStock
 				HistStockRespond respond = (HistStockRespond)data;
 				if(respond.GetMsgRef().Equals(lstmsgRef))
 				{
-					lstHistStockDaily.Add(respond);
+					lock(lstHistStockDaily)
+						lstHistStockDaily.Add(respond);
 				}
 			}
             else if (data.GetType() == typeof(TraderVersion.Code.Message.History.Response.HistListIdentityRespond))
@@ -198,6 +199,7 @@ namespace TraderVersion.GUI.Historical.HistoricalStock
 		{
 			try
 			{
+				lock(lstHistStockDaily)
 				for(int i=0; i<lstHistStockDaily.Count; i++)
 				{
 					HistStockRespond respond = (HistStockRespond)lstHistStockDaily[i];
@@ -250,7 +252,8 @@ namespace TraderVersion.GUI.Historical.HistoricalStock
                 {
                     // Clear both the buffer and the grid before sending, so rows from the previous
                     // request are never mixed with the new ones.
-                    lstHistStockDaily.Clear();
+                    lock(lstHistStockDaily)
+                        lstHistStockDaily.Clear();
                     gridHistoricalStock.Rows.Clear();
 
                     // lstmsgRef is replaced by ref here; OnMessage uses it to pick out replies to
