@@ -122,8 +122,11 @@ namespace TraderVersion.GUI.Historical.HistoricalStockRank
                 HistStockRankRespond hsrkList = (HistStockRankRespond)data;
                 // Responses are kept only when they carry the reference of the latest request, so
                 // rows still arriving for a previously selected date are dropped.
-                if (hsrkList.GetMsgRef().Equals(lstmsgRef))
-                    lstHistStockRank.Add((HistStockRankRespond)data);
+                lock (lstHistStockRank)
+                {
+                    if (hsrkList.GetMsgRef().Equals(lstmsgRef))
+                        lstHistStockRank.Add((HistStockRankRespond)data);
+                }
             }
             else if ((data.GetType() == (typeof(TraderVersion.Code.Message.History.Response.HistListIdentityRespond))))
             {
@@ -154,11 +157,14 @@ namespace TraderVersion.GUI.Historical.HistoricalStockRank
         /// </summary>
         private void UpdateList()        
         {
-            for (int i = 0; i < lstHistStockRank.Count; i++)
+            lock (lstHistStockRank)
             {
-                HistStockRankRespond data = (HistStockRankRespond)lstHistStockRank[i];
+                for (int i = 0; i < lstHistStockRank.Count; i++)
+                {
+                    HistStockRankRespond data = (HistStockRankRespond)lstHistStockRank[i];
 
-                UpdateData(data);
+                    UpdateData(data);
+                }
             }
 
             SortHistStockRank();
@@ -249,11 +255,14 @@ namespace TraderVersion.GUI.Historical.HistoricalStockRank
             {
                 // Both the buffer and the grid are emptied before the new request, so rows from
                 // two dates never mix.
-                lstHistStockRank.Clear();
-                gridStockRank.Rows.Clear();
-                // The out parameter replaces lstmsgRef, which is what OnMessage filters on.
-                String request = MarketMessageWrapper.GetRequestMsgHistStockRank("*", "RG", newDate, out lstmsgRef);
-                MarketInfoConnection.Instance.WriteSocketData(request);
+                lock (lstHistStockRank)
+                {
+                    lstHistStockRank.Clear();
+                    gridStockRank.Rows.Clear();
+                    // The out parameter replaces lstmsgRef, which is what OnMessage filters on.
+                    String request = MarketMessageWrapper.GetRequestMsgHistStockRank("*", "RG", newDate, out lstmsgRef);
+                    MarketInfoConnection.Instance.WriteSocketData(request);
+                }
 
                 oldDate = newDate;
             }
