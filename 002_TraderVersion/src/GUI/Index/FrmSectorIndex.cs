@@ -102,7 +102,18 @@ namespace TraderVersion.GUI.Index
                 // BeginInvoke queues UpdateData onto the thread that owns the form, so the grid is
                 // only changed there.
                 delScIdx = new DelSectorIndex(UpdateData);
-                this.BeginInvoke(delScIdx, scidxRespond);
+                try
+                {
+                    this.BeginInvoke(delScIdx, scidxRespond);
+                }
+                catch (ObjectDisposedException)
+                {
+                    // form closed after the check
+                }
+                catch (InvalidOperationException)
+                {
+                    // window handle already destroyed
+                }
             }
         }
 
