@@ -728,7 +728,14 @@ namespace TraderVersion.GUI.Main
 
                     System.Xml.XmlDocument doc = new System.Xml.XmlDocument();
                     doc.XmlResolver = null;
-                    doc.Load(tr);
+                    try
+                    {
+                        doc.Load(tr);
+                    }
+                    finally
+                    {
+                        tr.Close();
+                    }
 
                     System.Xml.XmlElement root = doc.DocumentElement;
 
@@ -849,9 +856,11 @@ namespace TraderVersion.GUI.Main
 
             try
             {
-                StreamReader layoutFile = new StreamReader(tabsMi.Name.ToString());
-                LoadWorkSpace(layoutFile.BaseStream);
-                layoutFile.Close();
+                using (StreamReader layoutFile = new StreamReader(tabsMi.Name.ToString()))
+                {
+                    LoadWorkSpace(layoutFile.BaseStream);
+                    layoutFile.Close();
+                }
             }
             catch (System.IO.FileNotFoundException)
             {
@@ -933,8 +942,11 @@ namespace TraderVersion.GUI.Main
                 if ((myStream = saveDialog.OpenFile()) != null)
                 {
 
-                    SaveWorkSpace(myStream, GetListOpenForm());
-                    myStream.Close();
+                    using (myStream)
+                    {
+                        SaveWorkSpace(myStream, GetListOpenForm());
+                        myStream.Close();
+                    }
 
                     AppConfig.RecentWorkspace.InsertRecentFile(str);
 
