@@ -382,8 +382,9 @@ namespace TraderVersion.GUI.Main
                 }
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Diagnostics.Trace.WriteLine(ex.ToString());
             }
         }
 
@@ -457,6 +458,11 @@ namespace TraderVersion.GUI.Main
 
         public void OnDisconnected(object data, SocketConnType sockType)
         {
+            if (this.InvokeRequired)
+            {
+                this.BeginInvoke(new Action<object, SocketConnType>(OnDisconnected), data, sockType);
+                return;
+            }
             // When MI drops, MH is also marked offline, since both come over this link.
             if (sockType == SocketConnType.MI)
             {
