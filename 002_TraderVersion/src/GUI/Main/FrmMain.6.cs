@@ -238,14 +238,14 @@ namespace TraderVersion.GUI.Main
                     x_doc.Add(xElement);
                 }
             }
-            // Write failures are swallowed, so a failed save leaves the stream as it is with no
-            // message.
+            // Write failures are shown to the user in a message box.
             try
             {
                 x_doc.Save(file);
             }
             catch (System.Exception ex)
             {
+                MessageBox.Show(this, ex.Message, "Save workspace", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -253,13 +253,14 @@ namespace TraderVersion.GUI.Main
         {
             try
             {
-                // Any exception while reading or applying the file is swallowed. Loading stops at
-                // the failing form without notice.
+                // Any exception while reading or applying the file is shown to the user. Loading
+                // stops at the failing form.
                 XElement x_doc = XElement.Load(file);
                 LoadWorkSpaceFromXElement(x_doc);
             }
             catch (System.Exception ex)
             {
+                MessageBox.Show(this, ex.Message, "Load workspace", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -416,7 +417,7 @@ namespace TraderVersion.GUI.Main
                 // it only from the calling assembly or mscorlib. Otherwise it returns null.
                 string ClassName = xEl.Attribute("Type") != null ? xEl.Attribute("Type").Value.ToString() : "";
                 // int.Parse and double.Parse throw on malformed values. The exception propagates
-                // to LoadWorkSpace, which swallows it and stops processing the remaining forms.
+                // to LoadWorkSpace, which reports it and stops processing the remaining forms.
                 int x = xEl.Attribute("X") != null ? int.Parse(xEl.Attribute("X").Value) : 0;
                 int y = xEl.Attribute("Y") != null ? int.Parse(xEl.Attribute("Y").Value) : 0;
                 int width = xEl.Attribute("Width") != null ? int.Parse(xEl.Attribute("Width").Value) : 0;
