@@ -294,9 +294,6 @@ namespace TraderVersion.GUI.Main
                 }
                 else
                 {
-                    TransactionConnection.Instance.SendLogout();
-                    MarketInfoConnection.Instance.SendLogout();
-                    Thread.Sleep(4000);
                     e.Cancel = true;
                     return;
                 }
@@ -795,12 +792,15 @@ namespace TraderVersion.GUI.Main
                     }
                 }
             }
-            // Overwrites any existing file; write errors are ignored with no message.
+            // Overwrites any existing file; write errors are reported to the user.
             try
             {
                 doc.Save(filename);
             }
-            catch (Exception) { }
+            catch (Exception ex)
+            {
+                MessageBox.Show("Workspace could not be saved: " + ex.Message, "Save Workspace", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         private void LoadWorkspaceFromFileName(string filename, string workspace)
