@@ -281,8 +281,14 @@ namespace TraderVersion.GUI.Main
                     // BeginUpdate and EndUpdate bracket the load, so the new style is applied in
                     // one pass.
                     flogin.visualStyler1.BeginUpdate();
-                    flogin.visualStyler1.LoadVisualStyle(filename);
-                    flogin.visualStyler1.EndUpdate();
+                    try
+                    {
+                        flogin.visualStyler1.LoadVisualStyle(filename);
+                    }
+                    finally
+                    {
+                        flogin.visualStyler1.EndUpdate();
+                    }
                     AppSetting.Skin.file = name;
                     AppSetting.SaveConfig("setting.xml");
                 }
