@@ -464,7 +464,7 @@ namespace TraderVersion.GUI.Main
                {
 
                   FrmBidOffer form = (FrmBidOffer)lstFormBidOffer[index];
-                  if (form != null && !form.IsDisposed)
+                  if (form != null && !form.IsDisposed && form.IsMdiChild)
                   {
                      lstStockInWidget1[index1++] = form.StockCode;
                   }
