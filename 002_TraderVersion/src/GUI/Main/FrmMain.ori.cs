@@ -761,7 +761,7 @@ namespace TraderVersion.GUI.Main
             {
                 if (CheckForTransactionAllowance())
                 {
-                    frmForm = StartForm(lstFormCashWithdrawal, 1, typeof(GUI.Transaction.CashManagement.FrmCashDepositConfirmation), false, null, -1, -1, true);
+                    frmForm = StartForm(lstFormCashDepositConfirm, 1, typeof(GUI.Transaction.CashManagement.FrmCashDepositConfirmation), false, null, -1, -1, true);
                 }
             }
             else if (formObjectType == typeof(GUI.Transaction.Historical.FrmHistOrderRule))
