@@ -43,6 +43,7 @@ namespace TraderVersion.GUI.News.MarketNews
         /// Set on close; OnMessage checks it so no BeginInvoke is queued to a closed form.
         /// </summary>
         private bool isDisposed;
+        private readonly object disposeLock = new object();
         private NewsType newsType;
 
         /// <summary>
@@ -117,13 +118,16 @@ namespace TraderVersion.GUI.News.MarketNews
             {
                 NewsRespond ortk = (NewsRespond)data;
                 this.delMkNews = new DelMarketNews(UpdateData);
-                if (this.isDisposed == true)
+                lock (this.disposeLock)
                 {
-                    return;
+                    if (this.isDisposed == true || this.IsDisposed || !this.IsHandleCreated)
+                    {
+                        return;
+                    }
+                    // BeginInvoke queues UpdateData on the form's UI thread and returns without
+                    // waiting, so the grid and lstContent are only changed on that thread.
+                    this.BeginInvoke(this.delMkNews, new object[] { ortk });
                 }
-                // BeginInvoke queues UpdateData on the form's UI thread and returns without
-                // waiting, so the grid and lstContent are only changed on that thread.
-                this.BeginInvoke(this.delMkNews, new object[] { ortk });
             }
         }
 
@@ -144,7 +148,10 @@ namespace TraderVersion.GUI.News.MarketNews
                 this.msg = MarketMessageWrapper.GetRequestMsgMarketNews("u", "*");
                 MarketInfoConnection.Instance.WriteSocketData(this.msg);
                 SocketEvent.Instance.RemoveEventListener(SocketConnType.MARKET_INFO, this);
-                this.isDisposed = true;
+                lock (this.disposeLock)
+                {
+                    this.isDisposed = true;
+                }
                 FrmMarketNews.formAttribute.UpdateAttributeOnClosed(this);
             }
             catch (Exception er)
