@@ -147,7 +147,7 @@ namespace TraderVersion.GUI.News.MisaRia
             if (news.Count != this.gridMarketNews.Rows.Count)
             {
                 DataTable historyTable = new DataTable();
-                historyTable.Columns.Add("ID", typeof(string));
+                historyTable.Columns.Add("ID", typeof(int));
 
                 DataRow dr;
                 foreach (int id in news.Keys)
