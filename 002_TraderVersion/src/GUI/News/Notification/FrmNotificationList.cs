@@ -1,6 +1,6 @@
 /*
  * Lists client notifications held in DataNotificationTable and opens the related info page when a
- * row is clicked. Closing never disposes the form; it only hides it. VisibleChanged reloads the
+ * row is clicked. Closing by the user never disposes the form; it only hides it. VisibleChanged reloads the
  * grid from memory when the form is shown and empties it when hidden, so each showing reflects the
  * table at that moment. RefreshDataMemory does the same clear-and-load for a form already on
  * screen.
@@ -50,8 +50,11 @@ namespace TraderVersion.GUI.News.Notification
         {
             // Cancelling and hiding keeps this instance alive for reuse; the hide fires
             // VisibleChanged, which clears the rows.
-            e.Cancel = true;
-            this.Hide();
+            if (e.CloseReason == CloseReason.UserClosing)
+            {
+                e.Cancel = true;
+                this.Hide();
+            }
         }
 
         private void FrmNotificationList_VisibleChanged(object sender, System.EventArgs e)
