@@ -84,8 +84,9 @@ namespace TraderVersion.GUI.News.Research
                 MarketInfoConnection.Instance.WriteSocketData(tradeMsg);
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
