@@ -38,6 +38,10 @@ namespace TraderVersion.GUI.Order.BidOrder
         /// redrawn at most once per tick however many orders arrive.
         /// </summary>
         private bool bHasNewFrameViewData = false;
+        /// <summary>
+        /// Guards the buffer and its index, which the socket thread and the UI thread both use.
+        /// </summary>
+        private readonly object frameViewLock = new object();
 
         private Form mdiParent;
         private string msg;
@@ -110,7 +114,10 @@ namespace TraderVersion.GUI.Order.BidOrder
             {
                 BidOrderRespond biro = (BidOrderRespond) data;
 
-                this.PutIntoFrameViewBidOrder((BidOrderRespond)data);
+                lock (frameViewLock)
+                {
+                    this.PutIntoFrameViewBidOrder((BidOrderRespond)data);
+                }
             }
         }
 
@@ -214,7 +221,10 @@ namespace TraderVersion.GUI.Order.BidOrder
             try
             {
                 // The buffer is resized after the rows so its length keeps matching the row count.
-                ReallocateFrameViewBidOrder();
+                lock (frameViewLock)
+                {
+                    ReallocateFrameViewBidOrder();
+                }
             }
             catch (Exception)
             {
@@ -237,11 +247,16 @@ namespace TraderVersion.GUI.Order.BidOrder
             try
             {
                 int lastUpdatedRowIndex = 0;
-                int currentRowIndex = GetCurrentRowIndexFrameViewBidOrder();
+                int currentRowIndex;
+                ArrayList tempFrameViewData;
+                lock (frameViewLock)
+                {
+                    currentRowIndex = GetCurrentRowIndexFrameViewBidOrder();
 
-                // Works on a shallow copy so the loop sees a fixed list of slots while new
-                // messages keep overwriting the buffer.
-                ArrayList tempFrameViewData = (ArrayList) frameViewBidOrder.Clone();
+                    // Works on a shallow copy so the loop sees a fixed list of slots while new
+                    // messages keep overwriting the buffer.
+                    tempFrameViewData = (ArrayList) frameViewBidOrder.Clone();
+                }
                 if (currentRowIndex < 0 || tempFrameViewData == null || tempFrameViewData.Count <= 0)
                 {
                     gridBidOrder.Rows.Clear();
