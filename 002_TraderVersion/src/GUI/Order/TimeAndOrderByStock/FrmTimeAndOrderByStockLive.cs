@@ -149,8 +149,9 @@ namespace TraderVersion.GUI.Order.TimeAndOrderByStock
                 msg = MarketMessageWrapper.GetRequestMsgTimeOrderByStock("s", "*", zMTypeNew, "", "0", "0");
                 MarketInfoConnection.Instance.WriteSocketData(msg);
 
-                // zStockNew stays null until a stock combo event fires. Until then ProcessCBO
-                // sends nothing, so a board change made first does not resubscribe.
+                // The stock choice starts at "*" to match the initial subscription, so a board
+                // change made first still resubscribes.
+                this.zStockNew = "*";
                 this.zStockOld = "*";
                 this.zMTypeOld = zMTypeNew;
 
@@ -247,16 +248,19 @@ namespace TraderVersion.GUI.Order.TimeAndOrderByStock
         {
             try
             {
-                int nRow = GetCurrentRowIndexFrameViewTimeOrderByStock();
-                // Filters on the subscribed pair (the "Old" fields), not the combo choice, so
-                // entries are matched against the stream actually requested.
-                if (nRow >= 0 && CheckFilter(vData.GetStockCode(), vData.GetBoardCode(), zStockOld, zMTypeOld) == true)
+                lock (this.frameViewTimeOrderByStock)
                 {
-                    frameViewTimeOrderByStock[nRow] = vData;
-                    // Index growth past the end is handled on the next read, which wraps it to 0.
-                    // This overwrites the oldest slot in rotation.
-                    frameViewTimeOrderByStockCurrentRow++;
-                    bHasNewFrameViewData = true;
+                    int nRow = GetCurrentRowIndexFrameViewTimeOrderByStock();
+                    // Filters on the subscribed pair (the "Old" fields), not the combo choice, so
+                    // entries are matched against the stream actually requested.
+                    if (nRow >= 0 && CheckFilter(vData.GetStockCode(), vData.GetBoardCode(), zStockOld, zMTypeOld) == true)
+                    {
+                        frameViewTimeOrderByStock[nRow] = vData;
+                        // Index growth past the end is handled on the next read, which wraps it to 0.
+                        // This overwrites the oldest slot in rotation.
+                        frameViewTimeOrderByStockCurrentRow++;
+                        bHasNewFrameViewData = true;
+                    }
                 }
             }
             catch (Exception ex)
@@ -310,20 +314,29 @@ namespace TraderVersion.GUI.Order.TimeAndOrderByStock
         {
             try
             {
-                int nRow = GetCurrentRowIndexFrameViewTimeOrderByStock();
-                // Works on a shallow copy so that entries written during the loop do not change
-                // the list being walked.
-                ArrayList tempFrameViewTimeOrderByStock = (ArrayList)frameViewTimeOrderByStock.Clone();
+                int nRow;
+                ArrayList tempFrameViewTimeOrderByStock;
+                lock (this.frameViewTimeOrderByStock)
+                {
+                    nRow = GetCurrentRowIndexFrameViewTimeOrderByStock();
+                    // Works on a shallow copy so that entries written during the loop do not change
+                    // the list being walked.
+                    tempFrameViewTimeOrderByStock = (ArrayList)frameViewTimeOrderByStock.Clone();
+                }
                 if (nRow < 0 || tempFrameViewTimeOrderByStock == null || tempFrameViewTimeOrderByStock.Count <= 0)
                 {
                     gridTimeOrderByStock.Rows.Clear();
                 }
                 else
                 {
-                    // Must back off by 1 record as there may be a new record (from the Feed Handler) added in after the previous Get...Current...() was done.
+                    // Must back off by 1 record as the write index points at the next slot; at 0 the newest record is in the last slot.
                     if (nRow > 0)
                     {
                         nRow--;
+                    }
+                    else
+                    {
+                        nRow = tempFrameViewTimeOrderByStock.Count - 1;
                     }
                     for (int i = 0; i < tempFrameViewTimeOrderByStock.Count; i++)
                     {
@@ -448,7 +461,10 @@ namespace TraderVersion.GUI.Order.TimeAndOrderByStock
             {
                 // Kept in a separate try so a failure while resizing the grid still lets the
                 // buffer be resized to whatever row count was reached.
-                ReallocateFrameViewTimeOrderByStock();
+                lock (this.frameViewTimeOrderByStock)
+                {
+                    ReallocateFrameViewTimeOrderByStock();
+                }
             }
             catch (System.Exception ex)
             {
@@ -675,7 +691,8 @@ namespace TraderVersion.GUI.Order.TimeAndOrderByStock
             lock (this.frameViewTimeOrderByStock)
             {
                 // Rows are cleared and then re-added blank at the size that fits. The buffer is
-                // left at the same count, so the grid and buffer stay matched for the next redraw.
+                // emptied and padded back to the same count, so the grid and buffer stay matched for the next redraw.
+                frameViewTimeOrderByStock.Clear();
                 gridTimeOrderByStock.Rows.Clear();
                 ReallocateRowsGridTimeOrderByStock();
             }
