@@ -150,7 +150,16 @@ namespace TraderVersion.GUI.Order.TimeOrderOffer
                     DelTimeOrderByOfferPrice dele = new DelTimeOrderByOfferPrice(WriteTimeOrderByOfferPrice);
                     // Invoke blocks the socket caller until the row has been written on the UI
                     // thread.
-                    this.Invoke(dele, tOBOP);
+                    try
+                    {
+                        this.Invoke(dele, tOBOP);
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The window may be closing; the message is dropped once its handle is gone.
+                        if (!this.IsDisposed && this.IsHandleCreated)
+                            throw;
+                    }
                 }
             }
             else if (data.GetType() == typeof(TraderVersion.Code.Message.Market.Response.Object.ListIdentityRespond))
