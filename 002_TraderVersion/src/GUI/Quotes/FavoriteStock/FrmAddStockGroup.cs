@@ -198,7 +198,7 @@ namespace TraderVersion.GUI.Quotes.FavoriteStock
             // "(ALL)" is compared after upper-casing the input, so "(all)" is rejected too.
             List<string> groupNameList = new List<string> { "(ALL)" };
 
-            if( txtGroupName.Text == null )
+            if( string.IsNullOrWhiteSpace( txtGroupName.Text ) )
                 return false;
 
             if( groupNameList.Contains( txtGroupName.Text.ToUpper() ) )
