@@ -519,6 +519,7 @@ namespace TraderVersion.GUI.Quotes.FavoriteStock
                 // built from the board field and must go to the old board.
                 this.UnSubscribeFavoriteStock(this.groupName, this.board);
                 this.board = this.cboMarket.SelectedItem.ToString();
+                this.gridFavoriteStock.Rows.Clear();
 
                 try { System.Threading.Thread.Sleep(1000); }
                 catch (Exception) { }
