@@ -29,6 +29,7 @@ namespace TraderVersion.GUI.Quotes.FixedList
         private DelFixedList delFxLst;
         private string msg;
         private bool isDisposed = false;
+        private readonly object disposeLock = new object();
         private Form mdiParent;
         private string indexCode;
 
@@ -65,19 +66,22 @@ namespace TraderVersion.GUI.Quotes.FixedList
 
                 // Set in FormClosed. Without this check, a message arriving after close would
                 // BeginInvoke onto a form whose handle is gone.
-                if (this.isDisposed)
+                lock (disposeLock)
                 {
-                    return;
-                }
+                    if (this.isDisposed)
+                    {
+                        return;
+                    }
 
-                // Every open window gets every message on the feed, so each keeps only rows for
-                // its own index code.
-                if (obj.GetSector().Equals(indexCode))
-                {
-                    this.delFxLst = new DelFixedList(UpdateData);
-                    // OnMessage runs on the socket thread, so the grid is only touched on the UI
-                    // thread via BeginInvoke.
-                    this.BeginInvoke(this.delFxLst, new object[] { obj });
+                    // Every open window gets every message on the feed, so each keeps only rows for
+                    // its own index code.
+                    if (obj.GetSector().Equals(indexCode))
+                    {
+                        this.delFxLst = new DelFixedList(UpdateData);
+                        // OnMessage runs on the socket thread, so the grid is only touched on the UI
+                        // thread via BeginInvoke.
+                        this.BeginInvoke(this.delFxLst, new object[] { obj });
+                    }
                 }
             }
 
@@ -215,8 +219,9 @@ namespace TraderVersion.GUI.Quotes.FixedList
                 btnRefesh.Focus();
                 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         
@@ -240,13 +245,15 @@ namespace TraderVersion.GUI.Quotes.FixedList
 
         private void FrmFixedList_FormClosed(object sender, FormClosedEventArgs e)
         {
+            lock (disposeLock)
+            {
+                this.isDisposed = true;
+            }
             try
             {
                 msg = MarketMessageWrapper.GetRequestMsgFixedList("u", indexCode);
                 MarketInfoConnection.Instance.WriteSocketData(msg);
                 SocketEvent.Instance.RemoveEventListener(SocketConnType.MARKET_INFO, this);
-                                
-                this.isDisposed = true;
                 
                 formAttribute.UpdateAttributeOnClosed(this);
             }
