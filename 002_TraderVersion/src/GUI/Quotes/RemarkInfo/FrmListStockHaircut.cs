@@ -53,6 +53,7 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
             }
             catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -136,7 +137,7 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
 
         private void btnRefresh_Click(object sender, EventArgs e)
         {
-            gridRemarkInfo.Rows.Clear();
+            UpdateList();
         }
 
         /// <summary>
