@@ -50,7 +50,6 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
                 // Paired with RemoveEventListener in the FormClosed handler, which undoes this
                 // registration.
                 SocketEvent.Instance.AddEventListener(SocketConnType.OrderBook, this);
-                formAttribute.UpdateAttributeOnClosed(this);
                 UpdateList();
             }
             catch (Exception ex) 
@@ -124,6 +123,7 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
         #endregion
         private void FrmRemarkInfo_FormClosed(object sender, FormClosedEventArgs e)
         {
+            formAttribute.UpdateAttributeOnClosed(this);
             try
             {
                 SocketEvent.Instance.RemoveEventListener(SocketConnType.OrderBook, this);
@@ -136,7 +136,7 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
 
         private void btnRefresh_Click(object sender, EventArgs e)
         {
-            gridRemarkInfo.Rows.Clear();
+            UpdateList();
         }
 
         /// <summary>
