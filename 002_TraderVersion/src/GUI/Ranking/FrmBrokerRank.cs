@@ -139,7 +139,10 @@ namespace TraderVersion.GUI.Ranking
             if (data.GetType() == typeof(BrokerRankRespond))
             {
                 BrokerRankRespond msg = (BrokerRankRespond)data;
-                frameViewBrokerRank[msg.GetBrokerCode()] = msg;
+                lock (frameViewBrokerRank)
+                {
+                    frameViewBrokerRank[msg.GetBrokerCode()] = msg;
+                }
                 // Only marks the data as changed. The grid is touched later, on brokerRankTimer
                 // ticks.
                 bHasNewFrameViewData = true;
