@@ -169,7 +169,7 @@ namespace TraderVersion.GUI.Ranking
                 if ((string.Equals(respond.MessageCommand, "strk", StringComparison.InvariantCultureIgnoreCase)) &&
                     (respond.Flag == 0))
                 {
-                    ReRequestList();
+                    this.BeginInvoke(new MethodInvoker(ReRequestList));
                 }
             }
         }
