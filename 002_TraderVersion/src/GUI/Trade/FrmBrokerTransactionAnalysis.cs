@@ -42,6 +42,7 @@ namespace TraderVersion.GUI.Trade
         private Form mdiParent;
         private string msg;
         private bool isDisposed;
+        private readonly object disposeLock = new object();
         /// <summary>
         /// "New" fields hold the selection from the combos or SetSubscribeForm. "Old" fields hold
         /// the pair currently subscribed on the feed.
@@ -235,14 +236,17 @@ namespace TraderVersion.GUI.Trade
                 {
                     // isDisposed is set in FormClosed. The check stops updates from being queued
                     // to a form that has already closed.
-                    if (this.isDisposed)
+                    lock (disposeLock)
                     {
-                        return;
+                        if (this.isDisposed)
+                        {
+                            return;
+                        }
+                        delBrta = new DelBrokerTransactionAnalysis(UpdateData);
+                        // BeginInvoke queues the update onto the form's UI thread, so the grids are
+                        // only modified there.
+                        this.BeginInvoke(delBrta, new object[] { brta });
                     }
-                    delBrta = new DelBrokerTransactionAnalysis(UpdateData);
-                    // BeginInvoke queues the update onto the form's UI thread, so the grids are
-                    // only modified there.
-                    this.BeginInvoke(delBrta, new object[] { brta });
                 }
             }
             else if (data.GetType() == typeof(BrokerSummaryRespond))
@@ -250,12 +254,15 @@ namespace TraderVersion.GUI.Trade
                 BrokerSummaryRespond brsm = (BrokerSummaryRespond)data;
                 if (CheckFilter(brsm.GetBrokerCode(), brsm.GetBoard(), zBrokerOld, zMTypeOld))
                 {
-                    if (this.isDisposed)
+                    lock (disposeLock)
                     {
-                        return;
+                        if (this.isDisposed)
+                        {
+                            return;
+                        }
+                        delBrsm = new DelBrokerSummary(UpdateData);
+                        this.BeginInvoke(delBrsm, new object[] { brsm });
                     }
-                    delBrsm = new DelBrokerSummary(UpdateData);
-                    this.BeginInvoke(delBrsm, new object[] { brsm });
                 }
             }
             else if (data.GetType() == typeof(ListIdentityRespond))
@@ -521,7 +528,10 @@ namespace TraderVersion.GUI.Trade
                 MarketInfoConnection.Instance.WriteSocketData(msg);
                 //unsubscribe event
                 SocketEvent.Instance.RemoveEventListener(SocketConnType.BRTA, this);
-                this.isDisposed = true;
+                lock (disposeLock)
+                {
+                    this.isDisposed = true;
+                }
                 formAttribute.UpdateAttributeOnClosed(this);
             }
             catch (Exception error)
