@@ -294,7 +294,7 @@ namespace TraderVersion.GUI.Trade
                     }
                     else
                     {
-                        selectedIndex = gridRunningTrade2.Rows.Count + gridRunningTrade1.Rows.Count;
+                        selectedIndex = gridRunningTrade2.Rows.Count + gridRunningTrade1.Rows.Count - 1;
                     }
 
                     // Every row is reset to the plain colour first, so after ColoringSelectedRow
@@ -364,6 +364,10 @@ namespace TraderVersion.GUI.Trade
                             {
                                 tRunning.Cells["Vol"].ForeColor = ColorSideSellForVolume;
                             }
+                            else
+                            {
+                                tRunning.Cells["Vol"].ForeColor = Color.Empty;
+                            }
                         }
                         else
                         {
@@ -408,6 +412,10 @@ namespace TraderVersion.GUI.Trade
                             if (sSide.Equals("S", StringComparison.InvariantCultureIgnoreCase))
                             {
                                 tRunning.Cells["Vol"].ForeColor = ColorSideSellForVolume;
+                            }
+                            else
+                            {
+                                tRunning.Cells["Vol"].ForeColor = Color.Empty;
                             }
                         }
                     }
