@@ -539,7 +539,7 @@ namespace TraderVersion.GUI.Trade
             cboStock.SelectedValue = stockCode;
 
             zMTypeNew = boardCode;
-            cboMarket.SelectedValue = boardCode;
+            cboMarket.SelectedItem = boardCode;
 
             ProcessCBO();
         }
@@ -559,7 +559,7 @@ namespace TraderVersion.GUI.Trade
                 }
                 else if (item.Key.Equals("Board"))
                 {
-                    cboMarket.SelectedValue = item.Value;
+                    cboMarket.SelectedItem = item.Value;
                 }
             }
 
