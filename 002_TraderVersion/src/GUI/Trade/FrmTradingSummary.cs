@@ -287,12 +287,12 @@ namespace TraderVersion.GUI.Trade
             // close still completes.
             try
             {
-                this.msg = MarketMessageWrapper.GetRequestMsgTradingSummary("u", "*");
-                MarketInfoConnection.Instance.WriteSocketData(this.msg);
-
                 // After removal this form gets no more socket callbacks, and its timers stop
                 // storing anything new.
                 SocketEvent.Instance.RemoveEventListener(SocketConnType.GENERAL_SOCKET, this);
+
+                this.msg = MarketMessageWrapper.GetRequestMsgTradingSummary("u", "*");
+                MarketInfoConnection.Instance.WriteSocketData(this.msg);
 
                 formAttribute.UpdateAttributeOnClosed(this);
             }
@@ -435,8 +435,9 @@ namespace TraderVersion.GUI.Trade
             this.gridTradingSummaryCol2ColHdrStyle = new iGColHdrStyle(true);
             this.gridTradingSummaryCol3CellStyle = new iGCellStyle(true);
             this.gridTradingSummaryCol3ColHdrStyle = new iGColHdrStyle(true);
-            this.tradingSummaryTimer = new System.Windows.Forms.Timer();
-            this.clearHighlightTSTimer = new System.Windows.Forms.Timer();
+            this.components = new System.ComponentModel.Container();
+            this.tradingSummaryTimer = new System.Windows.Forms.Timer(this.components);
+            this.clearHighlightTSTimer = new System.Windows.Forms.Timer(this.components);
             this.gridTradingSummaryBoard = new iGrid();
             ((System.ComponentModel.ISupportInitialize)(this.gridTradingSummaryBoard)).BeginInit();
             this.SuspendLayout();
