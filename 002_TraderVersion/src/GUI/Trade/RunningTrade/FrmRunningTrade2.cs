@@ -262,6 +262,7 @@ namespace TraderVersion.GUI.Trade.RunningTrade
             new ColumnSelector(iGridRunningTrade);
             try
             {
+                SocketEvent.Instance.AddEventListener(SocketConnType.MARKET, this);
                 cboBoard.SelectedIndex = 0;
                 cboFavStock.Items.Add("(ALL)");
                 cboFavStock.SelectedItem = groupName = "(ALL)";
@@ -284,11 +285,10 @@ namespace TraderVersion.GUI.Trade.RunningTrade
                 MarketInfoConnection.Instance.WriteSocketData(msg);
 
                 cboFavStock.Focus();
-
-                SocketEvent.Instance.AddEventListener(SocketConnType.MARKET, this);
             }
             catch (Exception ex)
             {
+                Console.WriteLine("FrmRunningTradeWorker_Load [Exception] : " + ex.Message.ToString());
             }
 
             // This 10 ms interval replaces the designer's 10000 ms. The timer is enabled even if
