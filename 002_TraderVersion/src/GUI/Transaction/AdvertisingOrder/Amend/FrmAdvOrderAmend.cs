@@ -198,7 +198,7 @@ namespace TraderVersion.GUI.Transaction.AdvertisingOrder.Amend
             }
             catch { }
 
-            lblClientName.Text = UserMemberTable.Instance.GetUserFullName(userID);
+            lblClientName.Text = UserMemberTable.Instance.GetUserFullName(cboClient.SelectedValue != null ? cboClient.SelectedValue.ToString() : userID);
 
             this.RefreshComboStockList();
 
@@ -406,10 +406,10 @@ namespace TraderVersion.GUI.Transaction.AdvertisingOrder.Amend
                 return false;
             }
 
-            if (selectedRow.Cells["Price"].Value != null && selectedRow.Cells["QtyLot"].Value != null)
+            if (selectedRow.Cells["Price"].Value != null && selectedRow.Cells["Volume"].Value != null)
             {
                 decimal beforePrice = decimal.Parse(selectedRow.Cells["Price"].Value.ToString());
-                long beforeQty = int.Parse(selectedRow.Cells["QtyLot"].Value.ToString());
+                decimal beforeQty = decimal.Parse(selectedRow.Cells["Volume"].Value.ToString());
 
                 if (beforePrice.Equals(numPrice.Value) && beforeQty.Equals(numQty.Value))
                 {
