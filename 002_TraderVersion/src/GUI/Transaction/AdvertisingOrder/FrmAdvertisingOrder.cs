@@ -112,6 +112,7 @@ namespace TraderVersion.GUI.Transaction.AdvertisingOrder
             }
             catch (Exception)
             {
+                MessageBox.Show("Failed to load stock list", "Error");
             }
         }
 
@@ -146,6 +147,8 @@ namespace TraderVersion.GUI.Transaction.AdvertisingOrder
             }
             catch (Exception)
             {
+                this.cboClientAcc.DataSource = null;
+                MessageBox.Show("Failed to load client accounts", "Error");
             }
         }
 
@@ -562,6 +565,11 @@ namespace TraderVersion.GUI.Transaction.AdvertisingOrder
             if (data.GetType() == typeof(BidOfferRespond))
             {
                 BidOfferRespond msg = (BidOfferRespond)data;
+
+                if (this.bestBidOffer == null)
+                {
+                    return;
+                }
 
                 this.bestBidOffer.UpdateBestBidOfferByBidOffer(msg);
 
