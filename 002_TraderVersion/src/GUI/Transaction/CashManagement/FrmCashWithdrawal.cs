@@ -213,6 +213,7 @@ namespace TraderVersion.GUI.Transaction.CashManagement
             if (cboClientAcc.GetValue != null)
             {
                 RefreshComboBoxBankInfo(cboClientAcc.GetValue.ToString());
+                ChangeBankInfo();
 
                 if (cboClientAcc.GetValue != null)
                 {
@@ -318,7 +319,9 @@ namespace TraderVersion.GUI.Transaction.CashManagement
             // the request.
             var repwd = new CashWithdrawal.FrmCashWithdrawPass2();
             repwd.ShowDialog(this.MdiParent);
-            if (repwd.InputPassword == "")
+            string inputPassword = repwd.InputPassword;
+            repwd.Dispose();
+            if (inputPassword == "")
             {
                 MessageBox.Show("Please input trading password", "Password");
                 return false;
@@ -394,7 +397,7 @@ namespace TraderVersion.GUI.Transaction.CashManagement
             wdRequestField.SetRefNo("");
             wdRequestField.SetExecuteDate(settlementDate);
             wdRequestField.SetRemark(remark);
-            wdRequestField.Password2 = repwd.InputPassword;
+            wdRequestField.Password2 = inputPassword;
             wdRequest.SetFieldData(wdRequestField);
 
             string reqMessage = wdRequest.MsgToString();
