@@ -92,10 +92,10 @@ namespace TraderVersion.GUI.Transaction.Historical
             // With no stock chosen, "*" is sent, so the filter is never empty and ProcessInput
             // does not skip the initial load.
             stockNew = "*";
-            ProcessInput();
 
-            // The listener is added after the initial request is written.
+            // The listener is added before the initial request is written.
             SocketEvent.Instance.AddEventListener(SocketConnType.TRANSACTION_SOCKET, this);
+            ProcessInput();
         }
 
         private void RefreshComboStockList()
@@ -205,7 +205,10 @@ namespace TraderVersion.GUI.Transaction.Historical
                 HistOrderRuleRespond thisData = (HistOrderRuleRespond)data;
                 lock (listHistOrderRule)
                 {
-                    listHistOrderRule.Add(thisData);
+                    if (thisData.GetMsgRef() == lstmsgRef)
+                    {
+                        listHistOrderRule.Add(thisData);
+                    }
                 }
             }
             else if (data.GetType() == typeof(TraderVersion.Code.Message.Trans.Response.Object.TsListIdentityRespond))
