@@ -148,6 +148,8 @@ namespace TraderVersion.GUI.Transaction.NegotiatedDeal.Input
             catch { }
            
 
+            if (cboClient.SelectedValue != null)
+                userID = cboClient.SelectedValue.ToString();
             lblClientName.Text = UserMemberTable.Instance.GetUserFullName(userID);
 
             // This rebinds the stock list and resets its selection to -1, so the stock from the
@@ -379,11 +381,11 @@ namespace TraderVersion.GUI.Transaction.NegotiatedDeal.Input
                 return false;
             }
 
-            if (selectedRow.Cells["Price"].Value!=null&&selectedRow.Cells["QtyLot"].Value!=null)
+            if (selectedRow.Cells["Price"].Value!=null&&selectedRow.Cells["Volume"].Value!=null)
             {
                 decimal price = decimal.Parse(selectedRow.Cells["Price"].Value.ToString());
-                 long qty =Int32.Parse(selectedRow.Cells["QtyLot"].Value.ToString());
-                if (price.Equals(numPrice.Value) && qty.Equals(numQty.Value))
+                 long qty =Int32.Parse(selectedRow.Cells["Volume"].Value.ToString());
+                if (price == numPrice.Value && qty == numQty.Value)
                 {
                     msgInvalid = "Price and Qty not change";
                     return false;
@@ -514,7 +516,8 @@ namespace TraderVersion.GUI.Transaction.NegotiatedDeal.Input
                 {
                     BidOfferRespond bidOfferRespond = (BidOfferRespond)data;
 
-                    bestBidOffer.UpdateBestBidOfferByBidOffer(bidOfferRespond);
+                    if (bestBidOffer != null)
+                        bestBidOffer.UpdateBestBidOfferByBidOffer(bidOfferRespond);
 
 
                     // Until the list request is confirmed, incoming bid/offer data still updates
