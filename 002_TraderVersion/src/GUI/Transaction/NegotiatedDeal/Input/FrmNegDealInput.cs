@@ -752,6 +752,15 @@ namespace TraderVersion.GUI.Transaction.NegotiatedDeal.Input
             }
             else
             {
+                if (bestBidOffer != null)
+                {
+                    bestBidOffer.BidOfferRequestUnSubscribe();
+                    bestBidOffer = null;
+                }
+
+                lastMsgRef = "";
+                listDone = false;
+
                 ClearBestBidOffer();
 
                 // A zero price is rejected by ValidateOrderData, so an order cannot go out without
@@ -785,6 +794,11 @@ namespace TraderVersion.GUI.Transaction.NegotiatedDeal.Input
         {           
             // Row indexes must follow the designer row order: Bid, Offer, Last, Open, High, Low.
             // Only the first three rows carry a Lot value.
+            if (bestBidOffer == null)
+            {
+                return;
+            }
+
             gridBestBidOffer.Header.Cells[0, 0].Value = bestBidOffer.Stock;
             gridBestBidOffer.Rows[0].Cells["Price"].Value = bestBidOffer.BidPrice;
             gridBestBidOffer.Rows[1].Cells["Price"].Value = bestBidOffer.OfferPrice;
