@@ -107,7 +107,7 @@ namespace TraderVersion.GUI.Transaction.Negotiation
                 // Only queue the message here. The grid is touched only in timerUpdate_Tick, which
                 // a Windows Forms timer runs on the UI thread every 10 ms.
                 lstNegoList.Add(msg);
-                hasDataToWrite += 1;
+                System.Threading.Interlocked.Increment(ref hasDataToWrite);
             }
         }
 
@@ -219,11 +219,17 @@ namespace TraderVersion.GUI.Transaction.Negotiation
                     {
                         NegDealListRespond data = (NegDealListRespond)msgList[i];
                         
-                        UpdateGrid(data);
-                        // Remove takes out the first queued element equal to data. hasDataToWrite
-                        // is then decremented, so it stays equal to the number of queued messages.
-                        lstNegoList.Remove(data);
-                        hasDataToWrite -= 1;
+                        try
+                        {
+                            UpdateGrid(data);
+                        }
+                        finally
+                        {
+                            // Remove takes out the first queued element equal to data. hasDataToWrite
+                            // is then decremented, so it stays equal to the number of queued messages.
+                            lstNegoList.Remove(data);
+                            System.Threading.Interlocked.Decrement(ref hasDataToWrite);
+                        }
                     }
                 }
             }
