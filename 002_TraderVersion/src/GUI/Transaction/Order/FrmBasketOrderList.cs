@@ -776,7 +776,8 @@ namespace TraderVersion.GUI.Transaction.Order
             if (row != null)
             {
                 string orderNo = row.Cells["OrderNo"].Value.ToString();
-                OrderListRespond respondAmend = OrderListData[orderNo];
+                OrderListRespond respondAmend = null;
+                OrderListData.TryGetValue(orderNo, out respondAmend);
                 if (respondAmend != null)
                 {
                     string status = OrderStatus.GetOrderStatusText(respondAmend.GetFieldData().GetOrderStatus());
@@ -1389,7 +1390,7 @@ namespace TraderVersion.GUI.Transaction.Order
                         }
                     }
 
-                    if (priceOri.Equals(newPrice) && qtyOri.Equals(newQty))
+                    if (priceOri == (decimal)newPrice && qtyOri == newQty)
                     {
                         msgInvalid = "Price and Qty not change";
                         return false;
@@ -2044,8 +2045,7 @@ namespace TraderVersion.GUI.Transaction.Order
                 string output = stText + gridText;
 
                 saveFileDialog1.Filter = "CSV Files (*.csv)|*.csv";
-                saveFileDialog1.ShowDialog();
-                if (saveFileDialog1.FileName != "")
+                if (saveFileDialog1.ShowDialog() == DialogResult.OK && saveFileDialog1.FileName != "")
                 {
                     System.IO.File.WriteAllText(saveFileDialog1.FileName, output);
                     MessageBox.Show("File exported sucesfully.");
