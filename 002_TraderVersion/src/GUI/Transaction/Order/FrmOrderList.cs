@@ -280,16 +280,19 @@ namespace TraderVersion.GUI.Transaction.Order
                 {
                     // Filter.ApplyFilterOrderList decides whether this order belongs in the grid
                     // under the current FilterGrid.
-                    if (Filter.ApplyFilterOrderList(orderListRespond, FilterGrid))
+                    string orderStatus = orderListRespond.GetFieldData().GetOrderStatus();
+                    bool hiddenStatus = orderStatus == "16" ||
+                        (orderStatus == "4" && orderListRespond.GetFieldData().GetInBasket() == "1");
+                    if (!hiddenStatus && Filter.ApplyFilterOrderList(orderListRespond, FilterGrid))
                     {
                         listDataFilter.Add(orderListRespond);
                         hasDataToWrite = true;
                     }
-                    else if (gridOrderList.Rows.KeyExists(orderListRespond.GetFieldData().GetOrderID()))
+                    else
                     {
-                        // The order no longer matches the filter but is still shown. A synthetic
+                        // The order does not match the filter or has a hidden status. A synthetic
                         // delete carrying only the OrderID is queued so UpdateGrid removes its
-                        // row.
+                        // row if it is shown.
                         OrderListRespond delData = new OrderListRespond();
                         delData.SetResponseType(TransactionMessage.ResponseFlagType.DeleteMsg);
                         OrderListRespondField delField = new OrderListRespondField();
@@ -343,7 +346,8 @@ namespace TraderVersion.GUI.Transaction.Order
             {
                 case TransactionMessage.ResponseFlagType.DeleteMsg:
                     var orderListIndex = GetOrderListIndex(data.GetFieldData().GetOrderID());
-                    gridOrderList.Rows.RemoveAt(orderListIndex);
+                    if (orderListIndex >= 0)
+                        gridOrderList.Rows.RemoveAt(orderListIndex);
                     break;
                 case TransactionMessage.ResponseFlagType.Snapshoot:
                     UpdateData(data);
@@ -385,7 +389,7 @@ namespace TraderVersion.GUI.Transaction.Order
                 haircut = stockByCodeInSession.GetHaircut();
             }
 
-            // The row key is the OrderID, set at the end of this method. A second message for the
+            // The row key is the OrderID, set when the row is added. A second message for the
             // same order therefore updates that row instead of adding another.
             if (gridOrderList.Rows.KeyExists(data.GetFieldData().GetOrderID()))
             {
@@ -394,6 +398,7 @@ namespace TraderVersion.GUI.Transaction.Order
             else
             {
                 row = gridOrderList.Rows.Add();
+                row.Key = data.GetFieldData().GetOrderID();
             }
 
             long qtyLot = 0;
@@ -494,8 +499,8 @@ namespace TraderVersion.GUI.Transaction.Order
                 // again on every update.
                 IGridHelper.SetRowForeColorByOrderStatus(row,
                     data.GetFieldData().GetOrderStatus(), data.GetFieldData().GetSide(), qtyDoneShare);
-                // The key is set last. Any exception above skips the rest of the row, and the
-                // catch below swallows it.
+                // The key was already set when the row was added. Any exception above skips the
+                // rest of the row, and the catch below swallows it.
                 row.Key = data.GetFieldData().GetOrderID();
             }
             catch (Exception)
@@ -776,7 +781,8 @@ namespace TraderVersion.GUI.Transaction.Order
             if (row != null)
             {
                 string orderNo = (row.Cells["OrderNo"].Value).ToString();
-                OrderListRespond order = OrderListData[orderNo];
+                OrderListRespond order = null;
+                OrderListData.TryGetValue(orderNo, out order);
                 if (order != null)
                 {
                     string orderStat = MsgConst.OrderStatus.GetOrderStatusText(order.GetFieldData().GetOrderStatus());
@@ -1087,7 +1093,7 @@ namespace TraderVersion.GUI.Transaction.Order
 
             gridOrderSummary.Rows[2].Cells[1].Value = sellOrd;
             gridOrderSummary.Rows[2].Cells[3].Value = (filteredOrd + totalMatch);
-            gridOrderSummary.Rows[2].Cells[5].Value = totalLot;
+            gridOrderSummary.Rows[2].Cells[5].Value = totalLot + totalLotLast;
 
         }
 
@@ -1373,7 +1379,7 @@ namespace TraderVersion.GUI.Transaction.Order
                     }
                 }
 
-                if (orderPrice.Equals(newPrice) && orderQty.Equals(newQty))
+                if ((double)orderPrice == newPrice && orderQty == newQty)
                 {
                     msgInvalid = "Price and Qty not change";
                     return false;
@@ -1887,7 +1893,7 @@ namespace TraderVersion.GUI.Transaction.Order
                     string orderNo = StringUtil.CastToString(selectedRow.Cells["OrderNo"].Value);
                     if (!string.IsNullOrEmpty(orderNo))
                     {
-                        crrOrder = OrderListData[orderNo];
+                        OrderListData.TryGetValue(orderNo, out crrOrder);
                         if (crrOrder != null)
                         {
                             // check acc.no
@@ -2062,9 +2068,8 @@ namespace TraderVersion.GUI.Transaction.Order
 
                 var csv = csvHeader + csvData;
                 saveFileDialog1.Filter = "CSV Files (*.csv)|*.csv";
-                saveFileDialog1.ShowDialog();
-                // An empty file name means the save dialog was cancelled, and nothing is written.
-                if (!(saveFileDialog1.FileName == ""))
+                // Nothing is written unless the save dialog returns OK with a file name.
+                if (saveFileDialog1.ShowDialog() == DialogResult.OK && !(saveFileDialog1.FileName == ""))
                 {
                     System.IO.File.WriteAllText(saveFileDialog1.FileName, csv);
                     MessageBox.Show("File exported sucesfully.");
