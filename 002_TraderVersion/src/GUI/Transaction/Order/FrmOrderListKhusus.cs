@@ -269,13 +269,12 @@ namespace TraderVersion.GUI.Transaction.Order {
 
                 lock(listDataFilter) {
                     // Orders that pass the filter are queued as received. An order that fails it
-                    // is queued as a synthetic DELETE carrying only its order ID, and only when
-                    // the grid already holds a row with that key. Otherwise nothing is queued.
+                    // is queued as a synthetic DELETE carrying only its order ID. UpdateGrid
+                    // ignores it when the grid holds no row with that key.
                     if (Filter.ApplyFilterOrderList(orderList, FilterGrid)) {
                         listDataFilter.Add(orderList);
                         hasDataToWrite = true;
 					} else { // remove from grid
-                        if (gridOrderList.Rows.KeyExists(orderList.GetFieldData().GetOrderID())) {
                             // set delete response
                             OrderListRespond deleteOrder = new OrderListRespond();
                             deleteOrder.SetResponseType(TransactionMessage.ResponseFlagType.DELETE);
@@ -285,7 +284,6 @@ namespace TraderVersion.GUI.Transaction.Order {
 
                             listDataFilter.Add(deleteOrder);
                             hasDataToWrite = true;
-						}
 					}
 				}
             }
@@ -327,7 +325,9 @@ namespace TraderVersion.GUI.Transaction.Order {
 			switch(data.GetResponseType()) {
 				case TransactionMessage.ResponseFlagType.DELETE:
 					int DeleteRowIndex = GetOrderListIndex(data.GetFieldData().GetOrderID());
-					gridOrderList.Rows.RemoveAt(DeleteRowIndex);
+					if(DeleteRowIndex >= 0) {
+						gridOrderList.Rows.RemoveAt(DeleteRowIndex);
+					}
 					break;
 				case TransactionMessage.ResponseFlagType.INSERT:
 					UpdateData(data);
@@ -689,10 +689,10 @@ namespace TraderVersion.GUI.Transaction.Order {
 				if (gridOrderList.Rows[i].Cells["Check"].Value != null) {
 					if (Convert.ToBoolean(gridOrderList.Rows[i].Cells["Check"].Value)) {
 						selectedRow.Add(gridOrderList.Rows[i]);
-					} else if (gridOrderList.Rows[i].Index == gridOrderList.CurRow.Index) {
+					} else if (gridOrderList.CurRow != null && gridOrderList.Rows[i].Index == gridOrderList.CurRow.Index) {
 						selectedRow.Add(gridOrderList.Rows[i]);
 					}
-				} else if (gridOrderList.Rows[i].Index == gridOrderList.CurRow.Index) {
+				} else if (gridOrderList.CurRow != null && gridOrderList.Rows[i].Index == gridOrderList.CurRow.Index) {
 					selectedRow.Add(gridOrderList.Rows[i]);
 				}
 			}
@@ -1228,7 +1228,7 @@ namespace TraderVersion.GUI.Transaction.Order {
 							ConfirmationMsg = ConfirmationMsg + "Board \t\t : " + orderData.GetBoardCode() + Environment.NewLine;
 							// Old quantity is shown in lots as shares divided by shares per lot,
 							// to match the new quantity, which is entered in lots.
-							ConfirmationMsg = ConfirmationMsg + "Quantity \t\t : " + ((orderData.GetQtyShares() / orderData.GetSharePerLot())).ToString("N0") + " Lot" + Environment.NewLine;
+							ConfirmationMsg = ConfirmationMsg + "Quantity \t\t : " + ((orderData.GetSharePerLot() != 0 ? orderData.GetQtyShares() / orderData.GetSharePerLot() : 0)).ToString("N0") + " Lot" + Environment.NewLine;
 							ConfirmationMsg = ConfirmationMsg + "Price \t\t : " + (orderData.GetPrice()).ToString("N0") + "" + Environment.NewLine;
                             ConfirmationMsg = ConfirmationMsg + "Client \t\t : " + orderData.GetClientUsername() + "" + Environment.NewLine;
                             ConfirmationMsg = ConfirmationMsg + "User Account  \t : (" + orderData.GetUserAccountID() + ") " + StringUtil.CastToString(selectedRow.Cells["ClientAccountName"].Value) + Environment.NewLine;
@@ -1709,10 +1709,10 @@ namespace TraderVersion.GUI.Transaction.Order {
                     string csvData = headers + rows;
 
                     saveFileDialog1.Filter = "CSV Files (*.csv)|*.csv";
-                    saveFileDialog1.ShowDialog();
+                    DialogResult saveResult = saveFileDialog1.ShowDialog();
 
                     // An empty file name means nothing is written.
-                    if (saveFileDialog1.FileName != "") {
+                    if (saveResult == DialogResult.OK && saveFileDialog1.FileName != "") {
                         System.IO.File.WriteAllText(saveFileDialog1.FileName, csvData);
                         MessageBox.Show("File exported sucesfully.");
                     }
