@@ -434,6 +434,7 @@ namespace TraderVersion.GUI.Transaction.Order
                     ChangeCheckedAllRow(false);
                 else
                     ChangeCheckedAllRow(true);
+                UpdateLabelCheckedCount();
                 return true;
             }
             else if (keyData == (Keys.Alt | Keys.S))
