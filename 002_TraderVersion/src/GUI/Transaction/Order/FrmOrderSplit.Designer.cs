@@ -83,7 +83,7 @@ namespace TraderVersion.GUI.Transaction.Order
             // 
             // iGCellStyleDesign2
             // 
-            this.iGCellStyleDesign2.ImageAlign = EvteRio.Windows.iGridLib.iGContentAlignment.MiddleRight;
+            this.iGCellStyleDesign2.TextAlign = EvteRio.Windows.iGridLib.iGContentAlignment.MiddleRight;
             // 
             // iGCellStyleDesign3
             // 
