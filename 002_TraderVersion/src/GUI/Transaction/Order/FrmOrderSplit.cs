@@ -182,11 +182,12 @@ namespace TraderVersion.GUI.Transaction.Order
                 // calculate how many account beloved to an user, to be initialize split qty source account with Qty Done
                 for (int i = 0; i < lstMemberAccount.Count; ++i)
                 {
+                    qtySharesDone = 0; qtyLotDone = 0;
                     if (lstMemberAccount[i] != null && lstMemberAccount[i].GetUserAccountid() == obj.GetFieldData().GetUserAccountID())
                     {
                         qtySharesDone = obj.GetFieldData().GetQtySharesTradeDone();
                         
-                        qtyLotDone = obj.GetFieldData().GetQtySharesTradeDone() / obj.GetFieldData().GetSharePerLot();
+                        qtyLotDone = obj.GetFieldData().GetQtySharesTradeDone() / (obj.GetFieldData().GetSharePerLot() > 0 ? obj.GetFieldData().GetSharePerLot() : 1);
                     }
 
                     iGRow row = gridSplitOrder.Rows.Add();
@@ -236,6 +237,7 @@ namespace TraderVersion.GUI.Transaction.Order
                 // calculate how many account beloved to an user, to be initialize split qty source account with Qty Done
                 for (int i = 0; i < lstMemberAccount.Count; ++i)
                 {
+                    qtySharesDone = 0; qtyLotDone = 0;
                     #region init to 1 loop, set it from first account doesn't play with default zero value
 
                     if (lstMemberAccount[i] != null && lstMemberAccount[i].GetUserAccountid() == obj.GetFieldData().GetUserAccountID())
@@ -244,7 +246,7 @@ namespace TraderVersion.GUI.Transaction.Order
 
                         // The same lot division as above: for example, 2,550 total shares at 100
                         // per lot shows 25 lots.
-                        qtyLotDone = totalQtyDoneToSplit / obj.GetFieldData().GetSharePerLot();
+                        qtyLotDone = totalQtyDoneToSplit / (obj.GetFieldData().GetSharePerLot() > 0 ? obj.GetFieldData().GetSharePerLot() : 1);
                     }
 
                     #endregion
@@ -297,9 +299,9 @@ namespace TraderVersion.GUI.Transaction.Order
             gridSplitOrder.Cols["QtyLot"].CellStyle.CustomEditor = new NumericUpDownPriceCellEditor();
             gridSplitOrder.Cols["QtyShares"].CellStyle.CustomEditor = new NumericUpDownPriceCellEditor();
 
-            foreach (iGCol col in gridSplitOrder.Cols) { col.CellStyle.ReadOnly = iGBool.False; }
-            gridSplitOrder.Cols["QtyLot"].CellStyle.ReadOnly = iGBool.True;
-            gridSplitOrder.Cols["QtyShares"].CellStyle.ReadOnly = iGBool.True;
+            foreach (iGCol col in gridSplitOrder.Cols) { col.CellStyle.ReadOnly = iGBool.True; }
+            gridSplitOrder.Cols["QtyLot"].CellStyle.ReadOnly = iGBool.False;
+            gridSplitOrder.Cols["QtyShares"].CellStyle.ReadOnly = iGBool.False;
 
             // Initialization only qty lot or shares depended on Board Code
             var objOrder = ordlSplit;
@@ -486,7 +488,8 @@ namespace TraderVersion.GUI.Transaction.Order
                 e.Result = iGEditResult.Override;
                 // Integer division drops any remainder. For example, 2,550 shares at 100 shares
                 // per lot shows 25 lots, while the shares column keeps 2,550 for the total.
-                row.Cells["QtyLot"].Value = StringUtil.ToLong(StringUtil.CastToString(e.NewValue)) / objOrder.GetFieldData().GetSharePerLot();
+                row.Cells["QtyLot"].Value = StringUtil.ToLong(StringUtil.CastToString(e.NewValue)) / (objOrder.GetFieldData().GetSharePerLot() > 0 ? objOrder.GetFieldData().GetSharePerLot() : 1);
+                row.Cells["QtyShares"].Value = StringUtil.ToLong(StringUtil.CastToString(e.NewValue));
             }
             
             // Calculate sum of Qty Shares into and view to text box Qty Split
@@ -576,13 +579,14 @@ namespace TraderVersion.GUI.Transaction.Order
 
                 string msgData = msg.MsgToString();
 
-                // Exceptions are caught below and written to the console, so the Close in
-                // btnExecute_Click runs whether or not the write succeeded.
+                // Exceptions are caught below, written to the console and shown to the user, and the
+                // Close in btnExecute_Click runs whether or not the write succeeded.
                 TransactionConnection.Instance.WriteSocketData(msgData);
             }
             catch (System.Exception exc)
             {
                 System.Console.WriteLine(exc.Message);
+                MessageBox.Show("Split request failed: " + exc.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
@@ -593,6 +597,15 @@ namespace TraderVersion.GUI.Transaction.Order
         {
             try
             {
+                // The target account is the split grid row holding a positive quantity.
+                string accTargetID = "";
+                for (int r = 0; r < gridSplitOrder.Rows.Count; ++r)
+                {
+                    iGRow rowGrid = gridSplitOrder.Rows[r];
+                    if (StringUtil.ToLong(StringUtil.CastToString(rowGrid.Cells["QtyShares"].Value)) > 0)
+                        accTargetID = StringUtil.CastToString(rowGrid.Cells["ClientAccID"].Value);
+                }
+
                 // One request is sent per order, each carrying that order's whole done quantity in
                 // slot 1.
                 for (int i = 0; i < lstOrdlSplit.Count; ++i)
@@ -608,7 +621,7 @@ namespace TraderVersion.GUI.Transaction.Order
                     fld.eSplitRequestType = OrderMatchSplitRequestField.ESplitRequestType.ClientAccount;
                     fld.OrderID = obj.GetFieldData().GetOrderID();
                     // Write Data Target Account
-                    fld.ClientAcc1 = obj.GetFieldData().GetUserAccountID();
+                    fld.ClientAcc1 = accTargetID;
                     fld.QtyShares1 = obj.GetFieldData().GetQtySharesTradeDone();
                     // Slots 2 and 3 are sent empty with zero quantity.
                     fld.ClientAcc2 = "";
@@ -627,8 +640,9 @@ namespace TraderVersion.GUI.Transaction.Order
             catch (System.Exception exc)
             {
                 // A failure stops the loop, so the orders after the failing one are not sent, and
-                // the error goes only to the console.
+                // the error goes to the console and is shown to the user.
                 System.Console.WriteLine(exc.Message);
+                MessageBox.Show("Split request failed, the remaining order(s) were not sent: " + exc.Message, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
         }
 
