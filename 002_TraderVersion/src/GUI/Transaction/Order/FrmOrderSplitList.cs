@@ -163,17 +163,16 @@ namespace TraderVersion.GUI.Transaction.Order
                 {
                     row = gridSplit.Rows[obj.GetFieldData().SplitID];
                     gridSplit.Rows.RemoveAt(row.Index);
+                }
 
-                    // The order row is removed along with its split only when the split row was
-                    // found here. A Delete for a split not on screen leaves the upper grid
-                    // untouched.
+                    // The order row is removed along with its split, whether or not the split
+                    // row is shown here.
                     if(gridOriOrder.Rows.KeyExists(obj.GetFieldData().OrderID))
                     {
 
                         row = gridOriOrder.Rows[obj.GetFieldData().OrderID];
                         gridOriOrder.Rows.RemoveAt(row.Index);
                     }
-                }
             }
             else
             {
@@ -241,9 +240,11 @@ namespace TraderVersion.GUI.Transaction.Order
             {
                 OrderListRespond obj = (OrderListRespond)data;
 
-                // Uses the same split test as RefreshSplitList. A matching order message rebuilds
-                // the whole upper grid rather than updating one row.
-                if (obj.GetFieldData().GetSplitQty() > 0 && !string.IsNullOrEmpty( obj.GetFieldData().GetUserSplit()))
+                // Uses the same split test as RefreshSplitList. A matching order message, or one
+                // about an order already shown, rebuilds the whole upper grid rather than updating
+                // one row.
+                if ((obj.GetFieldData().GetSplitQty() > 0 && !string.IsNullOrEmpty( obj.GetFieldData().GetUserSplit()))
+                    || gridOriOrder.Rows.KeyExists(obj.GetFieldData().GetOrderID()))
                 {
 
                     DelRefreshSplit();
@@ -284,7 +285,8 @@ namespace TraderVersion.GUI.Transaction.Order
         /// <summary>
         /// Builds a split-list request for one order, stores its fresh reference in lstRefMessage,
         /// and writes it to the transaction connection. Any exception is printed to the console and
-        /// not rethrown, so the split grid simply stays empty.
+        /// not rethrown, so the split grid simply stays empty, and the remembered order is cleared
+        /// so that clicking it again sends a new request.
         /// </summary>
         private void SendSplitListRequest(string clientID,string orderID)
         {
@@ -309,6 +311,7 @@ namespace TraderVersion.GUI.Transaction.Order
             }
             catch (Exception Ex)
             {
+                slOrderID = null;
                 Console.WriteLine(Ex.Message);
             }
         }
