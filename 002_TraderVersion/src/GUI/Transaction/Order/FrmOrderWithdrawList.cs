@@ -72,10 +72,10 @@ namespace TraderVersion.GUI.Transaction.Order
             
             foreach (EvteRio.Windows.iGridLib.iGCol col in this.gridOrderList.Cols)
             {
-                col.CellStyle.ReadOnly = EvteRio.Windows.iGridLib.iGBool.False;
+                col.CellStyle.ReadOnly = EvteRio.Windows.iGridLib.iGBool.True;
             }
-            // Check is set after the loop so it stays the one read-only column.
-            this.gridOrderList.Cols["Check"].CellStyle.ReadOnly = EvteRio.Windows.iGridLib.iGBool.True;
+            // Check is set after the loop so it stays the one editable column.
+            this.gridOrderList.Cols["Check"].CellStyle.ReadOnly = EvteRio.Windows.iGridLib.iGBool.False;
 
         }
 
@@ -127,6 +127,7 @@ namespace TraderVersion.GUI.Transaction.Order
                 }
 
             }
+            this.UpdateLabelCheckedCount();
         }
 
         public void ClearGrid()
@@ -224,6 +225,10 @@ namespace TraderVersion.GUI.Transaction.Order
             }
             catch (Exception ex)
             {
+                if (string.IsNullOrEmpty(updateRow.Key))
+                {
+                    this.gridOrderList.Rows.RemoveAt(updateRow.Index);
+                }
                 Console.WriteLine(ex.Message);
             }
         }
@@ -406,6 +411,7 @@ namespace TraderVersion.GUI.Transaction.Order
                 {
                     this.ChangeCheckedAllRow(true);
                 }
+                this.UpdateLabelCheckedCount();
                 return true;
             }
             else if (keyData == (Keys.W | Keys.Alt))
