@@ -137,7 +137,15 @@ namespace TraderVersion.GUI.Transaction.Portfolio
                 // batch.
                 if (response.GetFieldData().GetMsgCommandID() == "clps" && response.GetFieldData().GetIdentityFlag() == TsListIdentityField.EIdentityFlag.EOD)
                 {
-                    this.helperBGWorker.RunWorkerAsync();
+                    if (this.helperBGWorker.IsBusy)
+                    {
+                        if (!isDisposed)
+                            this.BeginInvoke(new DelClientPositionList(UpdateList));
+                    }
+                    else
+                    {
+                        this.helperBGWorker.RunWorkerAsync();
+                    }
                 }
             }
         }
@@ -229,7 +237,6 @@ namespace TraderVersion.GUI.Transaction.Portfolio
             // This call replaces lastMessageRef, so replies to the previous request no longer pass
             // the filter in OnMessage.
             string message = TransMessageWrapper.GetClientPositionRequestMessage(ref this.lastMessageRef, ConvertAccountType(cboAccountType.Text), "R", "> " + numRatioLq.Value.ToString());
-            TransactionConnection.Instance.WriteSocketData(message);
 
             // Buffered and displayed rows from the old request are discarded, so the grid shows
             // only the new result.
@@ -238,6 +245,7 @@ namespace TraderVersion.GUI.Transaction.Portfolio
                 listClientAccPos.Clear();
             }
             gridClientPosition.Rows.Clear();
+            TransactionConnection.Instance.WriteSocketData(message);
         }
 
         private void FrmClientPosition_SizeChanged(object sender, EventArgs e)
