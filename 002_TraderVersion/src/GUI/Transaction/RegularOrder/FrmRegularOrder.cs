@@ -296,6 +296,7 @@ namespace TraderVersion.GUI.Transaction.RegularOrder
             catch (Exception ex)
             {
                 Console.WriteLine(ex.Message);
+                MessageBox.Show(ex.Message, "Error");
             }
         }
 
@@ -313,6 +314,8 @@ namespace TraderVersion.GUI.Transaction.RegularOrder
             cboStock.Focus();
 
             ClearBidOffer();
+            zStockOld = "";
+            zMTypeOld = "";
         }
 
         /// <summary>
