@@ -421,7 +421,7 @@ namespace TraderVersion.GUI.Transaction.RegularOrder
 
         /// <summary>
         /// After a successful send, the rule order list opens and this form closes. If sending
-        /// throws, the error goes only to the console and the form stays open.
+        /// throws, the error is shown in a message box and the form stays open.
         /// </summary>
         private void btnOK_Click(object sender, EventArgs e)
         {
@@ -436,6 +436,7 @@ namespace TraderVersion.GUI.Transaction.RegularOrder
             catch (Exception err)
             {
                 Console.WriteLine(err.Message);
+                MessageBox.Show(err.Message, "Error");
             }
         }
 
