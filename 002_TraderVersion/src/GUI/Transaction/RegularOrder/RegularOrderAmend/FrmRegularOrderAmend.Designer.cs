@@ -173,6 +173,7 @@ namespace TraderVersion.GUI.Transaction.RegularOrder.RegularOrderAmend
             catch (Exception ex)
             {
                 System.Console.WriteLine(ex.Message);
+                System.Windows.Forms.MessageBox.Show(ex.Message, "Error", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
             }
         }
 
