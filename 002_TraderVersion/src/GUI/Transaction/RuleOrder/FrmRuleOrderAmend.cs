@@ -961,6 +961,8 @@ namespace TraderVersion.GUI.Transaction.RuleOrder
 
                     FillTradingLimitAndOverLimit(null);
 
+                    ProcessRequestPortfolioInfoStock();
+
                     clientAccIDOld = clientAccIDNew;
                     clientIDOld = clientIDNew;
                 }
