@@ -104,6 +104,7 @@ namespace TraderVersion.GUI.Transaction.RuleOrder
             // Refreshing the exec-user list above reset its selection to -1, so the current user
             // is selected again here to match the checked Executed box.
             cboExecUser.SelectedValue = UserData.Instance.GetUserName();
+            FillFilterData();
         }
 
         /// <summary>
