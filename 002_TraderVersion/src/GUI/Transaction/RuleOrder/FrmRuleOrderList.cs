@@ -201,7 +201,7 @@ namespace TraderVersion.GUI.Transaction.RuleOrder {
                         hasDataToWrite = true;
                     }else
                     {
-                        if (gridRuleOrderList.Rows.KeyExists(result.GetFieldData().GetOrderRuleID()))
+                        if (GetRuleOrderListIndex(result.GetFieldData().GetOrderRuleID()) >= 0)
                         {
                             // result is the same object already stored in OrderRuleListData, so
                             // the cached entry's response type becomes DELETE as well.
@@ -406,7 +406,7 @@ namespace TraderVersion.GUI.Transaction.RuleOrder {
                     }
                     else 
                     {
-                        if (gridRuleOrderList.Rows[i].Index == gridRuleOrderList.CurRow.Index)
+                        if (gridRuleOrderList.CurRow != null && gridRuleOrderList.Rows[i].Index == gridRuleOrderList.CurRow.Index)
                         {
                             data.Add(gridRuleOrderList.Rows[i].Cells["id"].Value.ToString());
                         }
@@ -414,7 +414,7 @@ namespace TraderVersion.GUI.Transaction.RuleOrder {
                 }
                 else 
                 {
-                    if (gridRuleOrderList.Rows[i].Index == gridRuleOrderList.CurRow.Index)
+                    if (gridRuleOrderList.CurRow != null && gridRuleOrderList.Rows[i].Index == gridRuleOrderList.CurRow.Index)
                     {
                         data.Add(gridRuleOrderList.Rows[i].Cells["id"].Value.ToString());
                     }
@@ -654,14 +654,15 @@ namespace TraderVersion.GUI.Transaction.RuleOrder {
                 if (gridRuleOrderList.SelectedRows[0].Cells["id"].Value != null)
                 {
                     string orderId = gridRuleOrderList.SelectedRows[0].Cells["id"].Value.ToString();
+                    RuleOrderListRespond buffer;
                     lock (OrderRuleListData)
                     {
-                        RuleOrderListRespond buffer;
-                        if (OrderRuleListData.TryGetValue(orderId, out buffer) && buffer != null)
-                        {
-                            FrmRuleOrderAmend frm = new FrmRuleOrderAmend(this, buffer.GetFieldData().GetSide(), buffer);
-                            frm.ShowDialog(mdiParent);
-                        }
+                        OrderRuleListData.TryGetValue(orderId, out buffer);
+                    }
+                    if (buffer != null)
+                    {
+                        FrmRuleOrderAmend frm = new FrmRuleOrderAmend(this, buffer.GetFieldData().GetSide(), buffer);
+                        frm.ShowDialog(mdiParent);
                     }
                 }
             }
