@@ -86,13 +86,13 @@ namespace TraderVersion.GUI.Transaction.RuleOrder
             gridRuleOrderList.Cols["Price"].CellStyle = cStylePrice;
             gridRuleOrderList.Cols["QtyLot"].CellStyle = cStylePrice;
 
-            // Marks every column style editable first; the next statement then overrides this for
+            // Marks every column style read-only first; the next statement then makes editable
             // column 0, which the designer makes the Check column.
             foreach (iGCol col in gridRuleOrderList.Cols)
             {
-                col.CellStyle.ReadOnly = iGBool.False;
+                col.CellStyle.ReadOnly = iGBool.True;
             }
-            gridRuleOrderList.Cols[0].CellStyle.ReadOnly = iGBool.True;
+            gridRuleOrderList.Cols[0].CellStyle.ReadOnly = iGBool.False;
         }
 
         /// <summary>
@@ -121,6 +121,7 @@ namespace TraderVersion.GUI.Transaction.RuleOrder
                 else
                 {
                     row = gridRuleOrderList.Rows.Add();
+                    row.Key = data.GetFieldData().GetOrderRuleID();
                 }
 
                 // chkAll starts checked in the designer, so by default every loaded row arrives
@@ -168,6 +169,7 @@ namespace TraderVersion.GUI.Transaction.RuleOrder
             {
                 gridRuleOrderList.Rows[i].Cells["Check"].Value = check;
             }
+            UpdateLabelCheckedCount();
         }
 
         /// <summary>
