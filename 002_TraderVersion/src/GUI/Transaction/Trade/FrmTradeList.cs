@@ -290,8 +290,8 @@ namespace TraderVersion.GUI.Transaction.Trade
         {
             List<TradeListRespond> list;
             // The queue is copied and emptied under the lock, then applied to the grid outside it,
-            // so the socket thread is never held up by grid work. If an exception stops the batch,
-            // the rest of that batch is not retried, because it has already left the queue.
+            // so the socket thread is never held up by grid work. A message that throws is skipped,
+            // and the rest of the batch is still applied, because it has already left the queue.
             lock (listDataFilter)
             {
                 hasDataToWrite = false;
@@ -305,7 +305,16 @@ namespace TraderVersion.GUI.Transaction.Trade
                 if (list.Count > 0)
                 {
                     for (i = 0; i < list.Count; i++)
-                        UpdateGrid(list[i]);
+                    {
+                        try
+                        {
+                            UpdateGrid(list[i]);
+                        }
+                        catch (Exception ex)
+                        {
+                            Console.WriteLine(ex.Message.ToString());
+                        }
+                    }
                 }
 
                 // Scrolling runs after the batch is applied, so the newest appended rows are in
@@ -407,6 +416,11 @@ namespace TraderVersion.GUI.Transaction.Trade
 
             List<TradeListRespond> tempList;
             List<TradeListRespond> filterTemp = new List<TradeListRespond>();
+
+            lock (listDataFilter)
+            {
+                listDataFilter.Clear();
+            }
 
             lock (allData)
             {
