@@ -159,13 +159,14 @@ namespace TraderVersion.GUI.Transaction.Trade
                 this.cboClient.DisplayMember = "UserName";
                 this.cboClient.ValueMember = "UserID";
                 // Binding the data source selects a row by itself, so the next line clears it to
-                // start with no client chosen. Any exception here is swallowed and leaves the
-                // combo as it was.
+                // start with no client chosen. Any exception here is shown to the user and leaves
+                // the combo as it was.
                 this.cboClient.DataSource = UserMemberTable.Instance.GetActiveClientTable();
                 cboClient.SelectedIndex = -1;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -554,6 +555,7 @@ namespace TraderVersion.GUI.Transaction.Trade
             iGPrintManager1.DocumentHeader.LeftSection.Font = new Font("Arial", 12);
             PaperSize ps = new PaperSize();
             ps.RawKind = (int)PaperKind.A4;
+            iGPrintManager1.Document.DefaultPageSettings.PaperSize = ps;
             // Margins are in hundredths of an inch: 0.75 inch left and right, 0.5 inch top and
             // bottom, on a landscape page.
             iGPrintManager1.Document.DefaultPageSettings.Margins = new Margins(75, 75, 50, 50);
