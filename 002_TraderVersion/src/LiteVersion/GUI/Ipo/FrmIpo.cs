@@ -42,7 +42,9 @@ namespace LiteVersion.GUI.Ipo {
         private void requestFormList() {
             // Old entries and rows are cleared before the request is sent, so responses to this
             // request are not wiped.
-            ilrData.Clear();
+            lock (ilrData) {
+                ilrData.Clear();
+            }
             gridIpoList.Rows.Clear();
             IpoListRequest syrMsg = new IpoListRequest();
             syrMsg.SetMsgRef(AppUtil.GenerateNumber());
@@ -64,10 +66,12 @@ namespace LiteVersion.GUI.Ipo {
                 JObject j = JObject.Parse(qr.GetData());
                 // Responses are keyed by issuer code, so a later response for the same code
                 // replaces the earlier one and the grid keeps one row per code.
-                ilrData[j["code"] + ""] = syr;
-                // The grid is not touched here; this flag asks the next tmrDraw tick to redraw
-                // from ilrData.
-                hasdata = true;
+                lock (ilrData) {
+                    ilrData[j["code"] + ""] = syr;
+                    // The grid is not touched here; this flag asks the next tmrDraw tick to redraw
+                    // from ilrData.
+                    hasdata = true;
+                }
             } else if (data.GetType() == typeof(IpoDetailRespond)) {
                 idr = (IpoDetailRespond)data;
             }
@@ -90,6 +94,7 @@ namespace LiteVersion.GUI.Ipo {
                     // Works on a copy of the values, so the loop sees the entries present at this
                     // moment.
                     listTemp = ilrData.Values.ToList();
+                    hasdata = false;
                 }
                 for (int i = 0; i < listTemp.Count; i++) {
                     bool weHaveData = false;
@@ -125,7 +130,6 @@ namespace LiteVersion.GUI.Ipo {
                         UpdateData(listTemp[i]);
                     }
                 }
-                hasdata = false;
             }
         }
 
@@ -255,6 +259,7 @@ namespace LiteVersion.GUI.Ipo {
         private delegate void ControlFillIpoDetail(IpoDetailRespond idrRespond);
 
         private void FrmIpo_FormClosed(object sender, FormClosedEventArgs e) {
+            SocketEvent.Instance.RemoveEventListener(SocketConnType.TRANSACTION, this);
         }
 
         /// <summary>
@@ -278,7 +283,8 @@ namespace LiteVersion.GUI.Ipo {
                 // code used in ilrData.
                 if (gridIpoList.SelectedCells.Grid.CurCell.ColKey == "Buy" && gridIpoList.SelectedCells.Grid.CurCell.Value == "Buy") {
                     string code = gridIpoList.SelectedCells.Grid.CurCell.RowKey;
-                    IpoListRespond ilr = ilrData[code];
+                    IpoListRespond ilr;
+                    ilrData.TryGetValue(code, out ilr);
                     if (ilr != null) {
                         ((FrmMain)mdiParent).OpenIpoNewOrder_Toolbar(ilr);
                     } else {
@@ -287,7 +293,8 @@ namespace LiteVersion.GUI.Ipo {
                 }
                 if (gridIpoList.SelectedCells.Grid.CurCell.ColKey == "Detail") {
                     string code = gridIpoList.SelectedCells.Grid.CurCell.RowKey;
-                    IpoListRespond ilr = ilrData[code];
+                    IpoListRespond ilr;
+                    ilrData.TryGetValue(code, out ilr);
                     if (ilr != null) {
                         ((FrmMain)mdiParent).OpenIpoDetail_Toolbar(ilr);
                     } else {
