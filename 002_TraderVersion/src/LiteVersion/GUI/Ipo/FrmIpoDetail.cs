@@ -35,7 +35,7 @@ namespace LiteVersion.GUI.Ipo
         }
 
         private void PrepareForm(IpoListRespond idr) {
-            // Any parse or lookup failure is swallowed and the form still opens.
+            // Any parse or lookup failure is reported, the labels are cleared and the form still opens.
             try
             {
                 var data = idr.GetFieldData().GetData();
@@ -51,18 +51,17 @@ namespace LiteVersion.GUI.Ipo
                 lblWebsite.Text = StringUtil.CastToString(joBody["website"]);
 
                 // Participant admin is taken from the first underwriter entry. If "underwriters"
-                // is missing or empty this throws, and every label from here on keeps its designer
-                // sample text.
-                lblPartAdmin.Text = StringUtil.CastToString(joBody["underwriters"][0]["name"]);
+                // is missing or empty, the underwriter labels are left blank.
+                lblPartAdmin.Text = StringUtil.CastToString(joBody.SelectToken("underwriters[0].name"));
 
                 var npAdmin = (JArray)joBody["underwriters"];
 
-                lblUnderwriter.Text = StringUtil.CastToString(joBody["underwriters"][0]["name"]);
+                lblUnderwriter.Text = StringUtil.CastToString(joBody.SelectToken("underwriters[0].name"));
                 // Hidden unless a second underwriter exists; entries after the second are never
                 // shown.
                 lblUnderwriter2.Visible = false;
 
-                if (npAdmin.Count > 1)
+                if (npAdmin != null && npAdmin.Count > 1)
                 {
                     lblUnderwriter2.Visible = true;
                     lblUnderwriter2.Text = StringUtil.CastToString(joBody["underwriters"][1]["name"]);
@@ -72,7 +71,16 @@ namespace LiteVersion.GUI.Ipo
 
             }
             catch (Exception ex) { 
-            
+                lblEmiten.Text = string.Empty;
+                lblSector.Text = string.Empty;
+                lblSubSector.Text = string.Empty;
+                lblLineOfBusiness.Text = string.Empty;
+                lblWebsite.Text = string.Empty;
+                lblPartAdmin.Text = string.Empty;
+                lblUnderwriter.Text = string.Empty;
+                lblUnderwriter2.Visible = false;
+                lblProspectus.Text = string.Empty;
+                MessageBox.Show(ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
                 
             
