@@ -83,6 +83,8 @@ namespace LiteVersion.GUI.Ipo
                     {
                         if (OrderListData.ContainsKey(IpoOrderList.GetFieldData().GetRefID()))
                             OrderListData.Remove(IpoOrderList.GetFieldData().GetRefID());
+                        hasRemovedData = true;
+                        hasDataToWrite = true;
                     }
                     else
                     {
@@ -94,6 +96,7 @@ namespace LiteVersion.GUI.Ipo
                     // stage for the prospectus prompt.
                     if (IpoOrderList.GetFieldData().GetIsConfirmed() == 0 && IpoOrderList.GetFieldData().GetStageID() == 3 && IpoOrderList.GetFieldData().GetIntStatus() == 1)
                     {
+                        listProspectus.RemoveAll(o => o.GetFieldData().GetRefID() == IpoOrderList.GetFieldData().GetRefID());
                         listProspectus.Add(IpoOrderList);
                     }
                 }
@@ -310,6 +313,7 @@ namespace LiteVersion.GUI.Ipo
         }
 
         private bool hasDataToWrite = false;
+        private bool hasRemovedData = false;
         private void FillDataOrderList(bool withClear = false)
         {
             try
@@ -331,7 +335,8 @@ namespace LiteVersion.GUI.Ipo
                     r = OrderListData.Values.ToList();
                 }
                 for (int i = 0; i < r.Count; i++)
-                    UpdateData(r[i]);
+                    if (TraderVersion.Code.Utility.FilterIpo.ApplyFilterOrderList(r[i], FilterGrid))
+                        UpdateData(r[i]);
 
             }
             catch (Exception exception)
@@ -349,7 +354,9 @@ namespace LiteVersion.GUI.Ipo
         {
             if (hasDataToWrite)
             {
-                FillDataOrderList(false);
+                bool clear = hasRemovedData;
+                hasRemovedData = false;
+                FillDataOrderList(clear);
             }
         }
 
@@ -514,7 +521,10 @@ namespace LiteVersion.GUI.Ipo
             {
                 string key = row.Key;
                 IpoOrderListRespond ormOLR;
-                OrderListData.TryGetValue(key, out ormOLR);
+                lock (OrderListData)
+                {
+                    OrderListData.TryGetValue(key, out ormOLR);
+                }
                 if (ormOLR != null)
                 {
                     // Only orders with status 1 (OPEN) can be amended.
@@ -539,7 +549,10 @@ namespace LiteVersion.GUI.Ipo
             {
                 string key = row.Key;
                 IpoOrderListRespond ormOLR;
-                OrderListData.TryGetValue(key, out ormOLR);
+                lock (OrderListData)
+                {
+                    OrderListData.TryGetValue(key, out ormOLR);
+                }
                 if (ormOLR == null)
                     return;
 
@@ -602,7 +615,10 @@ namespace LiteVersion.GUI.Ipo
             {
                 string key = row.Key;
                 IpoOrderListRespond ormOLR;
-                OrderListData.TryGetValue(key, out ormOLR);
+                lock (OrderListData)
+                {
+                    OrderListData.TryGetValue(key, out ormOLR);
+                }
                 if (ormOLR == null)
                     return;
 
