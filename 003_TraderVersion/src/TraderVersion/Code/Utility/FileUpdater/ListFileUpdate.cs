@@ -156,7 +156,7 @@ namespace TraderVersion.Code.Utility.FileUpdater
                 }
                 if (Lines.Length > 4)
                 {
-                    string[] splits = Lines[3].Split(new char[] { ':' });
+                    string[] splits = Lines[3].Split(new char[] { ':' }, 2);
                     if (splits.Length == 2)
                     {
                         this.UpdatePath = splits[1].Trim();
