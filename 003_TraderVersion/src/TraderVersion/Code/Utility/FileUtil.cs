@@ -276,11 +276,22 @@ namespace TraderVersion.Code.Utility
 			bool result;
 			try
 			{
-				new TcpClient
+				using (TcpClient tcpClient = new TcpClient
 				{
 					SendTimeout = timeOut * 1000
-				}.Connect(strIpAddress, port);
-				result = true;
+				})
+				{
+					IAsyncResult asyncResult = tcpClient.BeginConnect(strIpAddress, port, null, null);
+					if (!asyncResult.AsyncWaitHandle.WaitOne(timeOut * 1000))
+					{
+						result = false;
+					}
+					else
+					{
+						tcpClient.EndConnect(asyncResult);
+						result = true;
+					}
+				}
 			}
 			catch (Exception)
 			{
