@@ -131,7 +131,10 @@ namespace Transfers
         {
             if (_protocol == TransferProtocol.Sftp)
             {
-                GetSftpClient().WriteAllBytes(path, data);
+                using (MemoryStream memory = new MemoryStream(data))
+                {
+                    GetSftpClient().UploadFile(memory, path, true);
+                }
                 return;
             }
             CreateRequest(path, WebRequestMethods.Ftp.UploadFile);
