@@ -124,7 +124,10 @@ namespace TraderVersion.Code.Connectivity.MarketInfo
 
                 Console.WriteLine(ServerIP + "=" + ServerPort);
 
-                OpenStream();
+                if (!OpenStream())
+                {
+                    return false;
+                }
             }
             catch (Exception ex)
             {
