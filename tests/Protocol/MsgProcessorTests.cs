@@ -66,6 +66,15 @@ namespace Tests.Protocol
             Assert.Equal(500, order.GetFieldData().GetQtyShares());
         }
 
+        [Fact]
+        public void ClientNoticeKeepsAFractionalMarketValue()
+        {
+            ClientNotificationRespond notice = Assert.IsType<ClientNotificationRespond>(
+                new MsgProcessor().DefineMessageTrans("0|2|clnf|U001|i|2" + Inner + "A01" + Inter + "9" + Inner + "1500.5"));
+
+            Assert.Equal(1500.5, notice.GetFieldData().MarketValue);
+        }
+
         [Theory]
         [InlineData("i", TransactionMessage.ResponseFlagType.INSERT)]
         [InlineData("u", TransactionMessage.ResponseFlagType.UPDATE)]
