@@ -56,6 +56,7 @@ namespace TraderVersion.GUI.Order.OfferOrder
         //Frame View (Java Style)
         private ArrayList frameViewOfferOrder = new ArrayList();
         private int frameViewOfferOrderCurrentRow;
+        private readonly object frameViewLock = new object();
         
         //event update view
         private bool bHasNewFrameViewData;
@@ -138,7 +139,8 @@ namespace TraderVersion.GUI.Order.OfferOrder
             if (data.GetType() == typeof(OfferOrderRespond))
             {
                 OfferOrderRespond odo = (OfferOrderRespond)data;
-                 PutIntoFrameViewOfferOrder(odo);
+                lock (frameViewLock)
+                    PutIntoFrameViewOfferOrder(odo);
             }
         }
 
@@ -266,7 +268,8 @@ namespace TraderVersion.GUI.Order.OfferOrder
             {
                 // This runs even if resizing the rows threw, so the slot count follows the row
                 // count.
-                ReallocateFrameViewOfferOrder();
+                lock (frameViewLock)
+                    ReallocateFrameViewOfferOrder();
              }
             catch (Exception )
             {
@@ -293,10 +296,15 @@ namespace TraderVersion.GUI.Order.OfferOrder
             try
             {
                 int rowIndex=0;
-                int nCurrentRowIndex = GetCurrentRowIndexFrameViewOfferOrder();
-                // This shallow copy fixes the slot list for this pass. Orders stored during the
-                // pass are drawn on a later tick.
-                var tmpRows = (ArrayList)frameViewOfferOrder.Clone();
+                int nCurrentRowIndex;
+                ArrayList tmpRows;
+                lock (frameViewLock)
+                {
+                    nCurrentRowIndex = GetCurrentRowIndexFrameViewOfferOrder();
+                    // This shallow copy fixes the slot list for this pass. Orders stored during the
+                    // pass are drawn on a later tick.
+                    tmpRows = (ArrayList)frameViewOfferOrder.Clone();
+                }
 
                 if (nCurrentRowIndex < 0 || tmpRows == null
                     || tmpRows.Count <= 0)
