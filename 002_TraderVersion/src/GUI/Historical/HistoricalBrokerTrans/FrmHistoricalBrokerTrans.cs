@@ -36,7 +36,7 @@ namespace TraderVersion.GUI.Historical.HistoricalBrokerTrans
         /// <summary>
         /// Raw historical responses for the current request, possibly several per stock.
         /// </summary>
-        private ArrayList lstHistBrokerTrans = new ArrayList();
+        private ArrayList lstHistBrokerTrans = ArrayList.Synchronized(new ArrayList());
         private ArrayList lstSumHistBrokerTrans = new ArrayList();
         /// <summary>
         /// Stock code to summed historical response. Live updates are added onto these values.
