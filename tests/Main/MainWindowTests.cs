@@ -127,5 +127,16 @@ namespace Tests.Main
             }
             s.Ui(() => f.Close());
         }
+
+        // Cancel on the exit question keeps the main window open and both sessions logged in.
+        [Fact]
+        public void CancelledExitKeepsTheSessions()
+        {
+            int sessions = s.Server.Sessions().Count;
+            s.UiPost(() => s.Main.Close());
+            s.Answer("Exit", "Cancel");
+            Assert.True(s.Ui(() => s.Main.Visible));
+            Assert.Equal(sessions, s.Server.Sessions().Count);
+        }
     }
 }
