@@ -124,8 +124,9 @@ namespace TraderVersion.GUI.Historical.HistoricalStock
 				// No stock is preselected, so opening the form sends no request.
 				cboStock.SelectedIndex = -1;
 			}
-			catch(Exception)
+			catch(Exception ex)
 			{
+				MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
