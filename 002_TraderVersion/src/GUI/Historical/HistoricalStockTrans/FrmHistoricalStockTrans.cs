@@ -642,7 +642,7 @@ namespace TraderVersion.GUI.Historical.HistoricalStockTrans
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
