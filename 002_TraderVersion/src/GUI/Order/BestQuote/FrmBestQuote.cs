@@ -412,8 +412,9 @@ namespace TraderVersion.GUI.Order.BestQuote
                 // If loading fails, the combo stays empty.
                 this.cboStock.SelectedIndex = -1;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
