@@ -594,6 +594,7 @@ namespace TraderVersion.GUI.Order.BidOffer
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
