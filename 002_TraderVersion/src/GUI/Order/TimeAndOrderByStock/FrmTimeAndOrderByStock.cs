@@ -326,7 +326,7 @@ namespace TraderVersion.GUI.Order.TimeAndOrderByStock
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
        
