@@ -206,8 +206,9 @@ namespace TraderVersion.GUI.Order.TradeDone
                 // one. A failure leaves the combo empty.
                 this.cboStock.SelectedIndex = -1;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
