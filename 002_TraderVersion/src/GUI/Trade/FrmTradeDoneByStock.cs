@@ -336,8 +336,9 @@ namespace TraderVersion.GUI.Trade
                 // the user picks one.
                 cboStock.SelectedIndex = -1;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
