@@ -149,7 +149,16 @@ namespace TraderVersion.GUI.Order.TimeOrderBid
                 {
                     DelTimeOrderByBidPrice dele = new DelTimeOrderByBidPrice(WriteTimeOrderByBidPrice);
                     // Invoke blocks the calling thread until the row is written on the UI thread.
-                    this.Invoke(dele, tobbp);
+                    try
+                    {
+                        this.Invoke(dele, tobbp);
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        // The window may be closing; the message is dropped once its handle is gone.
+                        if (!this.IsDisposed && this.IsHandleCreated)
+                            throw;
+                    }
                 }
             }
             else if (data.GetType() == typeof(TraderVersion.Code.Message.Market.Response.Object.ListIdentityRespond))
