@@ -56,7 +56,6 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
                 // Registers for OrderBook socket events. The FormClosed handler removes the same
                 // registration, so the two must stay paired.
                 SocketEvent.Instance.AddEventListener(SocketConnType.OrderBook, this);
-                formAttribute.UpdateAttributeOnClosed(this);
                 UpdateList();
             }
             catch (Exception ex) 
@@ -104,6 +103,7 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
         #endregion
         private void FrmRemarkInfo_FormClosed(object sender, FormClosedEventArgs e)
         {
+            formAttribute.UpdateAttributeOnClosed(this);
             try
             {
                 SocketEvent.Instance.RemoveEventListener(SocketConnType.OrderBook, this);
