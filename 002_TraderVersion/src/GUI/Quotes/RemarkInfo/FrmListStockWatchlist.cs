@@ -50,8 +50,6 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
                 // listener, so the two calls must stay paired.
                 SocketEvent.Instance.AddEventListener(SocketConnType.MARKET, this);
 
-                formAttribute.UpdateAttributeOnClosed(this);
-
                 UpdateList();
             }
             catch (Exception ex)
@@ -91,6 +89,7 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
 
         private void FrmRemarkInfo_FormClosed(object sender, FormClosedEventArgs e)
         {
+            formAttribute.UpdateAttributeOnClosed(this);
             try
             {
                 SocketEvent.Instance.RemoveEventListener(SocketConnType.MARKET, this);
