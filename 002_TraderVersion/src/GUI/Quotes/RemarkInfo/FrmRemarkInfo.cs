@@ -77,7 +77,6 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
                 msg = MarketMessageWrapper.GetRequestMsgRemarkInfo(remarkInfoType);
                 MarketInfoConnection.Instance.WriteSocketData(msg);
                 btnRefresh.Focus();
-                formAttribute.UpdateAttributeOnClosed(this);
             }
             catch (Exception)
             {
@@ -130,6 +129,7 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
 
         private void FrmRemarkInfo_FormClosed(object sender, FormClosedEventArgs e)
         {
+            formAttribute.UpdateAttributeOnClosed(this);
             try
             {
                 SocketEvent.Instance.RemoveEventListener(SocketConnType.SOCKET_TYPE_MARKET, this);
