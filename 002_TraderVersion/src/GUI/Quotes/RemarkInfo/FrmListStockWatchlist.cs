@@ -54,6 +54,7 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
             }
             catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
