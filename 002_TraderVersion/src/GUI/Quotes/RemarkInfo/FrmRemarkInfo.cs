@@ -78,8 +78,9 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
                 MarketInfoConnection.Instance.WriteSocketData(msg);
                 btnRefresh.Focus();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
