@@ -602,7 +602,7 @@ namespace TraderVersion.GUI.Trade
             zBrokerNew = brokerCode;
             cboBroker.SelectedValue = brokerCode;
             zMTypeNew = boardCode;
-            cboMarket.SelectedValue = boardCode;
+            cboMarket.SelectedItem = boardCode;
             ProcessCBO();
         }
 
@@ -622,7 +622,7 @@ namespace TraderVersion.GUI.Trade
                 }
                 else if (pair.Key.Equals("Board"))
                 {
-                    cboMarket.SelectedValue = pair.Value;
+                    cboMarket.SelectedItem = pair.Value;
                 }
             }
             if (cboMarket.SelectedItem != null)
