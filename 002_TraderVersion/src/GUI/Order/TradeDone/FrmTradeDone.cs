@@ -415,7 +415,7 @@ namespace TraderVersion.GUI.Order.TradeDone
                 }
                 else if (kvp.Key.Equals("Board"))
                 {
-                    this.cboMarket.SelectedValue = kvp.Value;
+                    this.cboMarket.SelectedItem = kvp.Value;
                     
                 }
             }
