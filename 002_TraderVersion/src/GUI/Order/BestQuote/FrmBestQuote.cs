@@ -794,7 +794,7 @@ namespace TraderVersion.GUI.Order.BestQuote
                 }
                 else if (pair.Key.Equals("Board"))
                 {
-                    cboMarket.SelectedValue = pair.Value;
+                    cboMarket.SelectedItem = pair.Value;
                 }
             }
 
