@@ -332,6 +332,13 @@ namespace Tests.Market
             System.Threading.Thread.Sleep(500);
             string jats = Screens.Enter(s, "trader2", "10021", "ASII", 1, 5600, 1).Single().JatsNo;
             s.WaitFor(() => Screens.Rows(s, Screens.Find<iGrid>(s, live, "gridTimeOrderByStock"), "Number", "Stock").Any(r => r[0] == jats && r[1] == "ASII"));
+
+            // Reset empties the screen for good: the next order shows alone.
+            Button reset = Screens.Find<Button>(s, live, "btnReset");
+            s.Ui(() => Screens.Raise(reset, "OnClick", EventArgs.Empty));
+            string next = Screens.Enter(s, "trader2", "10021", "ASII", 1, 5600, 1).Single().JatsNo;
+            s.WaitFor(() => Screens.Rows(s, Screens.Find<iGrid>(s, live, "gridTimeOrderByStock"), "Number").Any(r => r[0] == next));
+            Assert.DoesNotContain(Screens.Rows(s, Screens.Find<iGrid>(s, live, "gridTimeOrderByStock"), "Number"), r => r[0] == jats);
             Screens.Close(s, live, f);
         }
 
