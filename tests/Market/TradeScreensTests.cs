@@ -61,6 +61,11 @@ namespace Tests.Market
             Screens.WaitRowSet(s, Screens.Find<iGrid>(s, f, "gridStockTransAna"),
                 () => s.Server.State.TradedBrokers("TLKM", "RG").Select(b => s.Server.State.BrokerAgg(b, "TLKM", "RG")).Zip(s.Server.State.TradedBrokers("TLKM", "RG"), (a, b) => new object[] { b, a.BuyLot, a.SellLot }),
                 "Code", "BVolume", "SVolume");
+
+            // A board passed in is the one the screen shows and subscribes.
+            System.Windows.Forms.ComboBox board = Screens.Find<System.Windows.Forms.ComboBox>(s, f, "cboMarket");
+            Screens.Subscribe(s, f, "Stock", "TLKM", "Board", "NG");
+            Assert.Equal("NG", s.Ui(() => board.Text));
             Screens.Close(s, f);
         }
 
