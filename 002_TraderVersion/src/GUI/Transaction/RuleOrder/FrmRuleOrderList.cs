@@ -69,11 +69,11 @@ namespace TraderVersion.GUI.Transaction.RuleOrder {
 
             foreach (iGCol item in gridRuleOrderList.Cols)
             {
-                item.CellStyle.ReadOnly = iGBool.False;
+                item.CellStyle.ReadOnly = iGBool.True;
             }
-            // This runs after the loop so column 0 ends read-only even though the loop cleared
+            // This runs after the loop so column 0 ends editable even though the loop set
             // that flag on every column.
-            gridRuleOrderList.Cols[0].CellStyle.ReadOnly = iGBool.True;
+            gridRuleOrderList.Cols[0].CellStyle.ReadOnly = iGBool.False;
         }
         #endregion
         #region ====================================== CONSTRUCTOR ======================================
