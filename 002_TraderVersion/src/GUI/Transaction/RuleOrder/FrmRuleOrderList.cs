@@ -677,6 +677,10 @@ namespace TraderVersion.GUI.Transaction.RuleOrder {
             FilterGrid = filter;
             lblFilter.Text = FilterGrid.ToString();
             gridRuleOrderList.Rows.Clear();
+            lock (listDataFilter)
+            {
+                listDataFilter.Clear();
+            }
             List<RuleOrderListRespond> orders;
             lock (OrderRuleListData)
             {
