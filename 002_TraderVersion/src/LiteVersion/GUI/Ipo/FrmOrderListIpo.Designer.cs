@@ -248,6 +248,7 @@ namespace LiteVersion.GUI.Ipo
             this.Controls.Add(this.panel1);
             this.Name = "FrmOrderListIpo";
             this.Text = "Order List E-IPO";
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmOrderListIpo_FormClosed);
             this.Load += new System.EventHandler(this.FrmOrderListIpo_Load);
             this.SizeChanged += new System.EventHandler(this.FrmOrderListIpo_SizeChanged);
             this.panel1.ResumeLayout(false);

@@ -61,6 +61,11 @@ namespace LiteVersion.GUI.Ipo
 
         }
 
+        private void FrmOrderListIpo_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            SocketEvent.Instance.RemoveEventListener(SocketConnType.TRANSACTION, this);
+        }
+
         public void OnConnected(object data, SocketConnType sockType)
         {
 
