@@ -296,8 +296,8 @@ namespace Tests.Transaction
         }
 
         // A conditional order goes to the stand-in as a rule order and shows in the rule order list;
-        // amending it there changes its price, withdrawing it ends it, and the historical order
-        // rules list it.
+        // withdrawing with no current row opens nothing; amending it there changes its price,
+        // withdrawing it ends it, and the historical order rules list it.
         [Fact]
         public void RuleOrderIsListedAmendedWithdrawnAndKeptInHistory()
         {
@@ -319,6 +319,8 @@ namespace Tests.Transaction
 
             FrmRuleOrderList list = s.WaitFor(() => s.Child<FrmRuleOrderList>());
             iGRow row = s.WaitFor(() => Trans.GridRow(s, list, "gridRuleOrderList", "id", rule.Id.ToString()));
+            s.Ui(() => list.WithdrawOrderRule());
+            Assert.Null(s.Child<FrmRuleOrderWithdrawList>());
             s.Ui(() => Trans.Select(row));
             s.UiPost(() => Trans.Field<ToolStripMenuItem>(list, "editRuleToolStripMenuItem").PerformClick());
             FrmRuleOrderAmend amend = (FrmRuleOrderAmend)s.WaitFor(() => s.OpenForm(x => x is FrmRuleOrderAmend));
