@@ -3,6 +3,7 @@ using System.Linq;
 using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
 using LiteVersion.GUI.Ipo;
+using TraderVersion.Code.Message.Trans.Response.Object;
 using Tests.Support;
 using Xunit;
 
@@ -15,9 +16,9 @@ namespace Tests.Transaction
         {
         }
 
-        // The IPO list shows the stand-in's offerings; the detail shows one, and an order bought
-        // from the list reaches the stand-in. The IPO order list asks to confirm its prospectus,
-        // amends its lots and cancels it.
+        // The IPO list shows the stand-in's offerings; the detail shows one (and no underwriter for
+        // one that lists none), and an order bought from the list reaches the stand-in. The IPO
+        // order list asks to confirm its prospectus, amends its lots and cancels it.
         [Fact]
         public void IpoIsBoughtConfirmedAmendedAndCancelled()
         {
@@ -27,6 +28,12 @@ namespace Tests.Transaction
             s.Ui(() => s.Main.OpenIpoDetail_Toolbar(FrmIpo.ilrData["TEKN"]));
             FrmIpoDetail detail = s.WaitFor(() => s.Child<FrmIpoDetail>());
             Assert.Equal("Teknologi Kita Tbk", s.Ui(() => Trans.Get<Label>(detail, "lblEmiten").Text));
+            s.Ui(() => detail.Close());
+            IpoListRespond none = new IpoListRespond();
+            none.GetFieldData().SetData("{\"code\":\"NOUW\",\"company_name\":\"Tanpa Penjamin Tbk\",\"underwriters\":[]}");
+            s.Ui(() => s.Main.OpenIpoDetail_Toolbar(none));
+            detail = s.WaitFor(() => s.Child<FrmIpoDetail>());
+            Assert.Equal(("Tanpa Penjamin Tbk", ""), s.Ui(() => (Trans.Get<Label>(detail, "lblEmiten").Text, Trans.Get<Label>(detail, "lblUnderwriter").Text)));
 
             int before;
             lock (s.Server.State.Sync) before = s.Server.State.IpoOrders.Count;
