@@ -617,6 +617,13 @@ namespace TraderVersion.GUI.Transaction.NegotiatedDeal.Input
             }
             else
             {
+                if (bestBidOffer != null)
+                {
+                    bestBidOffer.BidOfferRequestUnSubscribe();
+                    bestBidOffer = null;
+                }
+                lastMsgRef = "";
+                listDone = false;
                 ClearBestBidOffer();
             }
 
@@ -646,6 +653,8 @@ namespace TraderVersion.GUI.Transaction.NegotiatedDeal.Input
         /// </summary>
         private void UpdateGridWithBestBidOffer()
         {
+            if (bestBidOffer == null)
+                return;
             gridBestBidOffer.Header.Cells[0, 0].Value = bestBidOffer.Stock;
             gridBestBidOffer.Rows[0].Cells["Price"].Value = bestBidOffer.BidPrice;
             gridBestBidOffer.Rows[1].Cells["Price"].Value = bestBidOffer.OfferPrice;
