@@ -445,6 +445,7 @@ namespace TraderVersion.GUI.Transaction.Order {
 				row = gridOrderList.Rows[data.GetFieldData().GetOrderID()];
 			} else {
 				row = gridOrderList.Rows.Add();
+				row.Key = data.GetFieldData().GetOrderID();
 			}
 
 			try {
@@ -520,10 +521,6 @@ namespace TraderVersion.GUI.Transaction.Order {
 					row.Cells["Instruction"].Value = data.GetFieldData().GetInstruction();
 
 					IGridHelper.SetRowForeColorByOrderStatus(row, data.GetFieldData().GetOrderStatus(), data.GetFieldData().GetSide(), qtyDone);
-
-					// The key is what KeyExists and GetOrderListIndex find the row by, and it is
-					// set only after every cell has been filled.
-					row.Key = data.GetFieldData().GetOrderID();
 				}
             } catch (Exception) { }
 		}
@@ -1185,7 +1182,7 @@ namespace TraderVersion.GUI.Transaction.Order {
 					}
 				}
 
-				if(oldPrice.Equals(newPrice) && oldQty.Equals(newQty)) {
+				if(oldPrice == (decimal)newPrice && oldQty == newQty) {
 					msgInvalid = "Price and Qty not change";
 					return false;
 				}
@@ -1564,7 +1561,8 @@ namespace TraderVersion.GUI.Transaction.Order {
             if (row != null) {
                 orderNo = StringUtil.CastToString(row.Cells["OrderNo"].Value);
                 if (!string.IsNullOrEmpty(orderNo)) {
-                    OrderListRespond order = OrderListData[orderNo];
+                    OrderListRespond order = null;
+                    OrderListData.TryGetValue(orderNo, out order);
                     if (order != null) {
                         if (order.GetFieldData().GetQtySharesMatch() > 0) {
                             if (order.GetFieldData().GetSplitQty() > 0) {
@@ -1602,7 +1600,7 @@ namespace TraderVersion.GUI.Transaction.Order {
                 if (row != null) {
                     string orderNo = StringUtil.CastToString(row.Cells["OrderNo"].Value);
                     if (!string.IsNullOrEmpty(orderNo)) {
-                        order = OrderListData[orderNo];
+                        OrderListData.TryGetValue(orderNo, out order);
 
                         if (order != null) {
                             if (string.IsNullOrEmpty(lastAccName)) {
