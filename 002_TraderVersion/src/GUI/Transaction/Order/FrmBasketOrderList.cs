@@ -267,19 +267,15 @@ namespace TraderVersion.GUI.Transaction.Order
                     }
                     else
                     {
-                        // The response failed the filter, but its row is still on screen from an
-                        // earlier pass. A REMOVE carrying only the order ID is queued so
-                        // UpdateGrid takes the row away.
-                        if (gridOrderList.Rows.KeyExists(orderListRespond.GetFieldData().GetOrderID()))
-                        {
-                            OrderListRespond removeOrderList = new OrderListRespond();
-                            removeOrderList.SetResponseType(OrderListRespond.ResponseFlagType.REMOVE);
-                            OrderListRespondField orderListRespondField = new OrderListRespondField();
-                            orderListRespondField.SetOrderID(orderListRespond.GetFieldData().GetOrderID());
-                            removeOrderList.SetFieldData(orderListRespondField);
-                            listDataFilter.Add(removeOrderList);
-                            hasDataToWrite = true;
-                        }
+                        // The response failed the filter. A REMOVE carrying only the order ID is
+                        // queued so UpdateGrid takes the row away if it is on screen.
+                        OrderListRespond removeOrderList = new OrderListRespond();
+                        removeOrderList.SetResponseType(OrderListRespond.ResponseFlagType.REMOVE);
+                        OrderListRespondField orderListRespondField = new OrderListRespondField();
+                        orderListRespondField.SetOrderID(orderListRespond.GetFieldData().GetOrderID());
+                        removeOrderList.SetFieldData(orderListRespondField);
+                        listDataFilter.Add(removeOrderList);
+                        hasDataToWrite = true;
                     }
                 }
             }
@@ -396,6 +392,7 @@ namespace TraderVersion.GUI.Transaction.Order
             else
             {
                 row = gridOrderList.Rows.Add();
+                row.Key = data.GetFieldData().GetOrderID();
             }
 
             long qtyShareLot = 0;
@@ -504,9 +501,6 @@ namespace TraderVersion.GUI.Transaction.Order
 
                 IGridHelper.SetRowForeColorByOrderStatus(row, data.GetFieldData().GetOrderStatus(), data.GetFieldData().GetSide(), QtyDoneShare);
 
-                // The key is written after every cell. KeyExists and GetOrderListIndex find the
-                // row only through this key.
-                row.Key = data.GetFieldData().GetOrderID();
 
 
 
@@ -710,12 +704,12 @@ namespace TraderVersion.GUI.Transaction.Order
                     if (Convert.ToBoolean(gridOrderList.Rows[i].Cells["Check"].Value))
                     {
                         rows.Add(gridOrderList.Rows[i]);
-                    } else if (gridOrderList.Rows[i].Index == gridOrderList.CurRow.Index)
+                    } else if (gridOrderList.CurRow != null && gridOrderList.Rows[i].Index == gridOrderList.CurRow.Index)
                     {
                         rows.Add(gridOrderList.Rows[i]);
                     }
                 }
-                else if (gridOrderList.Rows[i].Index == gridOrderList.CurRow.Index)
+                else if (gridOrderList.CurRow != null && gridOrderList.Rows[i].Index == gridOrderList.CurRow.Index)
                 {
                     rows.Add(gridOrderList.Rows[i]);
                 }
@@ -1438,7 +1432,7 @@ namespace TraderVersion.GUI.Transaction.Order
                         messageSend = messageSend + "BUY/SELL \t\t : " + side + Environment.NewLine;
                         messageSend = messageSend + "Stock \t\t : " + orderListRespondField.GetSecurityCode() + Environment.NewLine;
                         messageSend = messageSend + "Board \t\t : " + orderListRespondField.GetBoardCode() + Environment.NewLine;
-                        messageSend = messageSend + "Quantity \t\t : " + (orderListRespondField.GetQtyShares() / orderListRespondField.GetSharePerLot()).ToString("N0") + " Lot" + Environment.NewLine;
+                        messageSend = messageSend + "Quantity \t\t : " + (orderListRespondField.GetSharePerLot() != 0 ? orderListRespondField.GetQtyShares() / orderListRespondField.GetSharePerLot() : 0).ToString("N0") + " Lot" + Environment.NewLine;
                         messageSend = messageSend + "Price \t\t : " + orderListRespondField.GetPrice().ToString("N0") + Environment.NewLine;
                         messageSend = messageSend + "Client \t\t : " + orderListRespondField.GetClientUsername() + Environment.NewLine;
                         messageSend = messageSend + "User Account  \t : (" + orderListRespondField.GetUserAccountID() + ") " + StringUtil.CastToString(selectedRow.Cells["ClientAccountName"].Value) + Environment.NewLine;
@@ -1846,7 +1840,8 @@ namespace TraderVersion.GUI.Transaction.Order
                 orderNo = StringUtil.CastToString(focusedRow.Cells["OrderNo"].Value);
                 if (!string.IsNullOrEmpty(orderNo))
                 {
-                    OrderListRespond orderListRespond = OrderListData[orderNo];
+                    OrderListRespond orderListRespond = null;
+                    OrderListData.TryGetValue(orderNo, out orderListRespond);
                     if (orderListRespond != null)
                     {
                         if (orderListRespond.GetFieldData().GetQtySharesMatch() > 0L)
@@ -1899,7 +1894,7 @@ namespace TraderVersion.GUI.Transaction.Order
                     string orderNo = StringUtil.CastToString(focusedRow.Cells["OrderNo"].Value);
                     if (!string.IsNullOrEmpty(orderNo))
                     {
-                        orderListRespond = OrderListData[orderNo];
+                        OrderListData.TryGetValue(orderNo, out orderListRespond);
                         if (orderListRespond != null)
                         {
                             if (string.IsNullOrEmpty(oldAccCode))
