@@ -719,12 +719,12 @@ namespace TraderVersion.GUI.Transaction.Order
                     {
                         listRow.Add(gridOrderList.Rows[i]);
                     }
-                    else if (gridOrderList.Rows[i].Index == gridOrderList.CurRow.Index)
+                    else if (gridOrderList.CurRow != null && gridOrderList.Rows[i].Index == gridOrderList.CurRow.Index)
                     {
                         listRow.Add(gridOrderList.Rows[i]);
                     }
                 }
-                else if (gridOrderList.Rows[i].Index == gridOrderList.CurRow.Index)
+                else if (gridOrderList.CurRow != null && gridOrderList.Rows[i].Index == gridOrderList.CurRow.Index)
                 {
                     listRow.Add(gridOrderList.Rows[i]);
                 }
@@ -1433,7 +1433,7 @@ namespace TraderVersion.GUI.Transaction.Order
                         // The old quantity is shown in lots. For example, 1,500 shares at 100 per
                         // lot shows "15 Lot".
                         msg += "Quantity" +" \t\t : " + 
-                             (originalField.GetQtyShares() / originalField.GetSharePerLot()).ToString("N0") + " Lot" + Environment.NewLine;
+                             (originalField.GetSharePerLot() != 0 ? originalField.GetQtyShares() / originalField.GetSharePerLot() : 0).ToString("N0") + " Lot" + Environment.NewLine;
                         msg += "Price" + " \t\t : " + (originalField.GetPrice()).ToString("N0") + Environment.NewLine;
                         msg += "Client" +" \t\t : " + originalField.GetClientUsername() + Environment.NewLine;
                         msg += "User Account" +"  \t : (" + originalField.GetUserAccountID() + ") "
@@ -1839,7 +1839,8 @@ namespace TraderVersion.GUI.Transaction.Order
                 origOrdNo = StringUtil.CastToString(selectedRow.Cells["OrderNo"].Value);
                 if (!string.IsNullOrEmpty(origOrdNo))
                 {
-                    OrderListRespond crrOrder = OrderListData[origOrdNo];
+                    OrderListRespond crrOrder = null;
+                    OrderListData.TryGetValue(origOrdNo, out crrOrder);
                     if (crrOrder != null)
                     {
                         // Orders with no matched shares cannot be split.
