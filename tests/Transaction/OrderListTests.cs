@@ -99,6 +99,37 @@ namespace Tests.Transaction
             Trans.CloseBox(s, "Order Split");
         }
 
+        // Two matched orders split together go to the target account chosen in the split grid.
+        [Fact]
+        public void ManyMatchedOrdersAreSplitToTheChosenAccount()
+        {
+            TradingServer.Order a = Trans.Place(s, "TLKM", 1, 3960, 1), b = Trans.Place(s, "TLKM", 1, 3960, 1);
+            FrmOrderList list = OrderList();
+            s.WaitFor(() => Trans.OrderRow(s, list, a.Id) != null && Trans.OrderRow(s, list, b.Id) != null);
+            s.WaitFor(() => s.Ui(() => Convert.ToString(Trans.OrderRow(s, list, a.Id).Cells["Status"].Value) == "M" && Convert.ToString(Trans.OrderRow(s, list, b.Id).Cells["Status"].Value) == "M"));
+            s.Ui(() => { Trans.Select(Trans.OrderRow(s, list, a.Id)); Trans.OrderRow(s, list, a.Id).Cells["Check"].Value = true; Trans.OrderRow(s, list, b.Id).Cells["Check"].Value = true; });
+            s.UiPost(() => Trans.Field<ToolStripMenuItem>(list, "manyOrderToolStripMenuItem").PerformClick());
+            FrmOrderSplit split = s.WaitFor(() => s.Child<FrmOrderSplit>());
+            s.Ui(() =>
+            {
+                iGrid g = Trans.Get<iGrid>(split, "gridSplitOrder");
+                g.Rows["10011"].Cells["QtyShares"].Value = 0L;
+                g.Rows["10012"].Cells["QtyShares"].Value = 200L;
+            });
+            s.UiPost(() => Trans.Get<Button>(split, "btnExecute").PerformClick());
+            Trans.Answer(s, "Confirm", DialogResult.OK);
+            Trans.CloseBox(s, "Order Split");
+            Trans.CloseBox(s, "Order Split");
+            s.Ui(() => { Trans.OrderRow(s, list, a.Id).Cells["Check"].Value = false; Trans.OrderRow(s, list, b.Id).Cells["Check"].Value = false; });
+            lock (s.Server.State.Sync)
+            {
+                TradingServer.OrderSplit[] made = s.Server.State.Splits.Where(x => x.OrderId == a.Id || x.OrderId == b.Id).ToArray();
+                s.Server.State.Splits.RemoveAll(x => x.OrderId == a.Id || x.OrderId == b.Id);
+                Assert.Equal(2, made.Length);
+                Assert.All(made, x => Assert.Equal("10012", x.Account.Id));
+            }
+        }
+
         // A matched order shows as a trade in the trade list, and the detail groups it by client,
         // stock and price.
         [Fact]
