@@ -412,8 +412,9 @@ namespace TraderVersion.GUI.Order.BestQuote
                 // If loading fails, the combo stays empty.
                 this.cboStock.SelectedIndex = -1;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -793,7 +794,7 @@ namespace TraderVersion.GUI.Order.BestQuote
                 }
                 else if (pair.Key.Equals("Board"))
                 {
-                    cboMarket.SelectedValue = pair.Value;
+                    cboMarket.SelectedItem = pair.Value;
                 }
             }
 

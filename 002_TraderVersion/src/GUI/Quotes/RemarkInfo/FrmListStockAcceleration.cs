@@ -56,11 +56,11 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
                 // Registers for OrderBook socket events. The FormClosed handler removes the same
                 // registration, so the two must stay paired.
                 SocketEvent.Instance.AddEventListener(SocketConnType.OrderBook, this);
-                formAttribute.UpdateAttributeOnClosed(this);
                 UpdateList();
             }
             catch (Exception ex) 
             {
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
         #region GeneralSocket implementation
@@ -103,6 +103,7 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
         #endregion
         private void FrmRemarkInfo_FormClosed(object sender, FormClosedEventArgs e)
         {
+            formAttribute.UpdateAttributeOnClosed(this);
             try
             {
                 SocketEvent.Instance.RemoveEventListener(SocketConnType.OrderBook, this);

@@ -47,12 +47,11 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
                 // it, so the two calls must stay paired.
                 SocketEvent.Instance.AddEventListener(SocketConnType.MARKET, this);
 
-                formAttribute.UpdateAttributeOnClosed(this);
-
                 UpdateList();
             }
             catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -122,6 +121,7 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
 
         private void FrmRemarkInfo_FormClosed(object sender, FormClosedEventArgs e)
         {
+            formAttribute.UpdateAttributeOnClosed(this);
             try
             {
                 SocketEvent.Instance.RemoveEventListener(SocketConnType.MARKET, this);
@@ -136,7 +136,7 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
 
         private void btnRefresh_Click(object sender, EventArgs e)
         {
-            gridRemarkInfo.Rows.Clear();
+            UpdateList();
         }
 
         /// <summary>

@@ -50,12 +50,11 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
                 // listener, so the two calls must stay paired.
                 SocketEvent.Instance.AddEventListener(SocketConnType.MARKET, this);
 
-                formAttribute.UpdateAttributeOnClosed(this);
-
                 UpdateList();
             }
             catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -91,6 +90,7 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
 
         private void FrmRemarkInfo_FormClosed(object sender, FormClosedEventArgs e)
         {
+            formAttribute.UpdateAttributeOnClosed(this);
             try
             {
                 SocketEvent.Instance.RemoveEventListener(SocketConnType.MARKET, this);

@@ -77,10 +77,10 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
                 msg = MarketMessageWrapper.GetRequestMsgRemarkInfo(remarkInfoType);
                 MarketInfoConnection.Instance.WriteSocketData(msg);
                 btnRefresh.Focus();
-                formAttribute.UpdateAttributeOnClosed(this);
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(this, ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -130,6 +130,7 @@ namespace TraderVersion.GUI.Quotes.RemarkInfo
 
         private void FrmRemarkInfo_FormClosed(object sender, FormClosedEventArgs e)
         {
+            formAttribute.UpdateAttributeOnClosed(this);
             try
             {
                 SocketEvent.Instance.RemoveEventListener(SocketConnType.SOCKET_TYPE_MARKET, this);
