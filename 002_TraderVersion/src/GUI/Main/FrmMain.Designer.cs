@@ -5,7 +5,7 @@ namespace TraderVersion.GUI.Main
         /// <summary>
         /// The main window's controls: menu bar, toolbar, index ticker, status bar, timers and
         /// workers, each wired to its handler in the other FrmMain files. The fields are declared
-        /// in FrmMain.cs; components and Dispose are there and in FrmMain.8.cs.
+        /// in FrmMain.cs; components and Dispose are there and in FrmMain.ThemesAndNotifications.cs.
         /// </summary>
         private void InitializeComponent()
         {
