@@ -85,11 +85,11 @@ namespace TraderVersion.GUI.Main
                                 // for sell.
                                 if (strArr[0].Equals("BUY", StringComparison.InvariantCultureIgnoreCase))
                                 {
-                                    formRegOrd = GetFormStart(typeof(TraderVersion.GUI.Transaction.RegularOrder.FrmRegularOrder), (Object)1, -1, -1, true, -1, -1);
+                                    formRegOrd = GetFormStart(typeof(TraderVersion.GUI.Transaction.RegularOrder.FrmRegularOrder), 1, -1, -1, true, -1, -1);
                                 }
                                 else if (strArr[0].Equals("SELL", StringComparison.InvariantCultureIgnoreCase))
                                 {
-                                    formRegOrd = GetFormStart(typeof(TraderVersion.GUI.Transaction.RegularOrder.FrmRegularOrder), (Object)2, -1, -1, true, -1, -1);
+                                    formRegOrd = GetFormStart(typeof(TraderVersion.GUI.Transaction.RegularOrder.FrmRegularOrder), 2, -1, -1, true, -1, -1);
                                 }
 
                                 if (formRegOrd != null)
@@ -109,7 +109,7 @@ namespace TraderVersion.GUI.Main
                                     {
                                         volume = strArr[3];
                                     }
-                                    FrmRegularOrder frmRegOrder = (Object)formRegOrd as FrmRegularOrder;
+                                    FrmRegularOrder frmRegOrder = formRegOrd as FrmRegularOrder;
                                     frmRegOrder.SetOrderFormWndProc(stockCode, "", price);
                                     BringToFront();
                                 }
@@ -434,7 +434,7 @@ namespace TraderVersion.GUI.Main
         private void StartOrderListWithoutShow()
         {
             Form frm = StartForm(lstFormOrderList, 1, typeof(FrmOrderList), false, null, -1, -1, false, -1, -1);
-            FormOrderList = (Object)frm as FrmOrderList;
+            FormOrderList = frm as FrmOrderList;
         }
 
         /// <summary>
@@ -444,14 +444,14 @@ namespace TraderVersion.GUI.Main
         private void StartOrderListKhususWithoutShow()
         {
             Form frm = StartForm(lstFormOrderListKhusus, 1, typeof(FrmOrderListKhusus), false, null, -1, -1, false, -1, -1);
-            FormOrderListKhusus = (Object)frm as FrmOrderListKhusus;
+            FormOrderListKhusus = frm as FrmOrderListKhusus;
         }
 
 
         private void StartBasketOrderListWithoutShow()
         {
             Form frm = StartForm(lstFormBasketOrderList, 1, typeof(FrmBasketOrderList), false, null, -1, -1, false, -1, -1);
-            FormBasketOrderList = (Object)frm as FrmBasketOrderList;
+            FormBasketOrderList = frm as FrmBasketOrderList;
         }
 
         /// <summary>

@@ -138,7 +138,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
             // Pairs are joined with 0x4 between them and 0x3 between key and value, the same
             // separators ParseField splits on.
             msgFieldBuilder = new MsgFieldBuilder(((char)0x4).ToString(), ((char)0x3).ToString());
-            msgFieldBuilder.AddData("0", (object)GetFieldData().GetStatus());
+            msgFieldBuilder.AddData("0", GetFieldData().GetStatus());
             // Key 1 carries the message text as stored. A status that was never parsed is written
             // as UNKNOWN.
             msgFieldBuilder.AddData("1", GetFieldData().GetMessage());

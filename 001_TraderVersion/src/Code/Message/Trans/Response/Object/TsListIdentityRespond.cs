@@ -136,7 +136,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
             MsgFieldBuilder fieldBuilder;
 
             fieldBuilder = new MsgFieldBuilder('\u0004'.ToString(), '\u0003'.ToString());
-            fieldBuilder.AddData("0", (object)GetFieldData().GetIdentityFlag());
+            fieldBuilder.AddData("0", GetFieldData().GetIdentityFlag());
 
             MsgField = fieldBuilder.ToString();
 
