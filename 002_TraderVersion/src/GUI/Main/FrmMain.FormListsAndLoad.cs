@@ -433,7 +433,7 @@ namespace TraderVersion.GUI.Main
         /// </summary>
         private void StartOrderListWithoutShow()
         {
-            Form frm = StartForm(lstFormOrderList, 1, typeof(FrmOrderList), false, null, -1, -1, false, -1, -1);
+            Form frm = StartForm(lstFormOrderList, C_MAX_FORM_ORDER_LIST, typeof(FrmOrderList), false, null, -1, -1, false, -1, -1);
             FormOrderList = frm as FrmOrderList;
         }
 
@@ -443,14 +443,14 @@ namespace TraderVersion.GUI.Main
         /// </summary>
         private void StartOrderListKhususWithoutShow()
         {
-            Form frm = StartForm(lstFormOrderListKhusus, 1, typeof(FrmOrderListKhusus), false, null, -1, -1, false, -1, -1);
+            Form frm = StartForm(lstFormOrderListKhusus, C_MAX_FORM_ORDER_LIST_KHUSUS, typeof(FrmOrderListKhusus), false, null, -1, -1, false, -1, -1);
             FormOrderListKhusus = frm as FrmOrderListKhusus;
         }
 
 
         private void StartBasketOrderListWithoutShow()
         {
-            Form frm = StartForm(lstFormBasketOrderList, 1, typeof(FrmBasketOrderList), false, null, -1, -1, false, -1, -1);
+            Form frm = StartForm(lstFormBasketOrderList, C_MAX_FORM_BASKET_ORDER_LIST, typeof(FrmBasketOrderList), false, null, -1, -1, false, -1, -1);
             FormBasketOrderList = frm as FrmBasketOrderList;
         }
 

@@ -49,103 +49,103 @@ namespace TraderVersion.GUI.Main
             }
             else if (formObjectType == typeof(GUI.Order.TradeDone.FrmTradeDone))
             {
-                frm = StartForm(lstFormTradeDone, 5, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormTradeDone, C_MAX_FORM_TRADEDONE, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Order.BestQuote.FrmBestQuote))
             {
-                frm = StartForm(lstFormBestQuote, 5, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormBestQuote, C_MAX_FORM_BESTQUOTE, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Order.OrderTracking.FrmOrderTracking))
             {
-                frm = StartForm(lstFormOrderTracking, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormOrderTracking, C_MAX_FORM_ORDERTRACKING, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Order.TimeAndOrderByStock.FrmTimeAndOrderByStock))
             {
-                frm = StartForm(lstFormTimeOrderByStock, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormTimeOrderByStock, C_MAX_FORM_TIME_ORDER_BY_STOCK, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Order.BidOrder.FrmBidOrder))
             {
-                frm = StartForm(lstFormBidOrder, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormBidOrder, C_MAX_FORM_BID_ORDER, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Order.OfferOrder.FrmOfferOrder))
             {
-                frm = StartForm(lstFormOfferOrder, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormOfferOrder, C_MAX_FORM_OFFER_ORDER, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Order.TimeAndOrderByStock.FrmTimeAndOrderByStockLive))
             {
-                frm = StartForm(lstFormTimeAndOrderByStockLive, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormTimeAndOrderByStockLive, C_MAX_FORM_TIME_AND_ORDER_BY_STOCK_LIVE, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Order.NonRegularOrder.FrmNonRegularOrderList))
             {
-                frm = StartForm(lstFormNonRegularOrderList, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormNonRegularOrderList, C_MAX_FORM_NON_REGULAR_ORDER_LIST, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Trade.RunningTrade.FrmRunningTrade2))
             {
-                frm = StartForm(lstFormRunningTrade, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormRunningTrade, C_MAX_FORM_RUNNINGTRADE, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Trade.FrmDualRunningTrade))
             {
-                frm = StartForm(lstFormDualRunningTrade, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormDualRunningTrade, C_MAX_FORM_DUAL_RUNNINGTRADE, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Trade.FrmStockTransactionAnalysis))
             {
-                frm = StartForm(lstFormStockTransAna, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormStockTransAna, C_MAX_FORM_STOCKTRANSANA, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Trade.FrmBrokerTransactionAnalysis))
             {
-                frm = StartForm(lstFormBrokerTransAna, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormBrokerTransAna, C_MAX_FORM_BROKERTRANSANA, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Trade.FrmTradeDoneByStock))
             {
-                frm = StartForm(lstFormTradeDoneByStock, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormTradeDoneByStock, C_MAX_FORM_TRADE_DONE_BY_STOCK, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Trade.FrmTradingSummary))
             {
-                frm = StartForm(lstFormTradingSummary, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormTradingSummary, C_MAX_FORM_TRADINGSUMMARY, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Index.FrmSectorIndex))
             {
-                frm = StartForm(lstFormSectorIndex, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormSectorIndex, C_MAX_FORM_SECTORINDEX, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Ranking.FrmStockRank))
             {
-                frm = StartForm(lstFormStockRank, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormStockRank, C_MAX_FORM_STOCKRANK, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Ranking.FrmBrokerRank))
             {
-                frm = StartForm(lstFormBrokerRank, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormBrokerRank, C_MAX_FORM_BROKERRANK, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Historical.HistoricalIndex.FrmHistoricalIndex))
             {
-                frm = StartForm(lstFormHistIndex, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormHistIndex, C_MAX_FORM_HIST_INDEX, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Historical.HistoricalStock.FrmHistoricalStock))
             {
-                frm = StartForm(lstFormHistStock, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormHistStock, C_MAX_FORM_HIST_STOCK, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Historical.HistoricalBrokerRank.FrmHistoricalBrokerRank))
             {
-                frm = StartForm(lstFormHistBrokerRank, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormHistBrokerRank, C_MAX_FORM_HIST_BROKER_RANK, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Historical.HistoricalBrokerTrans.FrmHistoricalBrokerTrans))
             {
-                frm = StartForm(lstFormHistBrokerTrans, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormHistBrokerTrans, C_MAX_FORM_HIST_BROKER_TRANS, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Historical.HistoricalStockRank.FrmHistoricalStockRank))
             {
-                frm = StartForm(lstFormHistStockRank, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormHistStockRank, C_MAX_FORM_HIST_STOCK_RANK, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Historical.HistoricalStockTrans.FrmHistoricalStockTrans))
             {
-                frm = StartForm(lstFormHistStockTrans, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormHistStockTrans, C_MAX_FORM_HIST_STOCK_TRANS, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Historical.HistoricalTrade.FrmHistoricalTrade))
             {
-                frm = StartForm(lstFormHistTrade, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormHistTrade, C_MAX_FORM_HIST_TRADE, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Historical.HistoricalOrder.FrmHistoricalOrder))
             {
-                frm = StartForm(lstFormHistOrder, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormHistOrder, C_MAX_FORM_HIST_ORDER, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Quotes.FixedList.FrmFixedList))
             {
@@ -159,40 +159,40 @@ namespace TraderVersion.GUI.Main
                 // categories opens nothing, and the method returns null.
                 if (((ERemarkInfoType)loadParam) == ERemarkInfoType.Marginable)
                 {
-                    frm = StartForm(lstFormRemarkInfoMarginable, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                    frm = StartForm(lstFormRemarkInfoMarginable, C_MAX_FORM_REMARKINFO_MARGINABLE, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                 }
                 else if (((ERemarkInfoType)loadParam) == ERemarkInfoType.Unmarginable)
                 {
-                    frm = StartForm(lstFormRemarkInfoUnmarginable, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                    frm = StartForm(lstFormRemarkInfoUnmarginable, C_MAX_FORM_REMARKINFO_UNMARGINABLE, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                 }
                 else if (((ERemarkInfoType)loadParam) == ERemarkInfoType.FirstBoard)
                 {
-                    frm = StartForm(lstFormRemarkInfoFirstBoard, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                    frm = StartForm(lstFormRemarkInfoFirstBoard, C_MAX_FORM_REMARKINFO_FIRST_BOARD, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                 }
                 else if (((ERemarkInfoType)loadParam) == ERemarkInfoType.SecondBoard)
                 {
-                    frm = StartForm(lstFormRemarkInfoSecondBoard, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                    frm = StartForm(lstFormRemarkInfoSecondBoard, C_MAX_FORM_REMARKINFO_SECONDARY_BOARD, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                 }
             }
             else if (formObjectType == typeof(GUI.Quotes.CorporateAction.FrmCorporateAction))
             {
-                frm = StartForm(lstFormCorporateAction, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormCorporateAction, C_MAX_FORM_CORPORATE_ACTION, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Quotes.FavoriteStock.FrmFavoriteStock))
             {
-                frm = StartForm(lstFormFavouriteStock, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormFavouriteStock, C_MAX_FORM_FAVOURITE_STOCK, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.News.MarketNews.FrmMarketNews))
             {
-                frm = StartForm(lstFormMarketNews, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormMarketNews, C_MAX_FORM_MARKETNEWS, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.News.MisaRia.FrmMisaRia))
             {
-                frm = StartForm(lstFormMisaRia, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormMisaRia, C_MAX_FORM_MISARIA, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.News.Announcement.FrmAnnouncement))
             {
-                frm = StartForm(lstFormAnnouncementNews, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormAnnouncementNews, C_MAX_FORM_ANNOUNCEMENTNEWS, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.News.GeneralInfo.FrmGeneralInfo))
             {
@@ -200,38 +200,38 @@ namespace TraderVersion.GUI.Main
                 switch ((LinkTypeURL)loadParam)
                 {
                     case LinkTypeURL.EMITEN_NEWS:
-                        frm = StartForm(lstFormCompanyProfileNews, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        frm = StartForm(lstFormCompanyProfileNews, C_MAX_FORM_COMPANY_PROFILENEWS, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                         break;
                     case LinkTypeURL.RESEARCH_REPORT:
-                        frm = StartForm(lstFormResearchNews, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        frm = StartForm(lstFormResearchNews, C_MAX_FORM_RESEARCHNEWS, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                         break;
                     case LinkTypeURL.BANK_NOTE_RATE:
-                        frm = StartForm(lstFormCurrency, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        frm = StartForm(lstFormCurrency, C_MAX_FORM_CURRENCY, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                         break;
                     case LinkTypeURL.DAILY_UPDATE:
-                        frm = StartForm(lstFormPengkinianData, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        frm = StartForm(lstFormPengkinianData, C_MAX_FORM_PENGKINIAN_DATA, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                         break;
                     case LinkTypeURL.CUSTOMER_COMPLAINT:
-                        frm = StartForm(lstFormPengaduanNasabah, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        frm = StartForm(lstFormPengaduanNasabah, C_MAX_FORM_PENGADUAN_NASABAH, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                         break;
                     // Indonesia and regional index share lstFormRegionalIndex, so with a limit of
                     // 1 only one window can serve both link types.
                     case LinkTypeURL.INDONESIA_INDEX:
-                        frm = StartForm(lstFormRegionalIndex, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        frm = StartForm(lstFormRegionalIndex, C_MAX_FORM_REGIONAL_INDEX, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                         break;
                     case LinkTypeURL.REGIONAL_INDEX:
-                        frm = StartForm(lstFormRegionalIndex, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        frm = StartForm(lstFormRegionalIndex, C_MAX_FORM_REGIONAL_INDEX, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                         break;
                     // Emiten chart, economic news and emiten corporate action share the same list
                     // as emiten news. At most one window covers all four link types.
                     case LinkTypeURL.EMITEN_CHART:
-                        frm = StartForm(lstFormCompanyProfileNews, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        frm = StartForm(lstFormCompanyProfileNews, C_MAX_FORM_COMPANY_PROFILENEWS, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                         break;
                     case LinkTypeURL.ECONOMIC_NEWS:
-                        frm = StartForm(lstFormCompanyProfileNews, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        frm = StartForm(lstFormCompanyProfileNews, C_MAX_FORM_COMPANY_PROFILENEWS, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                         break;
                     case LinkTypeURL.EMITEN_CORP_ACTION:
-                        frm = StartForm(lstFormCompanyProfileNews, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        frm = StartForm(lstFormCompanyProfileNews, C_MAX_FORM_COMPANY_PROFILENEWS, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                         break;
                     // Every other link type (news, announcements, market review, stock info...)
                     // has one window of its own.
@@ -244,34 +244,34 @@ namespace TraderVersion.GUI.Main
             }
             else if (formObjectType == typeof(GUI.Transaction.ApprovalList.FrmApprovalList))
             {
-                frm = StartForm(lstFormApprovalList, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                frm = StartForm(lstFormApprovalList, C_MAX_FORM_APPROVAL_LIST, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(LiteVersion.GUI.Ipo.FrmIpo))
             {
                 // IPO windows open only when CheckForTransactionAllowance passes. Otherwise the
                 // method returns null without opening anything.
                 if (CheckForTransactionAllowance())
-                    frm = StartForm(lstFormIPOList, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                    frm = StartForm(lstFormIPOList, C_MAX_FORM_IPO_LIST, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(LiteVersion.GUI.Ipo.FrmIpoDetail))
             {
                 if (CheckForTransactionAllowance())
-                    frm = StartForm(lstFormIPODetail, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                    frm = StartForm(lstFormIPODetail, C_MAX_FORM_IPO_DETAIL, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(LiteVersion.GUI.Ipo.FrmBuyIpo))
             {
                 if (CheckForTransactionAllowance())
-                    frm = StartForm(lstFormIPOBuy, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                    frm = StartForm(lstFormIPOBuy, C_MAX_FORM_IPO_BUY, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(LiteVersion.GUI.Ipo.FrmOrderListIpo))
             {
                 if (CheckForTransactionAllowance())
-                    frm = StartForm(lstFormIPOOrderList, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                    frm = StartForm(lstFormIPOOrderList, C_MAX_FORM_IPO_ORDER_LIST, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(LiteVersion.GUI.Ipo.FrmAmendIpo))
             {
                 if (CheckForTransactionAllowance())
-                    frm = StartForm(lstFormIPOAmend, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                    frm = StartForm(lstFormIPOAmend, C_MAX_FORM_IPO_AMEND, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
             }
             else if (formObjectType == typeof(GUI.Transaction.RegularOrder.FrmRegularOrderRule))
             {
@@ -311,7 +311,7 @@ namespace TraderVersion.GUI.Main
 
                         // The side is passed as the literal 1 rather than loadParam, so the form
                         // always receives a boxed Int32.
-                        frm = StartForm(lstFormRegularOrderRuleBuy, 1, formObjectType, false, 1, topPos, leftPost, bShow, wi, hi);
+                        frm = StartForm(lstFormRegularOrderRuleBuy, C_MAX_FORM_REGULAR_ORDER_RULE_BUY, formObjectType, false, 1, topPos, leftPost, bShow, wi, hi);
                     }
                     else if (loadParam.Equals(2))
                     {
@@ -322,7 +322,7 @@ namespace TraderVersion.GUI.Main
 
                         // Same as the buy side: any open buy ticket is closed first, and the
                         // literal 2 is passed.
-                        frm = StartForm(lstFormRegularOrderRuleSell, 1, formObjectType, false, 2, topPos, leftPost, bShow, wi, hi);
+                        frm = StartForm(lstFormRegularOrderRuleSell, C_MAX_FORM_REGULAR_ORDER_RULE_SELL, formObjectType, false, 2, topPos, leftPost, bShow, wi, hi);
                     }
                 }
             }
@@ -339,7 +339,7 @@ namespace TraderVersion.GUI.Main
                             lstFormRegularOrderSell[0].Close();
                         }
 
-                        frm = StartForm(lstFormRegularOrderBuy, 1, formObjectType, false, 1, topPos, leftPost, bShow, wi, hi);
+                        frm = StartForm(lstFormRegularOrderBuy, C_MAX_FORM_REGULAR_ORDER_BUY, formObjectType, false, 1, topPos, leftPost, bShow, wi, hi);
                     }
                     else if (loadParam.Equals(2))
                     {
@@ -348,7 +348,7 @@ namespace TraderVersion.GUI.Main
                             lstFormRegularOrderBuy[0].Close();
                         }
 
-                        frm = StartForm(lstFormRegularOrderSell, 1, formObjectType, false, 2, topPos, leftPost, bShow, wi, hi);
+                        frm = StartForm(lstFormRegularOrderSell, C_MAX_FORM_REGULAR_ORDER_SELL, formObjectType, false, 2, topPos, leftPost, bShow, wi, hi);
                     }
                 }
             }
@@ -356,35 +356,35 @@ namespace TraderVersion.GUI.Main
             {
                 if (CheckForTransactionAllowance())
                 {
-                    frm = StartForm(lstFormOrderList, 1, formObjectType, false, null, topPos, leftPost, bShow);
+                    frm = StartForm(lstFormOrderList, C_MAX_FORM_ORDER_LIST, formObjectType, false, null, topPos, leftPost, bShow);
                 }
             }
             else if (formObjectType == typeof(GUI.Transaction.Order.FrmOrderListKhusus))
             {
                 if (CheckForTransactionAllowance())
                 {
-                    frm = StartForm(lstFormOrderListKhusus, 1, formObjectType, false, null, topPos, leftPost, bShow);
+                    frm = StartForm(lstFormOrderListKhusus, C_MAX_FORM_ORDER_LIST_KHUSUS, formObjectType, false, null, topPos, leftPost, bShow);
                 }
             }
             else if (formObjectType == typeof(GUI.Transaction.Order.FrmBasketOrderList))
             {
                 if (CheckForTransactionAllowance())
                 {
-                    frm = StartForm(lstFormBasketOrderList, 1, formObjectType, false, null, topPos, leftPost, bShow);
+                    frm = StartForm(lstFormBasketOrderList, C_MAX_FORM_BASKET_ORDER_LIST, formObjectType, false, null, topPos, leftPost, bShow);
                 }
             }
             else if (formObjectType == typeof(GUI.Transaction.Order.FrmOrderSplitList))
             {
                 if (CheckForTransactionAllowance())
                 {
-                    frm = StartForm(lstFormOrderSplitList, 1, formObjectType, false, null, topPos, leftPost, bShow);
+                    frm = StartForm(lstFormOrderSplitList, C_MAX_FORM_ORDER_SPLIT_LIST, formObjectType, false, null, topPos, leftPost, bShow);
                 }
             }
             else if (formObjectType == typeof(GUI.Transaction.Trade.FrmTradeList))
             {
                 if (CheckForTransactionAllowance())
                 {
-                    frm = StartForm(lstFormTradeList, 1, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
+                    frm = StartForm(lstFormTradeList, C_MAX_FORM_TRADE_LIST, formObjectType, false, null, topPos, leftPost, bShow, wi, hi);
                 }
             }
             else if (formObjectType == typeof(GUI.Transaction.NegotiatedDeal.Input.FrmNegDealInput))
@@ -400,7 +400,7 @@ namespace TraderVersion.GUI.Main
                             lstFormNegoDealInputSell[0].Close();
                         }
 
-                        frm = StartForm(lstFormNegoDealInputBuy, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        frm = StartForm(lstFormNegoDealInputBuy, C_MAX_FORM_NEGO_DEAL_INPUT_BUY, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                     }
                     else if (loadParam.Equals(2))
                     {
@@ -409,7 +409,7 @@ namespace TraderVersion.GUI.Main
                             lstFormNegoDealInputBuy[0].Close();
                         }
 
-                        frm = StartForm(lstFormNegoDealInputSell, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        frm = StartForm(lstFormNegoDealInputSell, C_MAX_FORM_NEGO_DEAL_INPUT_SELL, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                     }
                 }
             }
@@ -426,7 +426,7 @@ namespace TraderVersion.GUI.Main
                             lstFormAdvOrderSell[0].Close();
                         }
 
-                        frm = StartForm(lstFormAdvOrderBuy, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        frm = StartForm(lstFormAdvOrderBuy, C_MAX_FORM_ADV_ORDER_BUY, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                     }
                     else if (loadParam.Equals(2))
                     {
@@ -435,7 +435,7 @@ namespace TraderVersion.GUI.Main
                             lstFormAdvOrderBuy[0].Close();
                         }
 
-                        frm = StartForm(lstFormAdvOrderSell, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                        frm = StartForm(lstFormAdvOrderSell, C_MAX_FORM_ADV_ORDER_SELL, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                     }
                 }
             }
@@ -443,7 +443,7 @@ namespace TraderVersion.GUI.Main
             {
                 if (CheckForTransactionAllowance())
                 {
-                    frm = StartForm(lstFormNegotiationList, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                    frm = StartForm(lstFormNegotiationList, C_MAX_FORM_NEGOTIATION_LIST, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                 }
             }
             else if (formObjectType == typeof(GUI.Transaction.RuleOrder.FrmRuleOrderList))
@@ -464,67 +464,67 @@ namespace TraderVersion.GUI.Main
                 }
                 else if (CheckForTransactionAllowance())
                 {
-                    frm = StartForm(lstFormRuleOrderList, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                    frm = StartForm(lstFormRuleOrderList, C_MAX_FORM_RULE_ORDER_LIST, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                 }
             }
             else if (formObjectType == typeof(GUI.Transaction.Portfolio.FrmPortfolio))
             {
                 if (CheckForTransactionAllowance())
                 {
-                    frm = StartForm(lstFormPortfolio, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                    frm = StartForm(lstFormPortfolio, C_MAX_FORM_PORTFOLIO, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                 }
             }
             else if (formObjectType == typeof(GUI.Transaction.Portfolio.FrmClientPosition))
             {
                 if (CheckForTransactionAllowance())
                 {
-                    frm = StartForm(lstFormClientPosition, 1, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
+                    frm = StartForm(lstFormClientPosition, C_MAX_FORM_CLIENT_POSITION, formObjectType, false, loadParam, topPos, leftPost, bShow, wi, hi);
                 }
             }
             else if (formObjectType == typeof(GUI.Transaction.Limit.FrmLimit))
             {
                 if (CheckForTransactionAllowance())
                 {
-                    frm = StartForm(lstFormLimit, 1, typeof(GUI.Transaction.Limit.FrmLimit), false, null);
+                    frm = StartForm(lstFormLimit, C_MAX_FORM_LIMIT, typeof(GUI.Transaction.Limit.FrmLimit), false, null);
                 }
             }
             else if (formObjectType == typeof(GUI.Transaction.CashManagement.FrmCashWithdrawal))
             {
                 if (CheckForTransactionAllowance())
                 {
-                    frm = StartForm(lstFormCashWithdrawal, 1, typeof(GUI.Transaction.CashManagement.FrmCashWithdrawal), false, null);
+                    frm = StartForm(lstFormCashWithdrawal, C_MAX_FORM_CASH_WITHDRAWAL, typeof(GUI.Transaction.CashManagement.FrmCashWithdrawal), false, null);
                 }
             }
             else if (formObjectType == typeof(GUI.Transaction.CashManagement.CashWithdrawal.FrmCashWithdrawalList))
             {
                 if (CheckForTransactionAllowance())
                 {
-                    frm = StartForm(lstFormCashWithdrawalList, 1, typeof(GUI.Transaction.CashManagement.CashWithdrawal.FrmCashWithdrawalList), false, null);
+                    frm = StartForm(lstFormCashWithdrawalList, C_MAX_FORM_CASH_WITHDRAWAL_LIST, typeof(GUI.Transaction.CashManagement.CashWithdrawal.FrmCashWithdrawalList), false, null);
                 }
             }
             else if (formObjectType == typeof(GUI.Transaction.CashManagement.FrmCashDepositConfirmation))
             {
                 if (CheckForTransactionAllowance())
                 {
-                    frm = StartForm(lstFormCashDepositConfirm, 1, typeof(GUI.Transaction.CashManagement.FrmCashDepositConfirmation), false, null);
+                    frm = StartForm(lstFormCashDepositConfirm, C_MAX_FORM_CASH_DEPOSIT_CONFIRMATION, typeof(GUI.Transaction.CashManagement.FrmCashDepositConfirmation), false, null);
                 }
             }
             else if (formObjectType == typeof(GUI.Transaction.Historical.FrmHistOrderRule))
             {
                 if (CheckForTransactionAllowance())
                 {
-                    frm = StartForm(lstFormHistOrderRule, 1, typeof(GUI.Transaction.Historical.FrmHistOrderRule), false, null);
+                    frm = StartForm(lstFormHistOrderRule, C_MAX_FORM_HIST_ORDER_RULE, typeof(GUI.Transaction.Historical.FrmHistOrderRule), false, null);
                 }
             }
             else if (formObjectType == typeof(GUI.Transaction.ClientNotification.MarginCall.FrmMarginCallList))
             {
                 // Margin-call and forced-sell lists skip CheckForTransactionAllowance. Only the
                 // access-level check above applies to them.
-                frm = StartForm(lstFormMarginCallList, 1, typeof(GUI.Transaction.ClientNotification.MarginCall.FrmMarginCallList), false, null);
+                frm = StartForm(lstFormMarginCallList, C_MAX_FORM_MARGIN_CALL_LIST, typeof(GUI.Transaction.ClientNotification.MarginCall.FrmMarginCallList), false, null);
             }
             else if (formObjectType == typeof(GUI.Transaction.ClientNotification.ForcedSell.FrmForcedSellList))
             {
-                frm = StartForm(lstFormForcedSellList, 1, typeof(GUI.Transaction.ClientNotification.ForcedSell.FrmForcedSellList), false, null);
+                frm = StartForm(lstFormForcedSellList, C_MAX_FORM_FORCED_SELL_LIST, typeof(GUI.Transaction.ClientNotification.ForcedSell.FrmForcedSellList), false, null);
             }
 
             // Null means one of these cases: access was denied, the disclaimer was shown, the

@@ -51,7 +51,7 @@ namespace TraderVersion.GUI.Main
 
          void tradingToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            StartForm(lstFormChangePassword2, 1, typeof(TraderVersion.GUI.File.ChangePassword.FrmChgPassword2));
+            StartForm(lstFormChangePassword2, C_MAX_FORM_CHANGE_PASSWORD2, typeof(TraderVersion.GUI.File.ChangePassword.FrmChgPassword2));
         }
 
          private void CloseAllConnection()

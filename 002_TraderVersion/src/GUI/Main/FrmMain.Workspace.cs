@@ -611,7 +611,7 @@ namespace TraderVersion.GUI.Main
         #region menu login
         private void loginToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            StartForm(lstFormChangePassword1, 1, typeof(FrmChgPassword1), false);
+            StartForm(lstFormChangePassword1, C_MAX_FORM_CHANGE_PASSWORD1, typeof(FrmChgPassword1), false);
         }
         #endregion
         #endregion //handle menu options
