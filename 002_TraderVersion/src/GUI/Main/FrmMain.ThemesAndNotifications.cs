@@ -658,15 +658,15 @@ namespace TraderVersion.GUI.Main
         }
 
         /// <summary>
-        /// Only par1 == 1 sets a page. For any other value, the browser starts with whatever
+        /// Only page == 1 sets a page. For any other value, the browser starts with whatever
         /// defaults the form has.
         /// </summary>
-        private void ShowWebRegistration(int par1)
+        private void ShowWebRegistration(int page)
         {
             WebRegistration frmRegist = new WebRegistration();
             frmRegist.Show();
 
-            if (par1 == 1)
+            if (page == 1)
             {
                 frmRegist.WindowText = "T3B";
 

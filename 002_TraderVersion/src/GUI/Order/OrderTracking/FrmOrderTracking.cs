@@ -453,8 +453,8 @@ namespace TraderVersion.GUI.Order.OrderTracking
 				string status = MsgConst.OrderStatus.GetOrderStatusText(olr.GetFieldData().GetOrderStatus());
 				if(!MsgConst.OrderStatusFilter.filterStatusNotAllowAmend(status))
 				{
-					FrmRegularOrderAmend mobof = new FrmRegularOrderAmend(this, olr.GetFieldData().GetSide(), olr);
-					mobof.ShowDialog(this);
+					FrmRegularOrderAmend frmRegularOrderAmend = new FrmRegularOrderAmend(this, olr.GetFieldData().GetSide(), olr);
+					frmRegularOrderAmend.ShowDialog(this);
 				}
 				else
 				{
