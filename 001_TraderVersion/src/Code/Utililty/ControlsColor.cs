@@ -556,8 +556,7 @@ namespace TraderVersion.Code.Utililty
         /// <returns>Color</returns>
         public static System.Drawing.Color GetColorGridBG(COLOR_MODE theme = COLOR_MODE.COLOR_DARK)
         {
-            System.Drawing.Color BGColor = System.Drawing.Color.Transparent;
-            return BGColor;
+            return System.Drawing.Color.Transparent;
         }
 
 

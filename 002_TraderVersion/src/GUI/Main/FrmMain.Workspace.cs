@@ -542,8 +542,7 @@ namespace TraderVersion.GUI.Main
 			// A null input yields null. Malformed XML makes XElement.Parse throw.
 			if (strXelement != null)
 			{
-				XElement X = XElement.Parse(strXelement);
-				return X;
+				return XElement.Parse(strXelement);
 			}
 			return null;
 		}

@@ -144,13 +144,11 @@ namespace TraderVersion.Code.Data.BrokerNews
         {
             if (tipe == "n")
             {
-                Hashtable ht = (Hashtable)htBrokerNews.Clone();
-                return ht;
+                return (Hashtable)htBrokerNews.Clone();
             }
             else
             {
-                Hashtable ht = (Hashtable)htAnnouncement.Clone();
-                return ht;
+                return (Hashtable)htAnnouncement.Clone();
             }
         }
     }

@@ -75,8 +75,7 @@ namespace TraderVersion.Code.Data.FavouriteStock {
         public System.Collections.Hashtable GetFavStockList() {
             // The clone is shallow. Callers can add or remove entries in it without touching this
             // table, but the group objects inside are shared with it.
-            Hashtable ht = (Hashtable)FavStockList.Clone();
-            return ht;
+            return (Hashtable)FavStockList.Clone();
         }
 
         public DataTable GetFavStockDataTable() {

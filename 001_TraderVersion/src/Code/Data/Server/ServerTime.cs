@@ -146,8 +146,7 @@ namespace TraderVersion.Code.Data.Server
 
 		public String GetTime()
 		{
-			String time = hour.ToString("00") + ":" + minute.ToString("00") + ":" + second.ToString("00");
-			return time;
+			return hour.ToString("00") + ":" + minute.ToString("00") + ":" + second.ToString("00");
 		}
 	}
 }

@@ -209,8 +209,7 @@ namespace TraderVersion.Code.Data.Stock {
         public System.Collections.Hashtable GetStockList() {
             // Returns a shallow copy: the map can be changed freely, but the StockData objects in
             // it are shared with this table.
-            Hashtable ht = (Hashtable)this.stockList.Clone();
-            return ht;
+            return (Hashtable)this.stockList.Clone();
         }
 
         /**
@@ -219,8 +218,7 @@ namespace TraderVersion.Code.Data.Stock {
          * @return
          */
         public System.Collections.Hashtable GetTSStockList() {
-            Hashtable ht = (Hashtable)this.tsstockList.Clone();
-            return ht;
+            return (Hashtable)this.tsstockList.Clone();
         }
 
         public DataTable GetStockDataTable() {

@@ -129,8 +129,7 @@ namespace TraderVersion.Code.Data.StockSummary
 		{
 			// Returns a copy, so callers can enumerate it while the table changes. The summary
 			// objects inside are shared with the table.
-			Dictionary<String, StockSummaryData> ht = new Dictionary<String, StockSummaryData>(this.stocksumRGList);
-			return ht;
+			return new Dictionary<String, StockSummaryData>(this.stocksumRGList);
 		}
 
 		/**
@@ -140,8 +139,7 @@ namespace TraderVersion.Code.Data.StockSummary
 		 */
 		public Dictionary<String, StockSummaryData> GetStockTNList()
 		{
-			Dictionary<String, StockSummaryData> ht = new Dictionary<String, StockSummaryData>(this.stocksumTNList);
-			return ht;
+			return new Dictionary<String, StockSummaryData>(this.stocksumTNList);
 		}
 
 		/**
@@ -151,8 +149,7 @@ namespace TraderVersion.Code.Data.StockSummary
 		 */
 		public Dictionary<String, StockSummaryData> GetStockNGList()
 		{
-			Dictionary<String, StockSummaryData> ht = new Dictionary<String, StockSummaryData>(this.stocksumNGList);
-			return ht;
+			return new Dictionary<String, StockSummaryData>(this.stocksumNGList);
 		}
 
 		/**

@@ -157,8 +157,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
 
         public string MsgToString()
         {
-            string msgString = "";
-            return msgString;
+            return "";
         }
 
         /// <summary>

@@ -115,8 +115,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
 
         public string MsgToString()
         {
-            string str = "";
-            return str;
+            return "";
         }
 
         #endregion

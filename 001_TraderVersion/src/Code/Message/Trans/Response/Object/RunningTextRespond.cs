@@ -113,8 +113,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
 
         public string MsgToString()
         {
-            string str = "";
-            return str;
+            return "";
         }
 
         #endregion
