@@ -45,7 +45,7 @@ namespace TraderVersion.GUI.Index
             // interval list, and the form stays open.
             try
             {
-                this.clearHighlightSITimer.Interval = 700;
+                this.clearHighlightSITimer.Interval = Code.Consts.AppConst.HIGHLIGHT_INTERVAL_TIMER;
                 iGCellStyle defCellStyle = new iGCellStyle();
                 defCellStyle.FormatString = "{0:n3}";
                 defCellStyle.TextAlign = iGContentAlignment.TopRight;

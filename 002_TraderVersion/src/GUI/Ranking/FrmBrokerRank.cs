@@ -75,7 +75,7 @@ namespace TraderVersion.GUI.Ranking
             // These override the designer intervals of 1000 and 600 ms. Rows are redrawn at most
             // once a second, and a highlight lasts about 700 ms.
             brokerRankTimer.Interval = 1000;
-            clearHighlightTimer.Interval = 700;
+            clearHighlightTimer.Interval = Code.Consts.AppConst.HIGHLIGHT_INTERVAL_TIMER;
 
             iGCellStyle cs = new iGCellStyle();
 

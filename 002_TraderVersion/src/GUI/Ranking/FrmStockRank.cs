@@ -77,7 +77,7 @@ namespace TraderVersion.GUI.Ranking
             new ColumnSelector(this.gridStockRank);
 
             stockRankTimer.Interval = 1000;
-            clearHighlightTimer.Interval = 700;
+            clearHighlightTimer.Interval = Code.Consts.AppConst.HIGHLIGHT_INTERVAL_TIMER;
 
             iGCellStyle cellStyleIntComma = new iGCellStyle();
             cellStyleIntComma.FormatString = "{0:n0}";

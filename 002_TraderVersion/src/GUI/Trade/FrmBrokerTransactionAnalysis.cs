@@ -152,8 +152,8 @@ namespace TraderVersion.GUI.Trade
 			{
                 // Highlight duration in milliseconds. Each update turns the row or summary cells
                 // to the CellFlip colour, and the next tick repaints the whole grid back.
-                this.clearHighlightBSTimer.Interval = 700;
-                this.clearHighlightBTATimer.Interval = 700;
+                this.clearHighlightBSTimer.Interval = Code.Consts.AppConst.HIGHLIGHT_INTERVAL_TIMER;
+                this.clearHighlightBTATimer.Interval = Code.Consts.AppConst.HIGHLIGHT_INTERVAL_TIMER;
                 iGCellStyle style = new iGCellStyle();
                 style.FormatString = "{0:n0}";
                 style.TextAlign = iGContentAlignment.TopRight;

@@ -62,8 +62,8 @@ namespace TraderVersion.GUI.Trade
 
             try
             {
-                clearHighlightSSTimer.Interval = 700;
-                clearHighlightSTATimer.Interval = 700;
+                clearHighlightSSTimer.Interval = Code.Consts.AppConst.HIGHLIGHT_INTERVAL_TIMER;
+                clearHighlightSTATimer.Interval = Code.Consts.AppConst.HIGHLIGHT_INTERVAL_TIMER;
 
                 iGCellStyle cellStyleFormatNumber = new iGCellStyle();
                 cellStyleFormatNumber.FormatString = "{0:n0}";

@@ -94,7 +94,7 @@ namespace TraderVersion.GUI.Trade
             this.tradingSummaryTimer.Interval = 1000;
             // At 700 ms, shorter than the 1000 ms refresh, the highlight from one update is
             // cleared before the next update can arrive.
-            this.clearHighlightTSTimer.Interval = 700;
+            this.clearHighlightTSTimer.Interval = Code.Consts.AppConst.HIGHLIGHT_INTERVAL_TIMER;
 
             iGCellStyle cellStyleDecimal = new iGCellStyle();
             cellStyleDecimal.FormatString = "{0:n0}";

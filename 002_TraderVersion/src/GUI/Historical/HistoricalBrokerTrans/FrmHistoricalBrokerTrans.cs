@@ -98,7 +98,7 @@ namespace TraderVersion.GUI.Historical.HistoricalBrokerTrans
             try
             {
                 // A live-update highlight lasts 700 ms.
-                clearHighlightSTATimer.Interval = 700;
+                clearHighlightSTATimer.Interval = Code.Consts.AppConst.HIGHLIGHT_INTERVAL_TIMER;
 
                 iGCellStyle cellStyleDecimal0 = new iGCellStyle();
                 cellStyleDecimal0.FormatString = "{0:n0}";

@@ -82,7 +82,7 @@ namespace TraderVersion.GUI.Historical.HistoricalStockTrans
             ColumnSelector colSel = new ColumnSelector(gridStockTransAna);
             try
             {
-                clearHighlightSTATimer.Interval = 700;
+                clearHighlightSTATimer.Interval = Code.Consts.AppConst.HIGHLIGHT_INTERVAL_TIMER;
 
                 iGCellStyle cs = new iGCellStyle();
                 cs.FormatString = "{0:n0}";

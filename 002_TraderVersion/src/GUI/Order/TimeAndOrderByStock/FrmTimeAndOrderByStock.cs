@@ -87,7 +87,7 @@ namespace TraderVersion.GUI.Order.TimeAndOrderByStock
             ColumnSelector columnSelector = new ColumnSelector(gridTimeOrderByStock);
             // This overrides the 500 ms set in InitializeComponent, so a highlight lasts about 700
             // ms.
-            clearHighlightStockSumTimer.Interval = 700;
+            clearHighlightStockSumTimer.Interval = AppConst.HIGHLIGHT_INTERVAL_TIMER;
 
             // One style object is shared by several columns, so editing it affects all of them.
             iGCellStyle formatNull0 = new iGCellStyle();

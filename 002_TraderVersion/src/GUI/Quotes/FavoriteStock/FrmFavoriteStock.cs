@@ -69,7 +69,7 @@ namespace TraderVersion.GUI.Quotes.FavoriteStock
             {
                 // This is how long update highlights stay visible before timerClearHighlight
                 // clears them.
-                this.timerClearHighlight.Interval = 700;
+                this.timerClearHighlight.Interval = Code.Consts.AppConst.HIGHLIGHT_INTERVAL_TIMER;
 
                 this.RefreshComboBoxFavStock();
 

@@ -188,7 +188,7 @@ namespace TraderVersion.GUI.Quotes.FixedList
 
             try
             {
-                clearHighlightFLTimer.Interval = 700;
+                clearHighlightFLTimer.Interval = Code.Consts.AppConst.HIGHLIGHT_INTERVAL_TIMER;
 
                 iGCellStyle ist = new iGCellStyle();
                 ist.FormatString = "{0:n0}";
