@@ -16,7 +16,7 @@ HERE="$(cd "$(dirname "$0")" && pwd)"
 REPO="$(cd "$HERE/../.." && pwd)"
 OUT_DIR="${OUT_DIR:-$REPO/out}"
 STATE="${STATE:-/var/lib/update-server}"
-APPCONST="$REPO/003_TraderVersion/src/MireNia/Code/Const/AppConst.cs"
+APPCONST="$REPO/MireNia/src/MireNia/Code/Const/AppConst.cs"
 
 VERSION="2.0.0.3"; MANDATORY="N"; LOG="Update server stand-in"
 while getopts "v:m:l:" opt; do
