@@ -27,6 +27,8 @@ namespace TraderVersion.Connectivity.Socket.Management.Event
         public bool StartBroadCasterThread()
         {
             bool result = false;
+            // Both sockets' readers call this as they start; one broadcaster keeps the messages in order.
+            lock (this)
             if (broadCasterThread == null)
             {
                 try
