@@ -499,9 +499,7 @@ namespace TraderVersion.GUI.Transaction.Order
                 // again on every update.
                 IGridHelper.SetRowForeColorByOrderStatus(row,
                     data.GetFieldData().GetOrderStatus(), data.GetFieldData().GetSide(), qtyDoneShare);
-                // The key was already set when the row was added. Any exception above skips the
-                // rest of the row, and the catch below swallows it.
-                row.Key = data.GetFieldData().GetOrderID();
+                // Any exception above skips the rest of the row, and the catch below swallows it.
             }
             catch (Exception)
             {
