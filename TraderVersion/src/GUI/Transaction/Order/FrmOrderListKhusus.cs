@@ -1707,10 +1707,9 @@ namespace TraderVersion.GUI.Transaction.Order {
                     string csvData = headers + rows;
 
                     saveFileDialog1.Filter = "CSV Files (*.csv)|*.csv";
-                    DialogResult saveResult = saveFileDialog1.ShowDialog();
 
-                    // An empty file name means nothing is written.
-                    if (saveResult == DialogResult.OK && saveFileDialog1.FileName != "") {
+                    // Nothing is written unless the save dialog returns OK with a file name.
+                    if (saveFileDialog1.ShowDialog() == DialogResult.OK && saveFileDialog1.FileName != "") {
                         System.IO.File.WriteAllText(saveFileDialog1.FileName, csvData);
                         MessageBox.Show("File exported sucesfully.");
                     }
