@@ -155,8 +155,6 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// </summary>
         private TSStockNameRespondField field;
 
-        private bool parseFailed;
-
         //===================================
         // constructor
         //===================================
@@ -235,9 +233,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
 
             // Stored before parsing, so the original text stays available through GetMsgFieldRaw.
             this.SetMsgFieldRaw(arrData[5]);
-            ParseField(this.GetMsgFieldRaw());
-
-            return !parseFailed;
+            return ParseField(this.GetMsgFieldRaw());
         }
 
         public String MsgToString()
@@ -248,11 +244,10 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// <summary>
         /// Each call discards earlier values. If a step throws, for example on a null payload or a
         /// failing conversion of key "5", "9" or "10", the exception is caught, parsing stops with
-        /// only the earlier items set, and the failure is recorded so AssignValue returns false.
+        /// only the earlier items set, and it returns false, which AssignValue passes on.
         /// </summary>
-        private void ParseField(String raw)
+        private bool ParseField(String raw)
         {
-            parseFailed = false;
             try
             {
                 field = new TSStockNameRespondField();
@@ -320,7 +315,8 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
                     }
                 }
             }
-            catch (Exception ex) { parseFailed = true; }
+            catch (Exception ex) { return false; }
+            return true;
         }
     }
 }

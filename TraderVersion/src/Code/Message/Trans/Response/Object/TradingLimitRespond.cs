@@ -152,7 +152,6 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
     {
         private ResponseFlagType responseType;
         private String msgFieldRaw;
-        private bool parseFailed;
 
         /// <summary>
         /// Replaced on each parse, so a caller holding the object returned by GetFieldData keeps
@@ -239,9 +238,7 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
             }
 
             this.SetMsgFieldRaw(arrData[5]);
-            ParseField(this.GetMsgFieldRaw());
-
-            return !parseFailed;
+            return ParseField(this.GetMsgFieldRaw());
         }
 
         public String MsgToString()
@@ -254,9 +251,8 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
         /// payload or a conversion that throws, is caught and makes AssignValue return false, and
         /// field keeps only the items set before that point.
         /// </summary>
-        private void ParseField(String raw)
+        private bool ParseField(String raw)
         {
-            parseFailed = false;
             try
             {
                 field = new TradingLimitRespondField();
@@ -324,7 +320,8 @@ namespace TraderVersion.Code.Message.Trans.Response.Object
                     }
                 }
             }
-            catch (Exception) { parseFailed = true; }
+            catch (Exception) { return false; }
+            return true;
         }
     }
 }
