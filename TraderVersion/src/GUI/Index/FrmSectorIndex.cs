@@ -106,12 +106,9 @@ namespace TraderVersion.GUI.Index
                 {
                     this.BeginInvoke(delScIdx, scidxRespond);
                 }
-                catch (ObjectDisposedException)
-                {
-                    // form closed after the check
-                }
                 catch (InvalidOperationException)
                 {
+                    // form closed after the check (ObjectDisposedException is one of these) or its
                     // window handle already destroyed
                 }
             }
