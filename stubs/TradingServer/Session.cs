@@ -1,8 +1,7 @@
 /*
  * Stand-in for the outside trading back end: one client connection.
  * A reader thread (the caller) handles requests; a writer thread sends queued lines. Queued lines
- * wait until ReadyAt: the client reads its gateway handshake with its own reader and only then
- * starts the reader thread that takes the rest, so nothing may follow the login reply too soon.
+ * wait until ReadyAt, the server's PushDelayMs after the login reply (the tests set it to 0).
  */
 using System;
 using System.Collections.Concurrent;

@@ -1,10 +1,20 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading;
 using System.Windows.Forms;
 using EvteRio.Windows.iGridLib;
 using Tests.Support;
 using TraderVersion.Code.Data.Link;
 using TraderVersion.Code.Data.Stock;
 using TraderVersion.Code.Data.User;
+using TraderVersion.Code.Connectivity.MarketInfo;
+using TraderVersion.Code.Message.Market.Response.Object;
+using TraderVersion.Connectivity.Socket.Management.Event;
+using TraderVersion.Connectivity.Socket.Management.Interface;
 using Xunit;
 
 namespace Tests.Main
@@ -61,6 +71,58 @@ namespace Tests.Main
                 u.SetUserLevel(saved[4]); u.SetStatus(saved[5]); u.SetUserSession(saved[6]); u.SetKeySession(saved[7]);
                 u.TotalUserAccount = accounts;
             }
+        }
+
+        // A market gateway that sends its first line in the same packet as the login reply: the
+        // line still reaches the listeners once the reader thread takes over.
+        [Fact]
+        public void LineRightAfterTheMarketLoginReplyIsKept()
+        {
+            string text = "Market info server connected " + Guid.NewGuid().ToString("N");
+            TcpListener gateway = new TcpListener(IPAddress.Loopback, 0);
+            gateway.Start();
+            new Thread(() =>
+            {
+                // The connection stays open: a closed market socket would have the main window log in again.
+                TcpClient c = gateway.AcceptTcpClient();
+                StreamReader r = new StreamReader(c.GetStream());
+                StreamWriter w = new StreamWriter(c.GetStream()) { AutoFlush = true };
+                w.Write("mig|1|OK\n");
+                string[] login = r.ReadLine().Split('|');
+                w.Write(login[0] + "|1|" + login[2] + "|1|OK\n0|1|msst|1|" + text + "\n");
+                r.ReadLine();
+            }) { IsBackground = true }.Start();
+            StatusListener listener = new StatusListener();
+            SocketEvent.Instance.AddEventListener(SocketConnType.Market, listener);
+            try
+            {
+                MarketInfoConnection mi = (MarketInfoConnection)Activator.CreateInstance(typeof(MarketInfoConnection), true);
+                mi.ServerIP = "127.0.0.1";
+                mi.ServerPort = ((IPEndPoint)gateway.LocalEndpoint).Port;
+                string err = "", status = "";
+                Assert.True(mi.Connect(ref err));
+                Assert.Equal(MarketInfoConnection.LoginStatus.ACCEPTED, mi.Login(ClientSession.User, "session", ref status));
+                mi.StartThread();
+                s.WaitFor(() => { lock (listener.Messages) return listener.Messages.Contains(text); }, 5000);
+            }
+            finally
+            {
+                SocketEvent.Instance.RemoveEventListener(SocketConnType.Market, listener);
+                gateway.Stop();
+            }
+        }
+
+        private class StatusListener : IGeneralSocket
+        {
+            public readonly List<string> Messages = new List<string>();
+            public void OnConnected(object data, SocketConnType sockType) { }
+            public void OnMessage(object data, SocketConnType sockType)
+            {
+                if (data is MiServerStatusRespond)
+                    lock (Messages) Messages.Add(((MiServerStatusRespond)data).GetMessage());
+            }
+            public void OnDisconnected(object data, SocketConnType sockType) { }
+            public void OnError(object data, SocketConnType sockType) { }
         }
 
         private static System.Collections.Hashtable BrokerTable()

@@ -264,8 +264,8 @@ namespace TraderVersion.Code.Connectivity.MarketInfo
             sckClient = new SocketClient();
             sckClient.SetSocketType(TraderVersion.Connectivity.Socket.Management.Event.SocketConnType.Market);
 
-            // Passes the raw network stream, not the reader, to the SocketClient.
-            return sckClient.StartClient(networkStream);
+            // Passes the reader the login reply came through, so market data that followed it is kept.
+            return sckClient.StartClient(reader);
         }
 
         public SocketClient GetSocket()

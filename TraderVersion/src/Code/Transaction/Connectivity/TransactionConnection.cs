@@ -242,10 +242,9 @@ namespace TraderVersion.Code.Transaction.Connectivity
         {
             sckClient = new SocketClient();         
             sckClient.SetSocketType(SocketConnType.Transaction);
-            if (SSLMode)
-                return sckClient.StartClient(sslStream);
-         
-            return sckClient.StartClient(networkStream);            
+            // The reader the login reply came through (over sslStream in SSL mode), so what
+            // followed that reply is kept.
+            return sckClient.StartClient(reader);
         }
 
         public SocketClient GetSocket()

@@ -50,6 +50,16 @@ namespace TraderVersion.Connectivity.Socket.Client
             return true;
         }
 
+        /// <summary>
+        /// Takes over the reader the login reply was read with, with whatever it has buffered past
+        /// that reply.
+        /// </summary>
+        public bool StartClient(StreamReader loginReader)
+        {
+            this.reader = loginReader;
+            return StartClient(loginReader.BaseStream);
+        }
+
         public bool StartClient(TcpClient clientSock)
         {
             try
@@ -106,7 +116,7 @@ namespace TraderVersion.Connectivity.Socket.Client
         {
             try
             {
-                this.reader = new StreamReader(networkStream, Encoding.ASCII);
+                this.reader = this.reader ?? new StreamReader(networkStream, Encoding.ASCII);
 
                 //Loging
                 clientInfo.ClientRThreadID = Thread.CurrentThread.ManagedThreadId.ToString();
