@@ -222,6 +222,14 @@ namespace Tests.Market
         {
             s.Ui(() => { foreach (Form f in forms) f.Close(); });
         }
+
+        /// <summary>Closes a screen and waits until the background worker that feeds it has ended.</summary>
+        public static void CloseEndsWorker(ClientSession s, Form f, string worker)
+        {
+            System.ComponentModel.BackgroundWorker w = (System.ComponentModel.BackgroundWorker)f.GetType().GetField(worker, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f);
+            Close(s, f);
+            s.WaitFor(() => s.Ui(() => !w.IsBusy));
+        }
     }
 
     [Collection("Client")]
@@ -263,7 +271,8 @@ namespace Tests.Market
             Assert.Equal(bestOffer, s.Ui(() => (double)Screens.Find<NumericUpDown>(s, order, "numPrice").Value));
             Screens.Close(s, order, f);
         }
-        // Order > Best Quote: book, trade done by price and the summary of one stock in one window.
+        // Order > Best Quote: book, trade done by price and the summary of one stock in one window;
+        // closing it ends the worker that feeds it.
         [Fact]
         public void BestQuoteShowsBookTradesAndSummary()
         {
@@ -274,10 +283,11 @@ namespace Tests.Market
             Screens.WaitRows(s, Screens.Find<iGrid>(s, f, "gridTradeDone"), () => Screens.TradeDone(s, "TLKM"), "Price", "BVol", "SVol");
             iGrid summary = Screens.Find<iGrid>(s, f, "gridSummary");
             s.WaitFor(() => Screens.Text(s.Ui(() => summary.Rows[2].Cells["Value1"].Value)) == Screens.Text(Screens.Stand(s, () => s.Server.State.Stocks["TLKM"].LastOrPrev)));
-            Screens.Close(s, f);
+            Screens.CloseEndsWorker(s, f, "bdofBGWorker");
         }
 
-        // Order > Trade Done: volume per price of one stock, kept up to date as trades happen.
+        // Order > Trade Done: volume per price of one stock, kept up to date as trades happen;
+        // closing it ends the worker that feeds it.
         [Fact]
         public void TradeDoneShowsVolumePerPriceAsTradesHappen()
         {
@@ -290,7 +300,7 @@ namespace Tests.Market
             Screens.Enter(s, "trader2", "10021", "BBRI", 2, bid, 2);
             Screens.WaitRows(s, grid, () => Screens.TradeDone(s, "BBRI"), "Price", "BVol", "SVol");
             Assert.Contains(Screens.Text(bid), Screens.Rows(s, grid, "Price").Select(r => r[0]));
-            Screens.Close(s, f);
+            Screens.CloseEndsWorker(s, f, "tradeDoneBGWorker");
         }
 
         // Bid Offer's context menu: the queue of orders at the chosen bid price, and at the chosen

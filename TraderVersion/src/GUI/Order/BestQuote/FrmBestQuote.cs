@@ -570,8 +570,8 @@ namespace TraderVersion.GUI.Order.BestQuote
 
         private void bdofBGWorker_DoWork(Object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            // The queue is drained completely before each 1 ms sleep.
-            while (true)
+            // The queue is drained completely before each 1 ms sleep, until the form closes.
+            while (!this.isDisposed)
             {
                 Object data = null;
                 while (lstData.Count > 0)

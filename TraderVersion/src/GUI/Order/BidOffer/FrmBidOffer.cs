@@ -242,7 +242,8 @@ namespace TraderVersion.GUI.Order.BidOffer
                     
                     userControl.UpdateDataBidOfferData(bdof);
 
-                    lstData.Add(bdof);
+                    lock (lstData)
+                        lstData.Add(bdof);
                 }
             }
             else if (data.GetType() == typeof(TradingStatusRespond))
@@ -826,7 +827,7 @@ namespace TraderVersion.GUI.Order.BidOffer
         
         private void bdofBGWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            while (true)
+            while (!isDisposed)
             {
                 object data = null;
 
@@ -835,8 +836,12 @@ namespace TraderVersion.GUI.Order.BidOffer
                 // closed.
                 while (lstData.Count > 0)
                 {
-                    data = lstData[0];
-                    lstData.RemoveAt(0);
+                    // OnMessage adds on the socket thread, so both sides lock the list.
+                    lock (lstData)
+                    {
+                        data = lstData[0];
+                        lstData.RemoveAt(0);
+                    }
 
                     if (data != null)
                     {

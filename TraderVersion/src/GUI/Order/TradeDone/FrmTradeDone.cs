@@ -280,7 +280,8 @@ namespace TraderVersion.GUI.Order.TradeDone
 
         private void tradeDoneBGWorker_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
         {
-            while (true)
+            // Runs until the form closes, whether or not anything is queued after that.
+            while (!this.isDisposed)
             {
                 Object queueData = null;
 
@@ -299,9 +300,7 @@ namespace TraderVersion.GUI.Order.TradeDone
                             TradeDoneRespond trdn = (TradeDoneRespond)queueData;
 
                             this.delTradeDone = new DelTradeDone(this.UpdateData);
-                            // BeginInvoke must not run once the form has closed; this is the only
-                            // exit from the loop, and it is reached only when an item is dequeued
-                            // after closing.
+                            // BeginInvoke must not run once the form has closed.
                             if (this.isDisposed)
                                 return;
                             this.BeginInvoke(this.delTradeDone, trdn);
