@@ -32,7 +32,7 @@ namespace TraderVersion.GUI.Trade
 
         DelStockSum delStoSum;
         DelTradeDoneByStockList delTdbsList;
-        static StockSummaryRespond stsmRes;
+        StockSummaryRespond stsmRes;
         String msg;
         DataTable dtStock;
         String lstmsgRef;
@@ -138,10 +138,17 @@ namespace TraderVersion.GUI.Trade
                 if (CheckFilter(res.GetStock(), res.Getboard(), zStockOld, zMTypeOld))
                 {
                     prevPrice = res.GetPrev();
-                    // The worker reads the static stsmRes rather than an argument, so it must be
-                    // set before RunWorkerAsync starts.
+                    // The worker reads stsmRes rather than an argument, so it must be set before
+                    // RunWorkerAsync starts. While the worker is still busy with the last one, the
+                    // summary is posted here instead.
                     stsmRes = res;
-                    tdbsBGWorker.RunWorkerAsync();
+                    if (tdbsBGWorker.IsBusy)
+                    {
+                        if (!isDisposed)
+                            BeginInvoke(new DelStockSum(UpdateData), res);
+                    }
+                    else
+                        tdbsBGWorker.RunWorkerAsync();
                 }
             }
             else if (data.GetType() == typeof(TradeDoneByStockRespond))
@@ -201,10 +208,14 @@ namespace TraderVersion.GUI.Trade
         {
             try
             {
-                // Snapshot the pending trades and empty the shared list, so the grid is written
-                // from a private copy while OnMessage keeps adding.
-                ArrayList obj = (ArrayList)lstData.Clone();
-                lstData.Clear();
+                // Snapshot the pending trades and empty the shared list in one step, so the grid is
+                // written from a private copy while OnMessage keeps adding.
+                ArrayList obj;
+                lock (lstData.SyncRoot)
+                {
+                    obj = (ArrayList)lstData.Clone();
+                    lstData.Clear();
+                }
                 
                 for (int i = 0; i < obj.Count; i++)
                 {
