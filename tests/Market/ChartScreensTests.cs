@@ -73,7 +73,7 @@ namespace Tests.Market
         }
 
         // Chart > Chart: a stock's daily bars from its history, and today's from its summary: one
-        // bar a day.
+        // bar a day. A cancelled Save Chart writes nothing.
         [Fact]
         public void HistoricalChartDrawsTheDailyBars()
         {
@@ -87,6 +87,15 @@ namespace Tests.Market
             double today = s.Ui(() => chart.ToJulianDate(DateTime.Today.Year, DateTime.Today.Month, DateTime.Today.Day, 0, 0, 0));
             s.WaitFor(() => s.Ui(() => chart.GetJDate("TLKM.close", chart.RecordCount) == today));
             Assert.Equal(closes, s.Ui(() => Enumerable.Range(1, chart.RecordCount).Select(r => chart.GetValue("TLKM.close", r)).ToArray()));
+
+            // Save Chart, cancelled after an earlier save, writes nothing.
+            string earlier = System.IO.Path.Combine(s.WorkDir, "earlier.scf");
+            s.Ui(() => Tests.Transaction.Trans.Field<SaveFileDialog>(f, "saveFileDialog1").FileName = earlier);
+            s.UiPost(() => Tests.Transaction.Trans.Field<ToolStripMenuItem>(f, "saveChartToolStripMenuItem").PerformClick());
+            Form dialog = s.WaitFor(() => s.OpenForm(x => x.Visible && x.Text == "Save As"));
+            s.Ui(() => dialog.Close());
+            System.Threading.Thread.Sleep(500);
+            Assert.False(System.IO.File.Exists(earlier));
             Screens.Close(s, f);
         }
     }

@@ -1319,14 +1319,14 @@ namespace TraderVersion.GUI.Chart
         private void scaleDecimalToolStripMenuItem_Click(object sender, EventArgs e)
         {
             int decimals = 0;
-            // Empty input counts as 0, and anything outside 0 to 4 becomes 2. Text that is not a
-            // number makes int.Parse throw.
+            // Empty input, or text that is not a number, counts as 0, and anything outside 0 to 4
+            // becomes 2.
             string temp = InputBox.ShowInputBox(true, "Scale Decimals", "Y Scale decimals (0 to 4):", "1");
             if (temp == "")
             {
                 temp = "0";
             }
-            decimals = int.Parse(temp);
+            int.TryParse(temp, out decimals);
             if (decimals < 0 || decimals > 4)
             {
                 decimals = 2;
@@ -1343,14 +1343,14 @@ namespace TraderVersion.GUI.Chart
             {
                 temp = "0";
             }
-            maxValue = double.Parse(temp);
+            double.TryParse(temp, out maxValue);
             temp = InputBox.ShowInputBox(true, "Scale", "Min price:");
             if (temp == "")
             {
                 temp = "0";
             }
-            minValue = double.Parse(temp);
-            // An empty or zero bound resets panel 0 to automatic scaling instead of setting a
+            double.TryParse(temp, out minValue);
+            // An empty, zero or unreadable bound resets panel 0 to automatic scaling instead of setting a
             // fixed range.
             if (maxValue == 0 || minValue == 0)
             {
@@ -1373,13 +1373,14 @@ namespace TraderVersion.GUI.Chart
         }
 
         /// <summary>
-        /// The bitmap is written to whatever name the dialog holds when it closes; a save failure
-        /// is reported in a message box.
+        /// The bitmap is written to the name chosen in the dialog, unless it is cancelled; a save
+        /// failure is reported in a message box.
         /// </summary>
         private void saveChartAsBitmapToolStripMenuItem_Click(object sender, EventArgs e)
         {
             saveFileDialog1.Filter = "Bitmap Files|*.bmp";
-            saveFileDialog1.ShowDialog();
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+                return;
             try
             {
                 histStockChart.SaveChartBitmap(saveFileDialog1.FileName);
@@ -1393,7 +1394,8 @@ namespace TraderVersion.GUI.Chart
         private void saveChartToolStripMenuItem_Click(object sender, EventArgs e)
         {
             saveFileDialog1.Filter = "Stock Chart Files|*.scf";
-            saveFileDialog1.ShowDialog();
+            if (saveFileDialog1.ShowDialog() != DialogResult.OK)
+                return;
             try
             {
                 histStockChart.SaveFile(saveFileDialog1.FileName);
@@ -1411,7 +1413,8 @@ namespace TraderVersion.GUI.Chart
         private void loadChartToolStripMenuItem_Click(object sender, EventArgs e)
         {
             openFileDialog1.Filter = "Stock Chart Files|*.scf";
-            openFileDialog1.ShowDialog();
+            if (openFileDialog1.ShowDialog() != DialogResult.OK)
+                return;
             try
             {
                 histStockChart.LoadFile(openFileDialog1.FileName);
@@ -1442,8 +1445,9 @@ namespace TraderVersion.GUI.Chart
             {
                 temp = "0";
             }
-            lineWidth = int.Parse(temp);
-            // An empty entry becomes 0 and then 1, as does any width outside 1 to 5.
+            int.TryParse(temp, out lineWidth);
+            // An empty entry, or one that is not a number, becomes 0 and then 1, as does any width
+            // outside 1 to 5.
             if (lineWidth < 1 || lineWidth > 5)
             {
                 lineWidth = 1;
