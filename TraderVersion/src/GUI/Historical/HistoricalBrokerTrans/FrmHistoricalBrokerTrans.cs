@@ -395,13 +395,14 @@ namespace TraderVersion.GUI.Historical.HistoricalBrokerTrans
                         output.SetBuyValue(hist.GetBuyValue() + input.GetBuyValue());
                         output.SetBuyVolume(hist.GetBuyVolume() + input.GetBuyVolume());
                         // Buy average is value over lots of 100 shares. For example, a value of
-                        // 2,000,000 over 10 lots gives 2,000,000 / 1,000 = 2,000.
-                        output.SetBuyAveragePrice(output.GetBuyValue() / (output.GetBuyVolume() * 100));
+                        // 2,000,000 over 10 lots gives 2,000,000 / 1,000 = 2,000. A side with no
+                        // lots divides by 1 lot instead, as FrmHistoricalStockTrans does.
+                        output.SetBuyAveragePrice(output.GetBuyValue() / ((output.GetBuyVolume() == 0 ? 1 : output.GetBuyVolume()) * 100));
 
                         output.SetSellFreq(hist.GetSellFreq() + input.GetSellFreq());
                         output.SetSellValue(hist.GetSellValue() + input.GetSellValue());
                         output.SetSellVolume(hist.GetSellVolume() + input.GetSellVolume());
-                        output.SetSellAveragePrice(output.GetSellValue() / (output.GetSellVolume() * 100));
+                        output.SetSellAveragePrice(output.GetSellValue() / ((output.GetSellVolume() == 0 ? 1 : output.GetSellVolume()) * 100));
 
                         output.SetTotalFreq(hist.GetTotalFreq() + input.GetTotalFreq());
                         output.SetTotalValue(hist.GetTotalValue() + input.GetTotalValue());
@@ -409,7 +410,7 @@ namespace TraderVersion.GUI.Historical.HistoricalBrokerTrans
 
                         output.SetnLot(hist.GetnLot() + input.GetnLot());
                         output.SetnValue(hist.GetnValue() + input.GetnValue());
-                        output.SetnAveragePrice(output.GetnValue() / (output.GetnLot() * 100));
+                        output.SetnAveragePrice(output.GetnValue() / ((output.GetnLot() == 0 ? 1 : output.GetnLot()) * 100));
                     }
                     else
                     {
@@ -541,19 +542,22 @@ namespace TraderVersion.GUI.Historical.HistoricalBrokerTrans
                         range.SetBuyFreq(range.GetBuyFreq() + t.GetBuyFreq());
                         range.SetBuyValue(range.GetBuyValue() + t.GetBuyValue());
                         range.SetBuyVolume(range.GetBuyVolume() + t.GetBuyVolume());
-                        range.SetBuyAveragePrice((range.GetBuyAveragePrice() + t.GetBuyAveragePrice())/2);
+                        // Averages over the summed days are value over lots of 100 shares, as in
+                        // the live merge.
+                        range.SetBuyAveragePrice(range.GetBuyValue() / ((range.GetBuyVolume() == 0 ? 1 : range.GetBuyVolume()) * 100));
 
                         range.SetSellFreq(range.GetSellFreq() + t.GetSellFreq());
                         range.SetSellValue(range.GetSellValue() + t.GetSellValue());
                         range.SetSellVolume(range.GetSellVolume() + t.GetSellVolume());
-                        range.SetSellAveragePrice((range.GetSellAveragePrice() + t.GetSellAveragePrice()) / 2);
+                        range.SetSellAveragePrice(range.GetSellValue() / ((range.GetSellVolume() == 0 ? 1 : range.GetSellVolume()) * 100));
 
                         range.SetTotalFreq(range.GetTotalFreq() + t.GetTotalFreq());
                         range.SetTotalValue(range.GetTotalValue() + t.GetTotalValue());
                         range.SetTotalLot(range.GetTotalLot() + t.GetTotalLot());
 
-                        range.SetnAveragePrice((range.GetnAveragePrice() + t.GetnAveragePrice()) / 2);
                         range.SetnLot(range.GetnLot() + t.GetnLot());
+                        range.SetnValue(range.GetnValue() + t.GetnValue());
+                        range.SetnAveragePrice(range.GetnValue() / ((range.GetnLot() == 0 ? 1 : range.GetnLot()) * 100));
                     }
                 }
 
