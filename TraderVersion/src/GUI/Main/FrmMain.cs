@@ -362,9 +362,8 @@ namespace TraderVersion.GUI.Main
         /// </summary>
         private void ctx_Renderer_RenderImageMargin(object sender, ToolStripRenderEventArgs e)
         {
-            // Casts the strip's parent to Form with no guard. This handler has no catch, so a
-            // failing cast propagates out of the paint.
-            Color clr_from = ((Form)e.ToolStrip.Parent).BackColor;
+            // A context menu has no parent, so it takes its own back colour.
+            Color clr_from = (e.ToolStrip.Parent ?? e.ToolStrip).BackColor;
             e.Graphics.DrawLine(new Pen(Color.White, 1), e.ConnectedArea.Left, e.ConnectedArea.Top, e.ConnectedArea.Right, e.ConnectedArea.Bottom);
             e.Graphics.DrawLine(new Pen(Color.Gainsboro, 1), new Point(e.ConnectedArea.Left, e.ConnectedArea.Bottom), new Point(e.ConnectedArea.Right, e.ConnectedArea.Bottom));
             if (e.ToolStrip is ContextMenuStrip)

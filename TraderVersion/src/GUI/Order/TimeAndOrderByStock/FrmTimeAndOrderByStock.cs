@@ -140,10 +140,11 @@ namespace TraderVersion.GUI.Order.TimeAndOrderByStock
             if (data.GetType() == typeof(TimeAndOrderByStockRespond))
             {
                 TimeAndOrderByStockRespond tobs = (TimeAndOrderByStockRespond) data;
-                // Replies are matched against the last request actually sent (the Old fields), not
-                // the current combo selections, so rows for a stock that was picked but not yet
-                // requested are dropped. The board is compared with the market type text.
-                if (CheckFilter(tobs.GetStockCode(), tobs.GetBoardCode(), zStockOld, zMTypeOld))
+                // Replies are matched against the last request actually sent (the Old fields and
+                // its reference), not the current combo selections, so rows for a stock that was
+                // picked but not yet requested, and late rows of an earlier request, are dropped.
+                // The board is compared with the market type text.
+                if (CheckFilter(tobs.GetStockCode(), tobs.GetBoardCode(), zStockOld, zMTypeOld) && tobs.GetMsgRef() == lstmsgRef)
                 {
                     // Replies are only buffered here. Nothing is drawn until the list-complete
                     // reply below arrives.

@@ -154,7 +154,8 @@ namespace TraderVersion.GUI.Quotes.CorporateAction
                 // Stored in both phases so a filter change can redraw everything. UpdateData
                 // always appends a row, so a repeated ID appears twice in the grid until the next
                 // rebuild, while the hashtable holds only the latest.
-                htCorpAction[corpActionRes.GetID()] = corpActionRes;
+                lock (htCorpAction)
+                    htCorpAction[corpActionRes.GetID()] = corpActionRes;
             }
             else if (data.GetType() == typeof(TraderVersion.Code.Message.Market.Response.Object.ListIdentityRespond))
             {
@@ -263,7 +264,11 @@ namespace TraderVersion.GUI.Quotes.CorporateAction
             // order, not arrival order.
             gridCorpAction.Rows.Clear();
 
-            foreach (var corpActionData in htCorpAction.Values)
+            // Copied under the lock, as records keep arriving on the socket thread.
+            ArrayList records;
+            lock (htCorpAction)
+                records = new ArrayList(htCorpAction.Values);
+            foreach (var corpActionData in records)
             {
                 var corpActionRecord = (TraderVersion.Message.Market.Response.Object.CorporateActionRespond)corpActionData;
 

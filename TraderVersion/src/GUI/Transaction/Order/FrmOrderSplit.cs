@@ -343,6 +343,13 @@ namespace TraderVersion.GUI.Transaction.Order
                     return;
                 }
 
+                // The split request holds three accounts.
+                if (totalToAcc > 3)
+                {
+                    MessageBox.Show("You can only split an order into three accounts !", "Information");
+                    return;
+                }
+
                 msg = "Are you sure split order ?" + System.Environment.NewLine + System.Environment.NewLine;
                 msg += "-----------------------------------------" + System.Environment.NewLine;
                 msg += "Order# \t\t : " + ordlSplit.GetFieldData().GetSecurityCode() + System.Environment.NewLine;
@@ -551,23 +558,26 @@ namespace TraderVersion.GUI.Transaction.Order
                 fld.OrderID = ordlSplit.GetFieldData().GetOrderID();
 
                 // Write Data Target Account
+                int slot = 0;
                 for (int i = 0; i < gridSplitOrder.Rows.Count; ++i)
                 {
                     iGRow rowGrid = gridSplitOrder.Rows[i];
 
-                    // Rows map to the request's account slots by position: the first row to slot
-                    // 1, the second to slot 2 and the third to slot 3.
-                    if (i == 0)
+                    // Rows holding a quantity fill the request's three account slots in grid
+                    // order; btnExecute_Click lets no more than three through.
+                    if (StringUtil.ToLong(StringUtil.CastToString(rowGrid.Cells["QtyShares"].Value)) <= 0)
+                        continue;
+                    if (++slot == 1)
                     {
                         fld.ClientAcc1 = StringUtil.CastToString(rowGrid.Cells["ClientAccID"].Value);
                         fld.QtyShares1 = StringUtil.ToLong(StringUtil.CastToString(rowGrid.Cells["QtyShares"].Value));
                     }
-                    else if (i == 1)
+                    else if (slot == 2)
                     {
                         fld.ClientAcc2 = StringUtil.CastToString(rowGrid.Cells["ClientAccID"].Value);
                         fld.QtyShares2 = StringUtil.ToLong(StringUtil.CastToString(rowGrid.Cells["QtyShares"].Value));
                     }
-                    else if (i == 2)
+                    else if (slot == 3)
                     {
                         fld.ClientAcc3 = StringUtil.CastToString(rowGrid.Cells["ClientAccID"].Value);
                         fld.QtyShares3 = StringUtil.ToLong(StringUtil.CastToString(rowGrid.Cells["QtyShares"].Value));
