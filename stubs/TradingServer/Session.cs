@@ -1,7 +1,8 @@
 /*
  * Stand-in for the outside trading back end: one client connection.
  * A reader thread (the caller) handles requests; a writer thread sends queued lines. Queued lines
- * wait until ReadyAt, the server's PushDelayMs after the login reply (the tests set it to 0).
+ * wait until ReadyAt, the server's PushDelayMs after the login reply: the client adds its screens'
+ * listeners only after the login, and a line pushed before that reaches none of them.
  */
 using System;
 using System.Collections.Concurrent;
